@@ -1,0 +1,6 @@
+namespace Ixdenex.app.View.SimpleView
+{
+    public partial class AfcNewMixerView : BaseView
+    {
+    }
+}

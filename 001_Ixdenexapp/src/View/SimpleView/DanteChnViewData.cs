@@ -1,0 +1,36 @@
+using Ixdenex.bas.NetData;
+
+namespace Ixdenex.app.View.SimpleView
+{
+    public class DanteChnViewData:ViewData<DanteChnViewData>
+    {
+        public NotifyValue<string>[] DanteInChanName;
+        public NotifyValue<string>[] DanteOutChanName;
+        /// <summary>
+        /// Four slots, each null until assigned. The other arrays stay null until they are set from
+        /// outside.
+        /// </summary>
+        public NotifyValue<bool>[] ExtBypass = new NotifyValue<bool>[4];
+        public NotifyValue<float>[] InMeterValues;
+        public NotifyValue<float>[] OutMeterValues;
+        public NotifyValue<bool>[][] ExtMixer;
+        public NotifyValue<short>[][] Gain;
+        public NotifyValue<bool>[][] MixerValues;
+
+        public override bool CanPaste(IViewData viewData)
+        {
+            AllMixerViewData vd = viewData as AllMixerViewData;
+            return vd != null;
+        }
+
+        public override void Paste(IViewData viewData)
+        {
+        }
+
+        public override object Clone()
+        {
+            AllMixerViewData vd = new AllMixerViewData();
+            return vd;
+        }
+    }
+}
