@@ -41,24 +41,26 @@ namespace Ixdenex.bas.NetData
                     {
                         result.Add(NewInfo(field, attr, indexPath, type, nv, -1));
                     }
-                    else if (value is IList list)
+                    else if (value is IEnumerable list && !(value is string))
                     {
-                        for (int i = 0; i < list.Count; i++)
+                        // Lists and arrays (of any rank, taken in row-major order) of values or of nested data.
+                        int i = 0;
+                        foreach (object element in list)
                         {
-                            if (list[i] is NotifyData child)
+                            if (element is NotifyData child)
                             {
                                 var path = new List<int>(indexPath) { i };
                                 result.AddRange(child.InitCompileDic(path, type));
                             }
-                            else if (list[i] is INotifyValue item)
+                            else if (element is INotifyValue item)
                             {
                                 result.Add(NewInfo(field, attr, indexPath, type, item, i));
                             }
+                            i++;
                         }
                     }
                 }
             }
-            result.Sort((a, b) => a.StructFieldIndex.CompareTo(b.StructFieldIndex));
             return result;
         }
 
