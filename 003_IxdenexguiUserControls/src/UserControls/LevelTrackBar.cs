@@ -1,0 +1,244 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Ixdenex.bas.NetData;
+using Ixdenex.gui.Lib;
+
+namespace Ixdenex.gui.UserControls
+{
+    /// <summary>
+    /// A fader. Its scale is DividedPoints (MinValue..MaxValue when fewer than two points), each
+    /// point evenly spaced along the track. A drag, the wheel or the arrow keys change the bound
+    /// value, which stops at the ends of the scale and of the value's own Min..Max.
+    /// </summary>
+    public class LevelTrackBar : Control
+    {
+        private const int Steps = 100;
+        private readonly ValueBinder _binder;
+        private int[] _dividedPoints = new int[0];
+        private int _currentValue;
+        private int _currentValidValue;
+        private bool _dragging;
+
+        public LevelTrackBar()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
+                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.Selectable, true);
+            _binder = new ValueBinder(this, Invalidate);
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public INotifyValue Value
+        {
+            get { return _binder.Value; }
+            set { _binder.Value = value; }
+        }
+
+        public int CurrentValue
+        {
+            get { return (int)(_binder.Number ?? _currentValue); }
+            set { _currentValue = value; Invalidate(); }
+        }
+
+        /// <summary>The effective value marked on the track when IsShowGroupPoint is set.</summary>
+        public int CurrentValidValue
+        {
+            get { return _currentValidValue; }
+            set { _currentValidValue = value; Invalidate(); }
+        }
+
+        public int[] DividedPoints
+        {
+            get { return _dividedPoints; }
+            set { _dividedPoints = value ?? new int[0]; Invalidate(); }
+        }
+
+        public int MinValue { get; set; }
+        public int MaxValue { get; set; } = 100;
+        /// <summary>The groove (slot) the cap runs in; its width is used, centred on the track.</summary>
+        public Rectangle BackImage { get; set; } = new Rectangle(0, 0, 6, 100);
+        public Image ButtonImage { get; set; }
+        /// <summary>Draw the cap as a plain rectangle even when ButtonImage is set.</summary>
+        public bool IsButtonRec { get; set; }
+        /// <summary>Only a press on the cap drags it; otherwise a press anywhere moves it there.</summary>
+        public bool IsOnButtonLocation { get; set; }
+        public bool IsShowGroupPoint { get; set; }
+        /// <summary>Accept edits while Win32.LockControl is set.</summary>
+        public bool IgnoreLock { get; set; }
+        public Orientation Orientation { get; set; } = Orientation.Vertical;
+        public MarkAlign MarkAlign { get; set; }
+        public int MarkWidth { get; set; }
+        /// <summary>Scale labels show a point divided by 10^(ValueDecimalOffset + 1).</summary>
+        public int ValueDecimalOffset { get; set; }
+        public string MyText { get; set; } = "";
+        public ushort ControlId { get; set; }
+        public ushort LinkControlId { get; set; }
+        public bool IsExternalPaint { get; set; }
+        public bool IsSetp { get; set; }
+
+        private double[] Points
+        {
+            get
+            {
+                if (_dividedPoints.Length >= 2) return Array.ConvertAll(_dividedPoints, p => (double)p);
+                return new double[] { MinValue, MaxValue };
+            }
+        }
+
+        private bool Vertical => Orientation == Orientation.Vertical;
+        private int Length => Vertical ? Height : Width;
+        private Size CapSize
+        {
+            get
+            {
+                if (ButtonImage != null && !IsButtonRec) return ButtonImage.Size;
+                return Vertical ? new Size(Math.Max(4, Width - 2), 10) : new Size(10, Math.Max(4, Height - 2));
+            }
+        }
+        private int CapLength => Vertical ? CapSize.Height : CapSize.Width;
+
+        /// <summary>Offset of the cap's leading edge for a position 0..1.</summary>
+        private int CapOffset(double p)
+        {
+            int travel = Math.Max(0, Length - CapLength);
+            return Vertical ? (int)Math.Round((1 - p) * travel) : (int)Math.Round(p * travel);
+        }
+
+        private double PositionAt(Point pt)
+        {
+            int travel = Math.Max(1, Length - CapLength);
+            double along = (Vertical ? pt.Y : pt.X) - CapLength / 2.0;
+            double p = along / travel;
+            return Vertical ? 1 - p : p;
+        }
+
+        private void SetValue(double v)
+        {
+            if (Value == null || (Win32.LockControl && !IgnoreLock)) return;
+            double[] pts = Points;
+            v = Math.Max(pts[0], Math.Min(pts[pts.Length - 1], v));
+            _binder.Set(_binder.Clamp(v));
+        }
+
+        private void Step(int direction)
+        {
+            double v = ScaleMap.FromPosition(Points, ScaleMap.ToPosition(Points, CurrentValue) + direction / (double)Steps);
+            if (Math.Round(v) == CurrentValue) v = CurrentValue + direction;
+            SetValue(v);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                Focus();
+                int off = CapOffset(ScaleMap.ToPosition(Points, CurrentValue));
+                int at = Vertical ? e.Y : e.X;
+                bool onCap = at >= off && at <= off + CapLength;
+                if (onCap || !IsOnButtonLocation)
+                {
+                    _dragging = true;
+                    if (!onCap) SetValue(ScaleMap.FromPosition(Points, PositionAt(e.Location)));
+                }
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (_dragging)
+                SetValue(ScaleMap.FromPosition(Points, PositionAt(e.Location)));
+            base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            _dragging = false;
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            Step(Math.Sign(e.Delta));
+            base.OnMouseWheel(e);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right || base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Right) Step(1);
+            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Left) Step(-1);
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (IsExternalPaint)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            Graphics g = e.Graphics;
+            double[] pts = Points;
+            int cross = Vertical ? Width : Height;
+            int groove = Math.Min(cross, Math.Max(2, Vertical ? BackImage.Width : BackImage.Height));
+            int grooveAt = (cross - groove) / 2;
+            int half = CapLength / 2;
+            var slot = Vertical
+                ? new Rectangle(grooveAt, half, groove, Math.Max(1, Height - CapLength))
+                : new Rectangle(half, grooveAt, Math.Max(1, Width - CapLength), groove);
+            using (var b = new SolidBrush(ControlPaint.Dark(BackColor.A == 0 ? Color.Gray : BackColor)))
+                g.FillRectangle(b, slot);
+
+            using (var pen = new Pen(ForeColor))
+            using (var brush = new SolidBrush(ForeColor))
+            {
+                foreach (double point in pts)
+                {
+                    int at = CapOffset(ScaleMap.ToPosition(pts, point)) + half;
+                    int tick = Math.Max(2, Math.Min(grooveAt, MarkWidth / 4));
+                    bool left = MarkAlign != MarkAlign.Right, right = MarkAlign == MarkAlign.Right || MarkAlign == MarkAlign.Both;
+                    if (Vertical)
+                    {
+                        if (left) g.DrawLine(pen, grooveAt - tick, at, grooveAt - 1, at);
+                        if (right) g.DrawLine(pen, grooveAt + groove, at, grooveAt + groove + tick, at);
+                        if (grooveAt >= MarkWidth && MarkWidth > 0)
+                            g.DrawString(ScaleMap.Label(point, ValueDecimalOffset + 1), Font, brush, 0, at - Font.Height / 2);
+                    }
+                    else
+                    {
+                        if (left) g.DrawLine(pen, at, grooveAt - tick, at, grooveAt - 1);
+                        if (right) g.DrawLine(pen, at, grooveAt + groove, at, grooveAt + groove + tick);
+                    }
+                }
+                if (IsShowGroupPoint)
+                {
+                    int at = CapOffset(ScaleMap.ToPosition(pts, CurrentValidValue)) + half;
+                    using (var mark = new SolidBrush(Color.Orange))
+                        g.FillRectangle(mark, Vertical ? new Rectangle(grooveAt - 2, at - 1, groove + 4, 3) : new Rectangle(at - 1, grooveAt - 2, 3, groove + 4));
+                }
+            }
+
+            Size cap = CapSize;
+            int off = CapOffset(ScaleMap.ToPosition(pts, CurrentValue));
+            var capRect = Vertical
+                ? new Rectangle((Width - cap.Width) / 2, off, cap.Width, cap.Height)
+                : new Rectangle(off, (Height - cap.Height) / 2, cap.Width, cap.Height);
+            if (ButtonImage != null && !IsButtonRec)
+                g.DrawImage(ButtonImage, capRect);
+            else
+            {
+                g.FillRectangle(Brushes.Gainsboro, capRect);
+                g.DrawRectangle(Pens.DimGray, capRect.X, capRect.Y, capRect.Width - 1, capRect.Height - 1);
+            }
+            if (!string.IsNullOrEmpty(MyText))
+                TextRenderer.DrawText(g, MyText, Font, ClientRectangle, ForeColor, TextFormatFlags.Bottom | TextFormatFlags.HorizontalCenter);
+            base.OnPaint(e);
+        }
+    }
+}
