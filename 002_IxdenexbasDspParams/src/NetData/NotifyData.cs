@@ -22,8 +22,8 @@ namespace Ixdenex.bas.NetData
         public abstract void FillParams(object Aud_struct);
 
         /// <summary>
-        /// Reflects over the [Compile] fields of this object, recursing into [Compile] lists
-        /// of NotifyData, and returns one NotifyValueInfo per compiled NotifyValue.
+        /// Reflects over the [Compile] fields of this object, recursing into [Compile] NotifyData
+        /// fields and lists of NotifyData, and returns one NotifyValueInfo per compiled NotifyValue.
         /// indexPath is the path of list indices that leads to this object.
         /// </summary>
         protected internal List<NotifyValueInfo> InitCompileDic(List<int> indexPath, CompileFiledType type)
@@ -40,6 +40,11 @@ namespace Ixdenex.bas.NetData
                     if (value is INotifyValue nv)
                     {
                         result.Add(NewInfo(field, attr, indexPath, type, nv, -1));
+                    }
+                    else if (value is NotifyData part)
+                    {
+                        // A nested block (such as GEN.SignalGenAttr) whose values belong to the same struct.
+                        result.AddRange(part.InitCompileDic(indexPath, type));
                     }
                     else if (value is IEnumerable list && !(value is string))
                     {
