@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Drawing;
-using PanelControlsDLL.UserControls.CtrlBase;
+using static PanelControlsDLL.UserControls.CtrlBase;
 using PanelControlsDLL.CustomClass;
 namespace PanelControlsDLL.CustomClass
 {

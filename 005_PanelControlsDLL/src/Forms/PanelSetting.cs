@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using PanelControlsDLL.CustomClass;
+using PanelControlsDLL.UserControls;
 using static PanelControlsDLL.CustomClass.DevManager2;
 using static PanelControlsDLL.UserControls.CtrlBase;
 
