@@ -23,7 +23,7 @@ namespace Ixdenex.bas.DspParams
         }
 
         /// <summary>
-        /// Built on first access and then cached. A copied param shares the same list.
+        /// Built on first access and then cached. A copy builds its own, over its own values.
         /// </summary>
         private List<NotifyValueInfo> compileFiledList;
         /// <summary>
@@ -91,9 +91,6 @@ namespace Ixdenex.bas.DspParams
             this.CompileType = param.CompileType;
             this.ChnnIndex = param.ChnnIndex;
             this.BytesData = param.BytesData;
-            // The list is shared by reference. Its entries' Param still refers to the param it was
-            // first built for.
-            this.compileFiledList = param.compileFiledList;
         }
         /// <summary>
         /// 克隆函数

@@ -70,6 +70,7 @@ namespace Ixdenex.bas.DspParams
         {
             this.Type.Value = param.Type.Value;
             this.InputNum.Value = param.InputNum.Value;
+            this.ShowValue.Value = param.ShowValue.Value;
             this.LevelInNum = param.LevelInNum.ToArray();
 
             foreach (NotifyValue<float> info in param.LevelValue)
