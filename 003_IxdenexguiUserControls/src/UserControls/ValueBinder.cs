@@ -4,6 +4,8 @@ using System.Globalization;
 using System.Windows.Forms;
 using Ixdenex.bas.NetData;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Ixdenex.gui.Tests")]
+
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
