@@ -338,7 +338,7 @@ namespace Ixdenex.gui.UserControls
         {
             var gp = new GraphicsPath();
             gp.AddEllipse(con.Location.X, con.Location.Y, con.Diameter + 2, con.Diameter + 2);
-            var myPanGrad = new SolidBrush(con.MainCtrlColor);
+            var myPanGrad = new SolidBrush(con.Ismidnumber == 0 ? con.MainCtrlColor : con.SubCtrlColor);
             // Clips to the grid, so handles outside it are hidden; the clip is left in place for
             // later drawing.
             g.Clip = new Region(GridValueRect);
@@ -619,11 +619,10 @@ namespace Ixdenex.gui.UserControls
             get { return _gdCurrentEqIndex; }
             set
             {
-                // Indexes EqCircularPointList directly with the band number, not band * 3, so this
-                // selects whatever entry sits at that position in the list.
+                // Band i's centre handle is entry i * 3 of EqCircularPointList.
                 _gdCurrentEqIndex = value;
                 if (EqCircularPointList != null)
-                    UpdateCurrentMidEqAndMouseEq(EqCircularPointList[value].Location, true);
+                    UpdateCurrentMidEqAndMouseEq(EqCircularPointList[value * 3].Location, true);
             }
         }
         #endregion
@@ -835,37 +834,37 @@ namespace Ixdenex.gui.UserControls
                         freq = FilterParamList[i].Freq.Value,
                         fs = fs,
                         gain = igain,
-                        filter_type = FilterType.BqEqLowshelf,
+                        filter_type = Filters2.FilterType.BqEqLowshelf,
                         smpl = num
                     };
                     if (FilterParamList[i].SubType.Value == TBQ_Type.BqEqLowShelf)
                     {
-                        filter.filter_type = FilterType.BqEqLowshelf;
+                        filter.filter_type = Filters2.FilterType.BqEqLowshelf;
                     }
                     else if (FilterParamList[i].SubType.Value == TBQ_Type.BqEqHighShelf)
                     {
-                        filter.filter_type = FilterType.BqEqHighshelf;
+                        filter.filter_type = Filters2.FilterType.BqEqHighshelf;
                     }
 
                     // Low- and high-pass bands ignore the band's gain and Q and are drawn at 0 dB
                     // with Q 0.71.
                     if (FilterParamList[i].SubType.Value == TBQ_Type.BqEqLpf)
                     {
-                        filter.filter_type = FilterType.BqEqLpf;
+                        filter.filter_type = Filters2.FilterType.BqEqLpf;
                         filter.bandType = TbqType.BqLowPass;
                         filter.gain = 0;
                         filter.q = 0.71;
                     }
                     else if (FilterParamList[i].SubType.Value == TBQ_Type.BqEqHpf)
                     {
-                        filter.filter_type = FilterType.BqEqHpf;
+                        filter.filter_type = Filters2.FilterType.BqEqHpf;
                         filter.bandType = TbqType.BqHighPass;
                         filter.gain = 0;
                         filter.q = 0.71;
                     }
                     else if (FilterParamList[i].SubType.Value == TBQ_Type.BqEqParametric)
                     {
-                        filter.filter_type = FilterType.BqEqPeakingEq;
+                        filter.filter_type = Filters2.FilterType.BqEqPeakingEq;
                     }
 
                     Filters2.Filters_freqz(ref filter, fre, listFilter[i]);
