@@ -21,7 +21,7 @@ using Ixdenex.gui;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using System.Windows.Forms;
-using Ixdenex.bas.Configuration.BasicConfig;
+using static Ixdenex.bas.Configuration.BasicConfig;
 using Application = System.Windows.Forms.Application;
 using Ixdenex.app.Configuration.DeviceConfig;
 

@@ -13,7 +13,7 @@ using Ixdenex.app.Other.Command;
 using Ixdenex.app.Properties;
 using Ixdenex.app.Service;
 using Ixdenex.bas.Configuration;
-using Ixdenex.bas.Configuration.BasicConfig;
+using static Ixdenex.bas.Configuration.BasicConfig;
 using Ixdenex.bas.Configuration.DevConfig;
 using Ixdenex.bas.Configuration.UnitInfo;
 using Ixdenex.bas.Constants;
