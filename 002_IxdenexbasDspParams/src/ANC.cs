@@ -233,6 +233,7 @@ namespace Ixdenex.bas.DspParams
             // InitParam must run before SetParamValue, so the ranges and handlers exist before the
             // copied values arrive.
             InitParam();
+            InMixerIndex.Value = param.InMixerIndex.Value;
             SetParamValue(param);
         }
 

@@ -339,6 +339,7 @@ namespace Ixdenex.bas.DspParams
             // channels as the source. The loop in SetParamValue relies on this.
             this.ChanCount.Value = param.ChanCount.Value;
             this.AutoChnnNum = param.AutoChnnNum;
+            this.InMixerIndex.Value = param.InMixerIndex.Value;
 
             this.InitParam();
             this.SetParamValue(param);

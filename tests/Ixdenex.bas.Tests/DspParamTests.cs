@@ -116,6 +116,21 @@ namespace Ixdenex.bas.Tests
         }
 
         [Fact]
+        public void CloneKeepsWhereTheBlockSits()
+        {
+            var anc = new ANC { InMixerIndex = { Value = 20 } };
+            var autoMixer = (AutoMixer)Factories["AutoMixer"]();
+            autoMixer.InMixerIndex.Value = 19;
+            var afc = new AFC { InMixerIndex = { Value = 18 } };
+            var mixer = (Mixer)Factories["Mixer"]();
+            mixer.AlgIndexValue[0] = 16;
+            Assert.Equal(new uint[] { 20, 19, 18 }, new[] { ((ANC)anc.Clone()).InMixerIndex.Value,
+                ((AutoMixer)autoMixer.Clone()).InMixerIndex.Value, ((AFC)afc.Clone()).InMixerIndex.Value });
+            var copy = (Mixer)mixer.Clone();
+            Assert.Equal(new[] { 4, 3, 16 }, new[] { (int)copy.InNum.Value, (int)copy.OutNum.Value, copy.AlgIndexValue[0] });
+        }
+
+        [Fact]
         public void NestedValuesCarryTheirPathAndIndex()
         {
             var mixer = (Mixer)Factories["Mixer"]();
