@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Management;
+using System.Net.NetworkInformation;
  
 
 namespace PanelControlsDLL.CustomClass
@@ -22,6 +23,11 @@ namespace PanelControlsDLL.CustomClass
         public const string VirtualDevIP = "127.0.0.1";
         public const uint IOC_IN = 0x80000000;
         public const uint IOC_VENDOR = 0x18000000;
+        /// <summary>
+        /// The IOControl codes below exist only on Windows, and WMI only on the .NET Framework.
+        /// </summary>
+        static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+        static readonly bool HasWmi = Type.GetType("Mono.Runtime") == null;
 
         private static string connectIpString ="192.168.4.1";
         public static IPAddress LocalIP;
@@ -93,6 +99,19 @@ namespace PanelControlsDLL.CustomClass
             // The list is rebuilt on every call, so indexes follow the current WMI enumeration
             // order.
             multiNetIpList.Clear();
+            if (!HasWmi)
+            {
+                // Without WMI the adapters come from NetworkInterface, numbered the same way.
+                int index = 0;
+                foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    index++;
+                    foreach (UnicastIPAddressInformation ua in ni.GetIPProperties().UnicastAddresses)
+                        if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
+                            multiNetIpList.Add(new MultiNetIpDic() { mac = ni.GetPhysicalAddress().ToString(), ip = ua.Address, sourceIndex = index + 2 });
+                }
+                return;
+            }
             ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection moc = mc.GetInstances();
             int sourceIndex = 0;
@@ -138,7 +157,7 @@ namespace PanelControlsDLL.CustomClass
             // SIO_UDP_CONNRESET with false stops an ICMP port-unreachable reply from failing the
             // next receive with a connection reset, which would close the socket in the callback.
             uint SIO_UDP_CONNRESET = IOC_IN | IOC_VENDOR | 12;
-            fromClient.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
+            if (IsWindows) fromClient.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
             // The adapter index travels as the async state so the callback can find this socket in
             // the dictionary.
             fromClient.BeginReceive(new AsyncCallback(UdpRecvFunc), sourceIndex);
@@ -151,7 +170,7 @@ namespace PanelControlsDLL.CustomClass
                 UdpClient fromClient = new UdpClient(0);
                 fromClient.Client.ReceiveTimeout = 5000;
                 uint SIO_UDP_CONNRESET = IOC_IN | IOC_VENDOR | 12;
-                fromClient.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
+                if (IsWindows) fromClient.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
                 fromClient.BeginReceive(new AsyncCallback(UdpRecvFunc), sourceIndex);
                 return fromClient;
             }
@@ -173,11 +192,12 @@ namespace PanelControlsDLL.CustomClass
                 // that adapter.
                 UdpClient udpc = new UdpClient(new IPEndPoint(sourceIP, 0));
                 uint SIO_UDP_CONNRESET = IOC_IN | IOC_VENDOR | 12;
-                udpc.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
-                udpc.JoinMulticastGroup(muilAddr.Address, sourceIP);
+                if (IsWindows) udpc.Client.IOControl((int)SIO_UDP_CONNRESET, new byte[] { Convert.ToByte(false) }, null);
+                // A unicast address (this machine in tests) is sent to without joining.
+                if ((muilAddr.Address.GetAddressBytes()[0] & 0xF0) == 0xE0) udpc.JoinMulticastGroup(muilAddr.Address, sourceIP);
                 //经测试， 编程时用setsockopt函数不能设置127.0.0.1这个地址, 只能以3为最小值
-                udpc.Client.IOControl(IOControlCode.MulticastScope, new byte[] { Convert.ToByte(3) }, null);
-                udpc.Client.IOControl(IOControlCode.MultipointLoopback, new byte[] { Convert.ToByte(false) }, null);
+                if (IsWindows) udpc.Client.IOControl(IOControlCode.MulticastScope, new byte[] { Convert.ToByte(3) }, null);
+                if (IsWindows) udpc.Client.IOControl(IOControlCode.MultipointLoopback, new byte[] { Convert.ToByte(false) }, null);
                 // Group and adapter IP are passed as state so the callback can look this client up
                 // in MulticastClientList.
                 List<object> list = new List<object>();
