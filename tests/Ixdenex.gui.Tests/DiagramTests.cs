@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Ixdenex.gui.Tests
 {
+    [Collection("Win32 flags")]
     public class DiagramTests
     {
         private static readonly Color White = Color.FromArgb(255, 255, 255);
@@ -126,6 +127,7 @@ namespace Ixdenex.gui.Tests
         public void DraggingABandCentreSetsItsFrequencyAndGain()
         {
             Win32.IsAdmin = true;
+            Win32.LockControl = false;
             var d = Peq(100, 1000);
             var raised = 0;
             d.CurrentEqIndexChanged += (s, e) => raised++;
