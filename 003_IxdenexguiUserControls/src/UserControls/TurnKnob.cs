@@ -93,7 +93,8 @@ namespace Ixdenex.gui.UserControls
         {
             if (Value == null || Win32.LockControl) return;
             _binder.Set(Math.Max(Min, Math.Min(Max, v)));
-            if (_dragging)
+            // The tip needs the knob on a shown form (Mono's ToolTip throws otherwise).
+            if (_dragging && IsHandleCreated && FindForm() != null)
             {
                 if (_tip == null) _tip = new ToolTip();
                 _tip.Show(ValueBinder.Format(CurrentValue, DecimalOffset), this, Width, 0, 1000);
