@@ -11,7 +11,7 @@ using Ixdenex.app.Containers;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.bas.Core;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Extensions;
 using Ixdenex.bas.Configuration;
 using Ixdenex.gui.UserControls;

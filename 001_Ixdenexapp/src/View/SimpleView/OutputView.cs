@@ -13,7 +13,7 @@ namespace Ixdenex.app.View.SimpleView
     using Ixdenex.app.Service;
     using Ixdenex.app.View.SimpleView.CollectionView;
     using Ixdenex.bas;
-    using Ixdenex.bas.Core.SubDevice;
+    using static Ixdenex.bas.Core.SubDevice;
     using Ixdenex.bas.Manager;
     using Ixdenex.bas.NetData;
     using Ixdenex.gui;
