@@ -4,6 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+rm -f /tmp/ixdenex-tests.log
 dotnet build Ixdenex.sln -c Debug
 unshare -n bash -euo pipefail -c '
   ip link set lo up
@@ -12,7 +13,12 @@ unshare -n bash -euo pipefail -c '
   ip route add 255.255.255.255/32 dev lo 2>/dev/null || true
   rc=0
   for p in tests/*/*.Tests.csproj; do
-    xvfb-run -a dotnet test "$p" --no-build -c Debug || rc=1
+    xvfb-run -a dotnet test "$p" --no-build -c Debug 2>&1 | tee -a /tmp/ixdenex-tests.log || rc=1
   done
   exit $rc
-'
+' && rc=0 || rc=$?
+passed=$(grep -oE "Passed: +[0-9]+" /tmp/ixdenex-tests.log | awk "{s+=\$2} END {print s+0}")
+failed=$(grep -oE "Failed: +[0-9]+" /tmp/ixdenex-tests.log | awk "{s+=\$2} END {print s+0}")
+rm -f /tmp/ixdenex-tests.log
+echo "$passed passed, $failed failed"
+exit $rc
