@@ -53,7 +53,7 @@ namespace Ixdenex.bas.Configuration
         /// <summary>Network (Dante) channels per bank.</summary>
         public const int MaxDanteChannelCount = 16;
 
-        public static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "ModuleConfig.xml");
+        private static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "ModuleConfig.xml");
 
         public static ModuleInformation ModuleInfo { get; private set; }
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using Ixdenex.bas.Configuration;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
@@ -14,13 +15,13 @@ namespace Ixdenex.bas.TreeMgr
 {
     /// <summary>
     /// The topology of a processor: its modules (DspParamDic: module key → one param per channel,
-    /// or one in all) with every value they hold. The default topology comes from
-    /// Config\DefaultTopo.xml beside the program. Scenes are kept as .dat (binary) or .xml files
-    /// that hold every value of every param.
+    /// or one in all) with every value they hold. The default topology of the module
+    /// (BasicConfig.ModuleInfo.TopoKey) comes from Config\DefaultTopo.xml beside the program.
+    /// Scenes are kept as .dat (binary) or .xml files that hold every value of every param.
     /// </summary>
     public class Vertex
     {
-        public static readonly string DefaultTopoFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "DefaultTopo.xml");
+        private static readonly string DefaultTopoFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "DefaultTopo.xml");
 
         private const string Magic = "IXDT";
 
@@ -30,7 +31,7 @@ namespace Ixdenex.bas.TreeMgr
 
         public Dictionary<string, List<BaseParam>> DspParamDic { get; private set; }
 
-        public string TopoKey { get; private set; }
+        private readonly string TopoKey;
 
         /// <summary>While false, no value change is reported to the device link.</summary>
         public bool IsSendToDevice { get; set; } = true;
@@ -54,7 +55,7 @@ namespace Ixdenex.bas.TreeMgr
         public Vertex()
         {
             XElement root = XDocument.Load(DefaultTopoFile).Root;
-            TopoKey = (string)root.Attribute("TopoKey");
+            TopoKey = BasicConfig.ModuleInfo.TopoKey;
             DspParamDic = new Dictionary<string, List<BaseParam>>();
             int compileIndex = 0;
             foreach (XElement module in root.Elements("Module"))
@@ -153,7 +154,7 @@ namespace Ixdenex.bas.TreeMgr
             using (var w = new BinaryWriter(stream))
             {
                 w.Write(Magic);
-                w.Write(TopoKey ?? "");
+                w.Write(TopoKey);
                 w.Write(DspParamDic.Count);
                 foreach (var pair in DspParamDic)
                 {
@@ -228,7 +229,7 @@ namespace Ixdenex.bas.TreeMgr
         /// <summary>Saves every value as an .xml scene.</summary>
         public void SaveToXmlFile(string path)
         {
-            new XDocument(new XElement("Topology", new XAttribute("TopoKey", TopoKey ?? ""),
+            new XDocument(new XElement("Topology", new XAttribute("TopoKey", TopoKey),
                 DspParamDic.Select(pair => new XElement("Module", new XAttribute("Key", pair.Key),
                     pair.Value.Select(param => new XElement("Param",
                         ParamValues.Of(param).Select(v => new XElement("V", ParamValues.Format(v.Value))))))))).Save(path);
