@@ -109,7 +109,7 @@ namespace Ixdenex.gui.UserControls
         /// Writes the typed text into the bound value. Returns false (and shows the bound value
         /// again) when the text is refused.
         /// </summary>
-        public bool CommitText()
+        internal bool CommitText()
         {
             if (Value == null || ReadOnly) return false;
             bool ok = TryCommit();
