@@ -77,8 +77,8 @@ namespace Ixdenex.app.Service
             m.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
             for (int i = 0; i < 16; i++)
             {
-                m.DanteInChanName[i] = (dspParamDic["InputSource"][i + 18] as Inputter).Alias;
-                m.DanteOutChanName[i] = (dspParamDic["Output"][i + 18] as Outputter).Alias;
+                m.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
+                m.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
 
                 m.InMeterValues[i] = inMeter.LevelValue[i + 16];
                 m.OutMeterValues[i] = outMeter.LevelValue[i + 16];
@@ -236,12 +236,12 @@ namespace Ixdenex.app.Service
         /// <returns></returns>
         public static IViewData GetViewData(Type t)
         {
-            if (ViewDataFuncDic.ContainsKey(t))
+            if (t != null && ViewDataFuncDic.ContainsKey(t))
             {
                 // Only types registered with the one-argument signature may use this overload. For
-                // any other type the `as` cast gives null and the Invoke then throws.
+                // any other type the `as` cast gives null and so does the call.
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, IViewData>;
-                return func.Invoke(DevManager.CurrentVertex.DspParamDic);
+                return func?.Invoke(DevManager.CurrentVertex.DspParamDic);
             }
             return null;
         }
@@ -254,7 +254,7 @@ namespace Ixdenex.app.Service
         /// <returns></returns>
         public static IViewData GetViewData(Type t, int ch)
         {
-            if (ViewDataFuncDic.ContainsKey(t))
+            if (t != null && ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, int, IViewData>;
                 if (func != null) return func.Invoke(DevManager.CurrentVertex.DspParamDic, ch);
@@ -271,13 +271,12 @@ namespace Ixdenex.app.Service
         /// <returns></returns>
         public static IViewData GetViewData(Type t, int ch, EViewType inOrOut, int rerver)
         {
-            if (ViewDataFuncDic.ContainsKey(t))
+            if (t != null && ViewDataFuncDic.ContainsKey(t))
             {
-                // This is a direct cast, so a type registered with another signature throws
-                // InvalidCastException here rather than returning null. The last parameter is not
+                // A type registered with another signature gives null. The last parameter is not
                 // used.
-                var func = (Func<Dictionary<string, List<BaseParam>>, int, EViewType, IViewData>)(ViewDataFuncDic[t]);
-                return func.Invoke(DevManager.CurrentVertex.DspParamDic, ch, inOrOut);
+                var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, int, EViewType, IViewData>;
+                return func?.Invoke(DevManager.CurrentVertex.DspParamDic, ch, inOrOut);
             }
             return null;
         }
@@ -289,7 +288,7 @@ namespace Ixdenex.app.Service
         /// <returns></returns>
         public static IViewData GetViewData(Type t, MatrixParm matrixParm, List<int> vInts)
         {
-            if (ViewDataFuncDic.ContainsKey(t))
+            if (t != null && ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, MatrixParm, List<int>, IViewData>;
                 if (func != null) return func.Invoke(DevManager.CurrentVertex.DspParamDic, matrixParm, vInts);
@@ -338,7 +337,7 @@ namespace Ixdenex.app.Service
             if (ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, IViewData>;
-                return func.Invoke(dspParamDic) as T;
+                return func?.Invoke(dspParamDic) as T;
             }
             return default(T);
         }
@@ -354,7 +353,7 @@ namespace Ixdenex.app.Service
             if (ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>,int, IViewData>;
-                return func.Invoke(dspParamDic,chanNumber) as T;
+                return func?.Invoke(dspParamDic,chanNumber) as T;
             }
             return default(T);
         }
@@ -370,7 +369,7 @@ namespace Ixdenex.app.Service
             if (ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>,int,EViewType, IViewData>;
-                return func.Invoke(dspParamDic, chanNumber, inOrOut) as T;
+                return func?.Invoke(dspParamDic, chanNumber, inOrOut) as T;
             }
             return default(T);
         }
@@ -384,7 +383,7 @@ namespace Ixdenex.app.Service
         /// <returns></returns>
         public static IViewData GetViewData(Type t, int ch, int och)
         {
-            if (ViewDataFuncDic.ContainsKey(t))
+            if (t != null && ViewDataFuncDic.ContainsKey(t))
             {
                 var func = (ViewDataFuncDic[t]) as Func<Dictionary<string, List<BaseParam>>, int,int, IViewData>;
                 if (func != null) return func.Invoke(DevManager.CurrentVertex.DspParamDic, ch, och);
@@ -1595,17 +1594,16 @@ namespace Ixdenex.app.Service
                 if (allMixer.OutputNum.Value >= 34)
                 {
                     out_mixers[16] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 32];
-                    // On the 34-output layout slot 16 is USB output 32, slot 17 reads output 19,
-                    // and the second USB output 33 is held on its own.
-                    out_mixers[17] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 19];
+                    // On the 34-output layout slots 16 and 17 are USB outputs 32 and 33; the
+                    // second USB output 33 is also held on its own.
+                    out_mixers[17] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 33];
                     usbout_mixers2 = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 33];
                 }
                 else
                 {
-                    // On the smaller layout slots 16 and 17 are read from row 19, not from
-                    // agc.InMixerIndex.
-                    out_mixers[16] = allMixer.MixMatrix[19, 16];
-                    out_mixers[17] = allMixer.MixMatrix[19, 18];
+                    // On the smaller layout slots 16 and 17 are outputs 16 and 18.
+                    out_mixers[16] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 16];
+                    out_mixers[17] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 18];
                     usbout_mixers2 = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 17];
                 }
 
@@ -1712,11 +1710,11 @@ namespace Ixdenex.app.Service
                 m.UsbMountstatus[i] = output.UsbMountstatus[i];
             }
             m.Mix = new NotifyValue<bool>[24];
-            // All 24 slots are filled from mixer column 16 on both models, so the mixer must have
-            // at least 24 inputs.
+            // All 24 slots are filled from the USB output's mixer column (16, or 32 on
+            // Dante1616), so the mixer must have at least 24 inputs.
             for (int i = 0; i < m.Mix.Length; i++)
             {
-                m.Mix[i] = mixParam.MixMatrix[i, 16];
+                m.Mix[i] = mixParam.MixMatrix[i, usb_index];
             }
 
             m.RecordValued = output.RecordValued;
@@ -1769,10 +1767,11 @@ namespace Ixdenex.app.Service
                 m.UsbMountstatus[i] = output.UsbMountstatus[i];
             }
             m.Mix = new NotifyValue<bool>[24];
-            // Row 21 of the mixer is read across outputs 0..23 for the playback routing.
+            // Row 21 of the mixer (32 on Dante1616) is read across outputs 0..23 for the playback
+            // routing.
             for (int i = 0; i < m.Mix.Length; i++)
             {
-                m.Mix[i] = mixParam.MixMatrix[21, i];
+                m.Mix[i] = mixParam.MixMatrix[chan_index == 32 ? 32 : 21, i];
             }
 
             m.Playpau = output.playpu;
@@ -2058,7 +2057,7 @@ namespace Ixdenex.app.Service
                 m.Gain[i] = new NotifyValue<short>[19];
             }
 
-            // InputSource Dante names start at entry 16. Output Dante names start at entry 1.
+            // InputSource Dante names start at entry 16. Output Dante names start at entry 16.
             if (dspParamDic["InputSource"].Count >= 34)
             {
                 for (int i = 0; i < 16; i++)
@@ -2068,7 +2067,7 @@ namespace Ixdenex.app.Service
             if (dspParamDic["Output"].Count >= 34)
             {
                 for (int i = 0; i < 16; i++)
-                    m.DanteOutChanName[i] = (dspParamDic["Output"][i + 1] as Outputter).Alias;
+                    m.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
             }
 
 
@@ -2156,17 +2155,17 @@ namespace Ixdenex.app.Service
 
                 m.MixerValues[17][16] = mixSmall.MixMatrix[33, 32];
                 m.Gain[17][16] = mixSmall.InputGain[33, 32];
-                m.MixerValues[17][17] = mixSmall.MixMatrix[32, 33];
-                m.Gain[17][17] = mixSmall.InputGain[32, 33];
-                m.MixerValues[17][18] = mixSmall.MixMatrix[32, 33];
-                m.Gain[17][18] = mixSmall.InputGain[32, 33];
+                m.MixerValues[17][17] = mixSmall.MixMatrix[33, 33];
+                m.Gain[17][17] = mixSmall.InputGain[33, 33];
+                m.MixerValues[17][18] = mixSmall.MixMatrix[33, 33];
+                m.Gain[17][18] = mixSmall.InputGain[33, 33];
 
                 m.MixerValues[18][16] = mixSmall.MixMatrix[33, 32];
                 m.Gain[18][16] = mixSmall.InputGain[33, 32];
-                m.MixerValues[18][17] = mixSmall.MixMatrix[32, 33];
-                m.Gain[18][17] = mixSmall.InputGain[32, 33];
-                m.MixerValues[18][18] = mixSmall.MixMatrix[32, 33];
-                m.Gain[18][18] = mixSmall.InputGain[32, 33];
+                m.MixerValues[18][17] = mixSmall.MixMatrix[33, 33];
+                m.Gain[18][17] = mixSmall.InputGain[33, 33];
+                m.MixerValues[18][18] = mixSmall.MixMatrix[33, 33];
+                m.Gain[18][18] = mixSmall.InputGain[33, 33];
             }
             else
             {
@@ -2233,7 +2232,7 @@ namespace Ixdenex.app.Service
             m.ExtMixer[0][mixExt.AlgIndexValue[1]] = mixExt.MixMatrix[mixExt.AlgIndexValue[1], 0];
             m.ExtMixer[1][mixExt.AlgIndexValue[1]] = mixExt.MixMatrix[mixExt.AlgIndexValue[1], 1];
             m.ExtMixer[2][mixExt.AlgIndexValue[1]] = mixExt.MixMatrix[mixExt.AlgIndexValue[1], 2];
-            m.ExtMixer[3][mixExt.AlgIndexValue[1]] = mixExt.MixMatrix[mixExt.AlgIndexValue[0], 3];
+            m.ExtMixer[3][mixExt.AlgIndexValue[1]] = mixExt.MixMatrix[mixExt.AlgIndexValue[1], 3];
 
 
             return m;
@@ -2318,7 +2317,7 @@ namespace Ixdenex.app.Service
             if (dspParamDic["Output"].Count >= 34)
             {
                 for (int i = 0; i < 16; i++)
-                    m.DanteOutChanName[i] = (dspParamDic["Output"][i + 1] as Outputter).Alias;
+                    m.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
             }
 
             m.InputName = new NotifyValue<string>[dspParamDic["InputSource"].Count];

@@ -19,7 +19,7 @@ namespace Ixdenex.app.View.SimpleView
 
         public override bool CanPaste(IViewData viewData)
         {
-            AllMixerViewData vd = viewData as AllMixerViewData;
+            DanteChnViewData vd = viewData as DanteChnViewData;
             return vd != null;
         }
 
@@ -29,7 +29,7 @@ namespace Ixdenex.app.View.SimpleView
 
         public override object Clone()
         {
-            AllMixerViewData vd = new AllMixerViewData();
+            DanteChnViewData vd = new DanteChnViewData();
             return vd;
         }
     }
