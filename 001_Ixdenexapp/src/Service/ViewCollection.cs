@@ -19,7 +19,7 @@ namespace Ixdenex.app.Service
         public static Dictionary<string, BaseView> BaseMainViewDic { get; } = new Dictionary<string, BaseView>();
 
         /// <summary>The eight DCA / group views.</summary>
-        public static List<DcaView> DcaViewList { get; } = new List<DcaView>();
+        public static List<DcaView> DcaViewList { get; } = Enumerable.Range(0, 8).Select(i => GetView<DcaView>("DcaView" + i)).ToList();
 
         public static IEnumerable<BaseView> Views => ViewDic.Values.OfType<BaseView>().ToList();
 
