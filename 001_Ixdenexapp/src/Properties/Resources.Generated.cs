@@ -229,6 +229,33 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 命令(十六进制) 的本地化字符串。
+        /// </summary>
+        public static string CcDForm_Command {
+            get {
+                return ResourceManager.GetString("CcDForm_Command", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 UDP端口:  的本地化字符串。
+        /// </summary>
+        public static string CcDForm_Port {
+            get {
+                return ResourceManager.GetString("CcDForm_Port", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 中控命令 的本地化字符串。
+        /// </summary>
+        public static string CcDForm_Title {
+            get {
+                return ResourceManager.GetString("CcDForm_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 自动混音 的本地化字符串。
         /// </summary>
         public static string ChanAutoMixerControl_AutoMixer {
@@ -331,6 +358,24 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 应用 的本地化字符串。
+        /// </summary>
+        public static string DanteRouteForm_Apply {
+            get {
+                return ResourceManager.GetString("DanteRouteForm_Apply", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 刷新 的本地化字符串。
+        /// </summary>
+        public static string DanteRouteForm_Refresh {
+            get {
+                return ResourceManager.GetString("DanteRouteForm_Refresh", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 Dante视图 的本地化字符串。
         /// </summary>
         public static string DanteViewTextT {
@@ -421,11 +466,29 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 添加 的本地化字符串。
+        /// </summary>
+        public static string DevList_Add {
+            get {
+                return ResourceManager.GetString("DevList_Add", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 保存场景 的本地化字符串。
         /// </summary>
         public static string DevList_SaveSence {
             get {
                 return ResourceManager.GetString("DevList_SaveSence", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 搜索 的本地化字符串。
+        /// </summary>
+        public static string DevList_Search {
+            get {
+                return ResourceManager.GetString("DevList_Search", resourceCulture);
             }
         }
         
@@ -436,6 +499,24 @@ namespace Ixdenex.app.Properties {
             get {
                 object obj = ResourceManager.GetObject("Dev_No", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 设备名称: 的本地化字符串。
+        /// </summary>
+        public static string DevsetForm_Alias {
+            get {
+                return ResourceManager.GetString("DevsetForm_Alias", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 设备设置 的本地化字符串。
+        /// </summary>
+        public static string DevsetForm_Title {
+            get {
+                return ResourceManager.GetString("DevsetForm_Title", resourceCulture);
             }
         }
         
@@ -684,6 +765,24 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 关于 的本地化字符串。
+        /// </summary>
+        public static string FormAbout_Title {
+            get {
+                return ResourceManager.GetString("FormAbout_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 版本:  的本地化字符串。
+        /// </summary>
+        public static string FormAbout_Version {
+            get {
+                return ResourceManager.GetString("FormAbout_Version", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 反馈抑制 的本地化字符串。
         /// </summary>
         public static string InAFCMixerView_Text {
@@ -911,6 +1010,42 @@ namespace Ixdenex.app.Properties {
         public static string Local_OUT_Text {
             get {
                 return ResourceManager.GetString("Local_OUT_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 设备IP: 的本地化字符串。
+        /// </summary>
+        public static string LoginView_Device {
+            get {
+                return ResourceManager.GetString("LoginView_Device", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 登录 的本地化字符串。
+        /// </summary>
+        public static string LoginView_Login {
+            get {
+                return ResourceManager.GetString("LoginView_Login", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 密码: 的本地化字符串。
+        /// </summary>
+        public static string LoginView_Password {
+            get {
+                return ResourceManager.GetString("LoginView_Password", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 用户名: 的本地化字符串。
+        /// </summary>
+        public static string LoginView_User {
+            get {
+                return ResourceManager.GetString("LoginView_User", resourceCulture);
             }
         }
         
@@ -1411,6 +1546,33 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 停止重连 的本地化字符串。
+        /// </summary>
+        public static string ReConnectForm_Stop {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Stop", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 与 {0} 的连接已断开，正在重新连接... {1} 秒 的本地化字符串。
+        /// </summary>
+        public static string ReConnectForm_Text {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 重新连接 的本地化字符串。
+        /// </summary>
+        public static string ReConnectForm_Title {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         public static global::System.Drawing.Bitmap Rec_Gain_bg {
@@ -1431,11 +1593,83 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 关闭 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Close {
+            get {
+                return ResourceManager.GetString("RegisterForm_Close", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 注册码: 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Key {
+            get {
+                return ResourceManager.GetString("RegisterForm_Key", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 加密锁定 的本地化字符串。
         /// </summary>
         public static string RegisterForm_KeyLock {
             get {
                 return ResourceManager.GetString("RegisterForm_KeyLock", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 已注册 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Registered {
+            get {
+                return ResourceManager.GetString("RegisterForm_Registered", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 注册 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Send {
+            get {
+                return ResourceManager.GetString("RegisterForm_Send", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 正在发送注册码... 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Sending {
+            get {
+                return ResourceManager.GetString("RegisterForm_Sending", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 注册信息 的本地化字符串。
+        /// </summary>
+        public static string RegisterForm_Title {
+            get {
+                return ResourceManager.GetString("RegisterForm_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 调用 的本地化字符串。
+        /// </summary>
+        public static string SceneView_Call {
+            get {
+                return ResourceManager.GetString("SceneView_Call", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 场景{0} 的本地化字符串。
+        /// </summary>
+        public static string SceneView_Scene {
+            get {
+                return ResourceManager.GetString("SceneView_Scene", resourceCulture);
             }
         }
         
@@ -1506,11 +1740,56 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 升级 的本地化字符串。
+        /// </summary>
+        public static string Upgrading_Title {
+            get {
+                return ResourceManager.GetString("Upgrading_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 正在等待设备升级结果... 的本地化字符串。
+        /// </summary>
+        public static string Upgrading_Wait {
+            get {
+                return ResourceManager.GetString("Upgrading_Wait", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 类型 的本地化字符串。
         /// </summary>
         public static string UserForm_ListviewType {
             get {
                 return ResourceManager.GetString("UserForm_ListviewType", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 正在加载... 的本地化字符串。
+        /// </summary>
+        public static string WaitForm_Loading {
+            get {
+                return ResourceManager.GetString("WaitForm_Loading", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 DSP资源已满，无法再添加模块 的本地化字符串。
+        /// </summary>
+        public static string WarnningForm_CpuFull {
+            get {
+                return ResourceManager.GetString("WarnningForm_CpuFull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 警告 的本地化字符串。
+        /// </summary>
+        public static string WarnningForm_Title {
+            get {
+                return ResourceManager.GetString("WarnningForm_Title", resourceCulture);
             }
         }
         
