@@ -18,6 +18,10 @@ namespace Ixdenex.gui.UserControls
     {
         private readonly ValueBinder _binder;
         private object _currentValue;
+        private int _decimalOffset;
+        private bool _isDisRealValue = true;
+        private bool _isFloat;
+        private bool _showInvert;
 
         public MyTextBox()
         {
@@ -46,11 +50,25 @@ namespace Ixdenex.gui.UserControls
             set { Text = value; }
         }
 
-        public int DecimalOffset { get; set; }
+        public int DecimalOffset
+        {
+            get { return _decimalOffset; }
+            set { _decimalOffset = value; ShowValue(); }
+        }
+
         /// <summary>Show the number in real units rather than the raw device value.</summary>
-        public bool IsDisRealValue { get; set; } = true;
+        public bool IsDisRealValue
+        {
+            get { return _isDisRealValue; }
+            set { _isDisRealValue = value; ShowValue(); }
+        }
+
         /// <summary>The raw value is in hundredths and a decimal point may be typed.</summary>
-        public bool IsFloat { get; set; }
+        public bool IsFloat
+        {
+            get { return _isFloat; }
+            set { _isFloat = value; ShowValue(); }
+        }
         public bool IsNegative { get; set; } = true;
         /// <summary>Only number characters can be typed.</summary>
         public bool IsNumberText { get; set; }
@@ -63,7 +81,11 @@ namespace Ixdenex.gui.UserControls
         public float MinVal { get; set; }
         public float MaxVal { get; set; }
         /// <summary>Shows the value with its sign turned round.</summary>
-        public bool ShowInvert { get; set; }
+        public bool ShowInvert
+        {
+            get { return _showInvert; }
+            set { _showInvert = value; ShowValue(); }
+        }
         public ushort ControlId { get; set; }
         public ushort LinkControlId { get; set; }
         public bool IsExternalPaint { get; set; }
@@ -90,6 +112,7 @@ namespace Ixdenex.gui.UserControls
 
         private void ShowValue()
         {
+            if (_binder == null || (Value == null && _currentValue == null)) return;
             // A change from the device does not overwrite what the user is typing.
             if (Focused && Value != null) return;
             Text = FormatValue();
