@@ -8,7 +8,7 @@ using Ixdenex.gui.Lib;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A fader. Its scale is DividedPoints (MinValue..MaxValue when fewer than two points), each
+    /// A fader. Its scale is DividedPoints (else the bound value's Min..Max, else MinValue..MaxValue), each
     /// point evenly spaced along the track. A drag, the wheel or the arrow keys change the bound
     /// value, which stops at the ends of the scale and of the value's own Min..Max.
     /// </summary>
@@ -82,6 +82,7 @@ namespace Ixdenex.gui.UserControls
             get
             {
                 if (_dividedPoints.Length >= 2) return Array.ConvertAll(_dividedPoints, p => (double)p);
+                if (_binder.HasRange) return new[] { _binder.Min.Value, _binder.Max.Value };
                 return new double[] { MinValue, MaxValue };
             }
         }

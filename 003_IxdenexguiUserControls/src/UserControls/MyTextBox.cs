@@ -20,7 +20,7 @@ namespace Ixdenex.gui.UserControls
         private object _currentValue;
         private int _decimalOffset;
         private bool _isDisRealValue = true;
-        private bool _isFloat;
+        private bool _isFloat = true;
         private bool _showInvert;
 
         public MyTextBox()
@@ -63,7 +63,7 @@ namespace Ixdenex.gui.UserControls
             set { _isDisRealValue = value; ShowValue(); }
         }
 
-        /// <summary>The raw value is in hundredths and a decimal point may be typed.</summary>
+        /// <summary>The raw value is in hundredths (the default) and a decimal point may be typed.</summary>
         public bool IsFloat
         {
             get { return _isFloat; }

@@ -13,6 +13,8 @@ namespace Ixdenex.gui.UserControls
 
         public MyUpdownControl()
         {
+            // A count (a priority), not hundredths.
+            IsFloat = false;
             _arrows.Paint += Arrows_Paint;
             _arrows.MouseDown += (s, e) => StepValue(e.Y < _arrows.Height / 2 ? 1 : -1, StepVlue);
             Controls.Add(_arrows);
