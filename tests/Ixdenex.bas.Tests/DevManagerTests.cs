@@ -17,12 +17,18 @@ namespace Ixdenex.bas.Tests
     /// <summary>The stand-in processor on ModuleInfo.Port, and the device link started without a form.</summary>
     public class StandInFixture : IDisposable
     {
-        public DspProcessor Dsp { get; } = new DspProcessor(BasicConfig.ModuleInfo.Port, "DSP-Test");
+        public DspProcessor Dsp { get; private set; }
 
         public StandInFixture()
         {
-            Dsp.Start();
+            PowerOn();
             DevManager.Instance.Start(null);
+        }
+
+        public void PowerOn()
+        {
+            Dsp = new DspProcessor(BasicConfig.ModuleInfo.Port, "DSP-Test");
+            Dsp.Start();
         }
 
         public void Dispose()
@@ -41,10 +47,12 @@ namespace Ixdenex.bas.Tests
     [Collection("DevManager")]
     public class DevManagerTests
     {
+        private readonly StandInFixture _fixture;
         private readonly DspProcessor _dsp;
 
         public DevManagerTests(StandInFixture fixture)
         {
+            _fixture = fixture;
             _dsp = fixture.Dsp;
         }
 
@@ -208,17 +216,54 @@ namespace Ixdenex.bas.Tests
         }
 
         [Fact]
-        public void DanteRxChannelsArePagedToTheRequester()
+        public void DanteRouteChangeIsAnnouncedAndReadBackByPage()
         {
             LogIn();
+            var route = new Protocal.DanteRxChannel { Id = 9, TxChnName = Protocal.StrBytes("Mic", 32) };
             NetEventArgs e = WaitFor(h => DevManager.DanteEvent += h, h => DevManager.DanteEvent -= h,
+                () => Protocal.SendDanteData(DevManager.CurrentDevice.Ip, route.ToBytes(), Protocal.EMsgDante.dchr));
+            Assert.Equal(Protocal.EMsgDante.DANTE_CHANGE, (Protocal.EMsgDante)e.MsgSub);
+            Assert.Equal(2u, (uint)e.Obj & 2u);
+
+            e = WaitFor(h => DevManager.DanteEvent += h, h => DevManager.DanteEvent -= h,
                 () => Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, Protocal.EMsgDante.dchri, 1));
             Assert.Equal(Protocal.EMsgDante.DANTE_RXCHN, (Protocal.EMsgDante)e.MsgSub);
             Assert.Equal(BitConverter.ToUInt32(UDP.LocalIP.GetAddressBytes(), 0), e.MsgSrc);
             Assert.Equal(16, e.MsgTotalnum);
             var chns = (Protocal.DanteRxChannel[])e.Obj;
             Assert.Equal(8, chns.Length);
-            Assert.Equal(8, chns[0].Id);
+            Assert.Equal("Mic", Protocal.BytesStr(chns[1].TxChnName, 0, 32));
+        }
+
+        [Fact]
+        public void UsbPlayStatusFollowsThePlayer()
+        {
+            LogIn();
+            IPAddress ip = DevManager.CurrentDevice.Ip;
+            WaitFor(h => DevManager.UsbPlayStatusGetted += h, h => DevManager.UsbPlayStatusGetted -= h,
+                () => Protocal.PlayUsbPlayList(ip, new Protocal.UsbPlayItem { cmd = 1 }));
+            NetEventArgs e = WaitFor(h => DevManager.UsbPlayStatusGetted += h, h => DevManager.UsbPlayStatusGetted -= h,
+                () => Protocal.PlayUsbPlayList(ip, new Protocal.UsbPlayItem { cmd = 226 }));
+            Assert.Equal(1, ((Protocal.UsbPlayItem2)e.Obj).cmd);
+        }
+
+        [Fact]
+        public void LostLinkReconnectsWhenTheProcessorReturns()
+        {
+            LogIn();
+            SubDevice.MAX_KEEP_ALIVE_TIME = 1;
+            try
+            {
+                WaitFor(h => DevManager.DeviceReconnect += h, h => DevManager.DeviceReconnect -= h, _dsp.Dispose);
+                Assert.False(DevManager.ConnState);
+                Assert.True(DevManager.IsReconnect);
+                WaitFor(h => DevManager.DeviceRecSucc += h, h => DevManager.DeviceRecSucc -= h, _fixture.PowerOn);
+                Assert.True(DevManager.ConnState);
+            }
+            finally
+            {
+                SubDevice.MAX_KEEP_ALIVE_TIME = 4;
+            }
         }
     }
 }

@@ -121,9 +121,14 @@ namespace Ixdenex.bas.Manager
         public void Start(Form owner)
         {
             _owner = owner;
-            if (owner != null)
-                using (Graphics g = owner.CreateGraphics())
+            try
+            {
+                using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
                     DpixRatio = g.DpiX / 96f;
+            }
+            catch (Exception)
+            {
+            }
             if (_running)
                 return;
             UDP.SelectLocalIP(SearchAddress, Port);
@@ -414,7 +419,6 @@ namespace Ixdenex.bas.Manager
                         RequestTopo();
                     break;
                 case NetCmd.UpgradeResult:
-                    SubDevice.MAX_KEEP_ALIVE_TIME = 4;
                     Raise(UpdateDev, e);
                     break;
                 case NetCmd.Meter:
