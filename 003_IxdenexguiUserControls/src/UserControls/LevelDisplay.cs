@@ -9,7 +9,7 @@ namespace Ixdenex.gui.UserControls
 {
     /// <summary>
     /// A read-only vertical meter. The bar shows the bound value on the DividedPoints scale
-    /// (MinValue..MaxValue when fewer than two points) and repaints when the value changes;
+    /// (else the value's Min..Max, else MinValue..MaxValue) and repaints when the value changes;
     /// the scale is marked beside the bar.
     /// </summary>
     public class LevelDisplay : Control
@@ -78,6 +78,7 @@ namespace Ixdenex.gui.UserControls
             get
             {
                 if (_dividedPoints.Length >= 2) return Array.ConvertAll(_dividedPoints, p => (double)p);
+                if (_binder.HasRange) return new[] { _binder.Min.Value, _binder.Max.Value };
                 return new double[] { MinValue, MaxValue };
             }
         }
