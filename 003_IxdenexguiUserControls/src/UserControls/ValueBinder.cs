@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using Ixdenex.bas.NetData;
 
@@ -17,6 +18,8 @@ namespace Ixdenex.gui.UserControls
         private readonly Control _owner;
         private readonly Action _changed;
         private INotifyValue _value;
+        private PropertyInfo _min;
+        private PropertyInfo _max;
 
         public ValueBinder(Control owner, Action changed)
         {
@@ -32,6 +35,8 @@ namespace Ixdenex.gui.UserControls
                 if (_value != null)
                     _value.PropertyChanged -= Value_PropertyChanged;
                 _value = value;
+                _min = value?.GetType().GetProperty("Min");
+                _max = value?.GetType().GetProperty("Max");
                 if (_value != null)
                     _value.PropertyChanged += Value_PropertyChanged;
                 _changed();
@@ -54,12 +59,12 @@ namespace Ixdenex.gui.UserControls
 
         public double? Min
         {
-            get { return ToNumber(_value?.GetType().GetProperty("Min")?.GetValue(_value)); }
+            get { return ToNumber(_min?.GetValue(_value)); }
         }
 
         public double? Max
         {
-            get { return ToNumber(_value?.GetType().GetProperty("Max")?.GetValue(_value)); }
+            get { return ToNumber(_max?.GetValue(_value)); }
         }
 
         /// <summary>True when the bound value carries a range (Min below Max).</summary>
