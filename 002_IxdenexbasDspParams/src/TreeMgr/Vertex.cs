@@ -85,19 +85,16 @@ namespace Ixdenex.bas.TreeMgr
                     HookChanges(pair.Key, i, pair.Value[i]);
         }
 
+        /// <summary>Sets a NotifyValue field, an int[] field (a comma list) or a property of the param.</summary>
         private static void SetMember(BaseParam param, string name, string text)
         {
             MemberInfo member = param.GetType().GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
-            Type type = member is FieldInfo f ? f.FieldType : ((PropertyInfo)member).PropertyType;
-            object current = member is FieldInfo f2 ? f2.GetValue(param) : null;
-            if (current is INotifyValue nv)
+            if (member is FieldInfo field && field.GetValue(param) is INotifyValue nv)
                 nv.Value = Parse(nv.GetType().GetGenericArguments()[0], text);
-            else if (type == typeof(int[]))
-                ((FieldInfo)member).SetValue(param, text.Split(',').Select(s => int.Parse(s.Trim())).ToArray());
-            else if (member is FieldInfo field)
-                field.SetValue(param, Parse(type, text));
+            else if (member is FieldInfo array)
+                array.SetValue(param, text.Split(',').Select(s => int.Parse(s.Trim())).ToArray());
             else
-                ((PropertyInfo)member).SetValue(param, Parse(type, text));
+                ((PropertyInfo)member).SetValue(param, Parse(((PropertyInfo)member).PropertyType, text));
         }
 
         private void HookChanges(string key, int index, BaseParam param)
@@ -142,7 +139,7 @@ namespace Ixdenex.bas.TreeMgr
         /// <summary>Sets every value back to the default topology's.</summary>
         public void LoadDefaultTopo()
         {
-            Apply(ReadBytes(new Vertex().ToBytes(), out _), false);
+            Apply(ReadBytes(new Vertex().ToBytes(), null), false);
         }
 
         #region .dat
@@ -175,16 +172,18 @@ namespace Ixdenex.bas.TreeMgr
         /// <summary>Takes in every value ToBytes gave, without reporting them to the device link.</summary>
         public void FromBytes(byte[] data)
         {
-            Apply(ReadBytes(data, out _), false);
+            Apply(ReadBytes(data, null), false);
         }
 
-        private Dictionary<string, List<List<object>>> ReadBytes(byte[] data, out string topoKey)
+        /// <summary>The values ToBytes wrote; null when topoKey is given and the data holds another topology.</summary>
+        private Dictionary<string, List<List<object>>> ReadBytes(byte[] data, string topoKey)
         {
             using (var r = new BinaryReader(new MemoryStream(data)))
             {
                 if (r.ReadString() != Magic)
                     throw new InvalidDataException("Not a scene of this program.");
-                topoKey = r.ReadString();
+                if (r.ReadString() != topoKey && topoKey != null)
+                    return null;
                 var result = new Dictionary<string, List<List<object>>>();
                 int modules = r.ReadInt32();
                 for (int m = 0; m < modules; m++)
@@ -215,8 +214,8 @@ namespace Ixdenex.bas.TreeMgr
         /// </summary>
         public bool Load(string topoKey, string path, bool isSendToDevice)
         {
-            var values = ReadBytes(File.ReadAllBytes(path), out string fileKey);
-            if (fileKey != topoKey)
+            var values = ReadBytes(File.ReadAllBytes(path), topoKey);
+            if (values == null)
                 return false;
             Apply(values, isSendToDevice);
             return true;
