@@ -169,9 +169,9 @@ namespace PanelControlsDLL
         private void DevManager_IsRespResEvent(object sender, USBEventArgs e)
         {
             IsRespCmdData isResp = (IsRespCmdData)sender;
-            // Only replies with msgtype 6 produce a message, and a state of 1 is reported as
+            // Only the reply to an IP change produces a message, and a state of 1 is reported as
             // success.
-            if (isResp.msgtype == 6)
+            if (isResp.msgtype == (byte)MsgType.ModifyIP)
                 CtrlBase.MsgBoxShow(LanguageConfig.tip[InterfaceFunc.type], isResp.state == 1 ? LanguageConfig.SetSuccess[InterfaceFunc.type] : LanguageConfig.SetFaild[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
         }
         #endregion
@@ -585,8 +585,8 @@ namespace PanelControlsDLL
 
         private void MainForm_SizeChanged(object sender, EventArgs e)
         {
-            MainFormStartX = Location.X;
-            MainFormStartY = Location.Y;
+            // Embedded, the origin is the host window's, which InterfaceFunc.LocationChanged stores.
+            if (TopLevel) { MainFormStartX = Location.X; MainFormStartY = Location.Y; }
             MainFormWidth = this.Width;
             MainFormHeight = this.Height;
             panel_home.Location = new System.Drawing.Point(0, 0);
@@ -603,8 +603,7 @@ namespace PanelControlsDLL
 
         private void MainForm_LocationChanged(object sender, EventArgs e)
         {
-            MainFormStartX = Location.X;
-            MainFormStartY = Location.Y;
+            if (TopLevel) { MainFormStartX = Location.X; MainFormStartY = Location.Y; }
         }
         public void ChangeFontSize(System.Drawing.Font font)
         {

@@ -178,7 +178,7 @@ namespace PanelControlsDLL.Forms
                         break;
                     case CmdStatus.PresetData:
                         PresetCmdData presetcmd = (PresetCmdData)ToStruct(_item.SendData, typeof(PresetCmdData));
-                        if (presetcmd.Value.Length < 2) return;
+                        if (presetcmd.Value.Length < 2) continue;
                         menu = Encoding.Default.GetString(presetcmd.ThirdArea);
                         break;
                     case CmdStatus.SourceMixerSetData://矩阵
@@ -664,7 +664,7 @@ namespace PanelControlsDLL.Forms
                     fileStream.Read(UpGradeByte, 0, System.Convert.ToInt32(fileStream.Length));
                     fileStream.Close();
 
-                    EventHandler_Upgrading.Invoke(UpGradeByte, null);
+                    UpgradeForm.EventHandler_Upgrading?.Invoke(UpGradeByte, null);
 
                 }
             }

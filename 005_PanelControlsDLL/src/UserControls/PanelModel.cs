@@ -438,9 +438,9 @@ namespace PanelControlsDLL.UserControls
             string ip = sender as string;
             if (ip.Equals(_panelSettingInfo.panel_ip))
             {
-                // Goes through the click handler, which forces the selection on only if the
-                // previous click was within the double-click time and otherwise toggles it.
-                Panel1_MouseDown(null, null);
+                // The panel is selected again, since only selected panels are sent to.
+                isChecked = true;
+                panel1.Refresh();
                 upgradeinfo(UpgradeForm.UpGradeByte);
             }
         }
