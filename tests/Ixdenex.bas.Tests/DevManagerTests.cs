@@ -127,6 +127,17 @@ namespace Ixdenex.bas.Tests
         }
 
         [Fact]
+        public void LoginWithoutAnswerTimesOut()
+        {
+            var absent = new LogicDevice { Ip = IPAddress.Parse("127.0.0.2") };
+            NetEventArgs e = WaitFor(h => DevManager.DeviceLogining += h, h => DevManager.DeviceLogining -= h,
+                () => DevManager.Login(absent, "root", "root"), x => x.Result != Protocal.StrCode.NETWORK_MSG_SEND_OK);
+            Assert.Equal(Protocal.StrCode.NETWORK_MSG_TIME_OUT, e.Result);
+            Assert.Equal(absent.Ip, e.Ip);
+            Assert.False(DevManager.ConnState);
+        }
+
+        [Fact]
         public void ParameterChangeReachesItsStructField()
         {
             LogIn();
