@@ -181,6 +181,23 @@ namespace Ixdenex.gui.Tests
         }
 
         [Fact]
+        public void AValueChangedOnTheDeviceThreadReachesTheShownControl()
+        {
+            var gain = new NotifyValue<short>(-7200, 1200) { Value = 0 };
+            var box = new MyTextBox { DecimalOffset = 1, Value = gain };
+            using (var form = new Form())
+            {
+                form.Controls.Add(box);
+                form.Show();
+                var device = new System.Threading.Thread(() => gain.Value = -600);
+                device.Start();
+                device.Join();
+                Application.DoEvents();
+                Assert.Equal("-6.0", box.Text);
+            }
+        }
+
+        [Fact]
         public void ComboFormBoxChoiceSetsValueAndValueSelectsItem()
         {
             var mode = new NotifyValue<byte>(0);

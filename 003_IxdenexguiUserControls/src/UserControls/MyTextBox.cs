@@ -22,6 +22,7 @@ namespace Ixdenex.gui.UserControls
         private bool _isDisRealValue = true;
         private bool _isFloat = true;
         private bool _showInvert;
+        private bool _editing;
 
         public MyTextBox()
         {
@@ -114,7 +115,7 @@ namespace Ixdenex.gui.UserControls
         {
             if (_binder == null || (Value == null && _currentValue == null)) return;
             // A change from the device does not overwrite what the user is typing.
-            if (Focused && Value != null) return;
+            if (_editing && Value != null) return;
             Text = FormatValue();
         }
 
@@ -136,8 +137,8 @@ namespace Ixdenex.gui.UserControls
         {
             if (Value == null || ReadOnly) return false;
             bool ok = TryCommit();
-            // Shown even while focused, so the box holds what the value now is.
-            if (!ok || Focused) Text = FormatValue();
+            _editing = false;
+            Text = FormatValue();
             return ok;
         }
 
@@ -173,6 +174,7 @@ namespace Ixdenex.gui.UserControls
                     e.Handled = true;
             }
             base.OnKeyPress(e);
+            if (!e.Handled && c != '\r') _editing = true;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -190,10 +192,7 @@ namespace Ixdenex.gui.UserControls
         {
             base.OnLeave(e);
             if (Value != null)
-            {
                 CommitText();
-                Text = FormatValue();
-            }
         }
     }
 
