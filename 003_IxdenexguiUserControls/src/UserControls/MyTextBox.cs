@@ -181,7 +181,7 @@ namespace Ixdenex.gui.UserControls
         {
             if (e.KeyCode == Keys.Enter)
             {
-                CommitText();
+                if (_editing) CommitText();
                 SelectAll();
                 e.SuppressKeyPress = true;
             }
@@ -191,7 +191,8 @@ namespace Ixdenex.gui.UserControls
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            if (Value != null)
+            // Only a typed text is written: the shown text is rounded to DecimalOffset.
+            if (Value != null && _editing)
                 CommitText();
         }
     }
