@@ -174,6 +174,7 @@ namespace Ixdenex.app.View.SimpleView
             myTextBox1.ButtonSelectClick += Delect_text;
             myTextBox1.OnMouseLongDown += Clear_text;
             myTextBox1.TbTextChanged += MyTextChanged;
+            myTextBox1.TbTextChanged += txtCode_TextChanged;
             TelView.ViewChangedEvent += View_Changed;
         }
 

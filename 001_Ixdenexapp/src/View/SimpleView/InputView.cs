@@ -23,7 +23,7 @@ using Ixdenex.gui.UserControls;
 using System.Windows.Forms;
 using static Ixdenex.bas.Configuration.BasicConfig;
 using Application = System.Windows.Forms.Application;
-using Ixdenex.app.Configuration.DeviceConfig;
+using static Ixdenex.app.Configuration.DeviceConfig;
 
 namespace Ixdenex.app.View.SimpleView {
 	[System.ComponentModel.ToolboxItem(false)]

@@ -30,9 +30,6 @@ namespace Ixdenex.app.View.SimpleView
 	[ToolboxItem(true)]
 	public class MainView : BaseView
 	{
-		[DllImport("user32.dll")]
-		public static extern void GetCursorPos(out Point pt);
-
 		private readonly Dictionary<string, UPanel> _arrUPanel = new Dictionary<string, UPanel>();
 		private readonly List<UPanel> _flowUPanels = new List<UPanel>();
 		private readonly Dictionary<string, Panel> _mainViewPnls = new Dictionary<string, Panel>();
@@ -276,9 +273,7 @@ namespace Ixdenex.app.View.SimpleView
 
 		private void ProcTimertick(object sender, EventArgs e)
 		{
-			Point point;
-			GetCursorPos(out point);
-			point = PointToClient(point);
+			Point point = PointToClient(Cursor.Position);
 			var areaLeft = new Rectangle(0, 0, Width / 3, Height);
 			var areaRight = new Rectangle(Width * 2 / 3, 0, Width / 3, Height);
 			leftbutton.Visible = false;
@@ -672,7 +667,7 @@ namespace Ixdenex.app.View.SimpleView
 				pnl.Height = view.Height;
 				pnl.Width = view.Width;
 				pnl.Controls.Add(view);
-				pnl.Name = _usbViewDtStgs[i];
+				pnl.Name = _telViewDtStgs[i];
 				pnl.Visible = false;
 				pnlFlow.Controls.Add(pnl);
 				_telPanels.Add(pnl);
