@@ -240,13 +240,21 @@ namespace DspStandIn
                         break;
                     }
                     _upload = _upload.Concat(data).ToArray();
+                    StrCode taken = StrCode.NETWORK_MSG_OK;
                     if (msg.MsgNum + 1 == msg.MsgTotalnum)
                     {
-                        Scenes[msg.MsgSub] = _upload;
-                        Vertex.FromBytes(_upload);
+                        try
+                        {
+                            Vertex.FromBytes(_upload);
+                            Scenes[msg.MsgSub] = _upload;
+                        }
+                        catch (Exception ex) when (ex is InvalidDataException || ex is EndOfStreamException)
+                        {
+                            taken = StrCode.FAILURE_STR_CODE;
+                        }
                         _upload = null;
                     }
-                    Reply(from, cmd, StrCode.NETWORK_MSG_OK, null, msg.MsgSub, msg.MsgNum, msg.MsgTotalnum);
+                    Reply(from, cmd, taken, null, msg.MsgSub, msg.MsgNum, msg.MsgTotalnum);
                     break;
                 case NetCmd.SaveScene:
                     Scenes[msg.MsgSub] = Vertex.ToBytes();
