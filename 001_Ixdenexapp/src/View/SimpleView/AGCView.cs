@@ -11,7 +11,6 @@ using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Ixdenex.app.Properties;
 using Ixdenex.app.ThemeForm;
-using Ixdenex.gui.UserControls.Attribute;
 using Ixdenex.gui.UserControls.Diagram;
 
 namespace Ixdenex.app.View.SimpleView

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdenex.bas.Dev;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui;
@@ -114,7 +113,7 @@ namespace Ixdenex.app.View.SimpleView {
 
         public override void ViewDispose() {
             base.ViewDispose();
-            normalButton_ResetAll.Click -= normalButton_ResetAll_Click;            
+            normalButton_ResetAll.Click -= normalButton_ResetAll_Click_1;            
             // Base cleanup runs before the control itself is disposed.
             Dispose();
         }

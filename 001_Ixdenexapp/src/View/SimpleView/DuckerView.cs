@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using Ixdenex.gui;
 using Ixdenex.gui.UserControls;
-using System.Windows.Controls;
 using Label = System.Windows.Forms.Label;
 using MouseEventHandler = System.Windows.Forms.MouseEventHandler;
 using Panel = System.Windows.Forms.Panel;

@@ -16,12 +16,12 @@ namespace Ixdenex.app.View.SimpleView
     [ToolboxItem(false)]
     public partial class LimiterView : BaseView
     {
-        public LimiterView():base(EViewType.InputView,true)
+        public LimiterView():base(EViewType.OutputView,true)
         {
             InitializeComponent();
             // Must follow InitializeComponent, because SetView sets InOrOut on a child control
-            // created there, replacing the designer's OutputView.
-            this.SetView(EViewType.InputView);
+            // created there.
+            this.SetView(EViewType.OutputView);
             this.Resize += new EventHandler(LimiterView_Resize);
             this.Ratio = 0.833F;
         }
@@ -170,7 +170,7 @@ namespace Ixdenex.app.View.SimpleView
         public override void ViewDispose()
         {
             base.ViewDispose();
-            this.normalButton_ResetAll.Click -= new EventHandler(normalButton_ResetAll_Click);
+            this.normalButton_ResetAll.Click -= new EventHandler(normalButton_ResetAll_Click_1);
             Dispose();
         }
         #endregion

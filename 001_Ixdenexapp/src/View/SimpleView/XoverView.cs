@@ -257,7 +257,7 @@ namespace Ixdenex.app.View.SimpleView
         public override void ViewDispose()
         {
             base.ViewDispose();
-            this.normalButton_ResetAll.Click -= normalButton_ResetAll_Click;
+            this.normalButton_ResetAll.Click -= normalButton_ResetAll_Click_1;
             // This reaches the Dispose(bool) override below through virtual dispatch, which
             // releases components.
             base.Dispose();
