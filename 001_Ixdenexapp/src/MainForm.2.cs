@@ -23,12 +23,7 @@ using Ixdenex.app.Service;
 using Ixdenex.app.Presenters;
 using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.app.Forms;
-using Ixdenex.gui.Controls.Box;
 using Ixdenex.app.View;
-using Ixdenex.app.Presenters.SimplePresenter;
-using Ixdenex.gui.Common;
-using Ixdenex.gui.Themes;
-using Ixdenex.gui.Debug;
 
 namespace Ixdenex.app
 {
@@ -311,7 +306,7 @@ namespace Ixdenex.app
                         for (int i = 0; i < chns.Length; i++)
                         {
                             long index = (long)e.MsgNum * 8 + i;
-                            if (index < 0 || index >= DantePresenters.DanteRxChn.Length)
+                            if (index < 0 || index >= DantePresenters.DanteRxChn.Count)
                                 break;
                             DantePresenters.DanteRxChn[(int)index] = chns[i];
                             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)

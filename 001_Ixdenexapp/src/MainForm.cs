@@ -13,14 +13,11 @@ using Ixdenex.gui;
 using Ixdenex.gui.Controls;
 using Ixdenex.gui.Controls.Popup;
 using Ixdenex.gui.Lib;
-using Ixdenex.gui.Scroll;
 using Ixdenex.gui.UserControls;
-using Ixdenex.app.Public;
 
 using Ixdenex.bas;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.Configuration;
-using Ixdenex.app.Core;
 using Ixdenex.app.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.app.Service;
@@ -32,15 +29,9 @@ using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.NetData;
 using Ixdenex.app.Forms;
-using Ixdenex.app.Core.Net;
 using Microsoft.Win32;
-using Ixdenex.app.Core.Settings;
-using Ixdenex.app.Workshop.Configuration;
 using D1_User;
 using System.ComponentModel;
-using Ixdenex.app.Core.Settings.RouteEvents;
-using Ixdenex.app.Core.Enumerates;
-using Ixdenex.app.Core.Usb.Manager;
 
 namespace Ixdenex.app
 {

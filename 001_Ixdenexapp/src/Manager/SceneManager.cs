@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ixdenex.bas.Core;
-using Ixdenex.bas.Core.MSP;
 
 namespace Ixdenex.app.Manager
 {
