@@ -441,6 +441,24 @@ namespace Ixdenex.app.Properties {
         /// <summary>
         ///   查找类似 复位所有 的本地化字符串。
         /// </summary>
+        public static string DelayView_Meter {
+            get {
+                return ResourceManager.GetString("DelayView_Meter", resourceCulture);
+            }
+        }
+        
+        public static string DelayView_Text {
+            get {
+                return ResourceManager.GetString("DelayView_Text", resourceCulture);
+            }
+        }
+        
+        public static string DelayView_Usec {
+            get {
+                return ResourceManager.GetString("DelayView_Usec", resourceCulture);
+            }
+        }
+        
         public static string DelayView_ResetAll {
             get {
                 return ResourceManager.GetString("DelayView_ResetAll", resourceCulture);
