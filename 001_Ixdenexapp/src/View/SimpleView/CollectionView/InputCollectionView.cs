@@ -57,8 +57,9 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             {
                 if (_isUpdating)
                     return;
-                foreach (var data in ShownData)
-                    member(data).Value = quick.Value;
+                var value = quick.Value;
+                foreach (var data in ShownData.ToList())
+                    member(data).Value = value;
             };
             PropertyChangedEventHandler follow = (s, e) => UpdateQuick(quick, member);
             _quickUpdates.Add(() =>

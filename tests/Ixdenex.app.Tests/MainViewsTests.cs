@@ -1,0 +1,108 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Ixdenex.app.Containers;
+using Ixdenex.app.Service;
+using Ixdenex.app.View.SimpleView;
+using Ixdenex.app.View.SimpleView.CollectionView;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.gui.UserControls;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Ixdenex.app.Tests
+{
+    /// <summary>
+    /// The main views as MainForm builds them: the input strips in their container on a shown
+    /// window, the main view above them, the default topology's data.
+    /// </summary>
+    public class MainViewsTests
+    {
+        private static Form _window;
+
+        public MainViewsTests()
+        {
+            DevManager.CurrentVertex.LoadDefaultTopo();
+            ParamResetService.Init();
+            if (_window == null)
+            {
+                _window = new Form { Size = new Size(1400, 900) };
+                var panelInput = new SmartPanel { Location = new Point(0, 600), Size = new Size(700, 240) };
+                _window.Controls.Add(panelInput);
+                _window.Controls.Add(ViewCollection.GetView<MainView>());
+                _window.Show();
+                new ViewContainer(panelInput).ShowView(ViewCollection.GetView<InputCollectionView>());
+            }
+            ViewCollection.GetView<InputCollectionView>().UpdateViewData();
+            // As MainForm does on every topology taken in.
+            for (int i = 0; i < 8; i++)
+                ViewCollection.DcaViewList[i].ViewData = ViewDataService.GetViewData(typeof(DcaViewData), i);
+            ViewCollection.GetView<MainView>().UpdateAllData();
+        }
+
+        private static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        private static void Raise(Control c, string method, object args) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
+
+        private static Inputter Input(int ch) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][ch];
+
+        [Fact]
+        public void AStripsFaderAndMuteChangeItsChannel()
+        {
+            var strip = ViewCollection.GetView<InputView>("InputView1");
+            var mute = Input(1).Mute.Value;
+            Field<CheckedButton>(strip, "radioCheckButton_M").Checked = !mute;
+            Assert.Equal(!mute, Input(1).Mute.Value);
+
+            var fader = Field<LevelTrackBar>(strip, "levelTrackBar_Gain");
+            var gain = Input(1).ChanGain.Value;
+            Raise(fader, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
+            Raise(fader, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
+            Assert.NotEqual(gain, Input(1).ChanGain.Value);
+            Assert.Equal(1, CurrentIoView.CurrentInNumber);
+
+            // The quick M button of the input side mutes every strip.
+            ViewCollection.GetView<InputCollectionView>().Mute.Value = true;
+            Assert.True(Input(0).Mute.Value && Input(15).Mute.Value);
+        }
+
+        [Fact]
+        public void MainViewOpensAStageWithThatStagesData()
+        {
+            var main = ViewCollection.GetView<MainView>();
+            CurrentIoView.CurrentOutNumber = 2;
+            // Stage 12 of the built-in layout: the limiter of the current output.
+            var button = Field<Panel>(main, "btnPanel").Controls["12"];
+            Raise(button, "OnDoubleClick", System.EventArgs.Empty);
+
+            var panel = Field<System.Collections.Generic.Dictionary<string, Panel>>(main, "_mainViewPnls")["12"];
+            Assert.True(panel.Visible);
+            var data = Assert.IsType<LimiterViewData>(((BaseView)panel.Controls[0]).ViewData);
+            Assert.Same(DevManager.CurrentVertex.DspParamDic["Limiter"][2], data.LimParam);
+        }
+
+        [Fact]
+        public void CopyOnOneStripAndPasteOnAnotherCopiesTheValues()
+        {
+            var from = ViewCollection.GetView<InputView>("InputView3");
+            var to = ViewCollection.GetView<InputView>("InputView4");
+            Input(3).Mute.Value = true;
+            Input(3).ChanGain.Value = -1500;
+            Input(4).Mute.Value = false;
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
+            from.OnControlAndChild_MouseDown(from, click);
+            ClipboardOperate.Copy();
+            to.OnControlAndChild_MouseDown(to, click);
+            ClipboardOperate.Paste();
+
+            Assert.True(Input(4).Mute.Value);
+            Assert.Equal(-1500, Input(4).ChanGain.Value);
+            Assert.Equal("IN5", Input(4).Alias.Value);
+        }
+    }
+}
