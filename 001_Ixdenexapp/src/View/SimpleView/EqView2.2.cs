@@ -4,11 +4,8 @@ namespace Ixdenex.app.View.SimpleView
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Ixdenex.ClientUnit;
-    using Ixdenex.Enum;
     using Ixdenex.gui.UserControls;
     using Ixdenex.gui.UserControls.Diagram;
-    using Ixdenex.ClientUnit.Equipment;
     
     public partial class EqView2 : BaseView
     {

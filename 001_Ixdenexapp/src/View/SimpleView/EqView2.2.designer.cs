@@ -167,7 +167,7 @@ namespace Ixdenex.app.View.SimpleView
             this.fastChannels1.BackgroundImage = global::Ixdenex.app.Properties.Resources.DownArrow;
             this.fastChannels1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.fastChannels1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.fastChannels1.InOrOut = EViewType.输出;
+            this.fastChannels1.InOrOut = EViewType.Input;
             this.fastChannels1.Location = new System.Drawing.Point(1, 1);
             this.fastChannels1.Margin = new System.Windows.Forms.Padding(0);
             this.fastChannels1.Name = "fastChannels1";

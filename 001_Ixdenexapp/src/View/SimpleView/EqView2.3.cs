@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.gui;
-using Ixdenex.app.Manage;
 using Ixdenex.gui.UserControls;
 
 namespace Ixdenex.app.View.SimpleView

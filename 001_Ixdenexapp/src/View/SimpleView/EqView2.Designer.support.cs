@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 namespace Ixdenex.app.View.SimpleView
 {
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class EqView2 : BaseView
     {
 

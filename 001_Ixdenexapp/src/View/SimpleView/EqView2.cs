@@ -7,7 +7,6 @@ using Ixdenex.app.ThemeForm;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.DspParams;
-using Ixdenex.bas.General;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui;
@@ -21,10 +20,10 @@ namespace Ixdenex.app.View.SimpleView
     [ToolboxItem(false)]
     public partial class EqView2 : BaseView
     {
-        public EqView2() : base(EViewType.Output, true)
+        public EqView2() : base(EViewType.Input, true)
         {
             InitializeComponent();
-            SetView(EViewType.Output);
+            SetView(EViewType.Input);
             Resize += EqView_Resize;
             Ratio = 2.246f;
         }
@@ -461,7 +460,7 @@ namespace Ixdenex.app.View.SimpleView
         /// Must keep the same length and order as _modeName.
         /// </summary>
         private readonly TBQ_Type[] _modeData = { TBQ_Type.PEQ, TBQ_Type.LPF, TBQ_Type.HPF };
-        private readonly string[] _modeName = { "PEQ", "LS", "HS" };
+        private readonly string[] _modeName = { "PEQ", "LPF", "HPF" };
         private IContainer components = null;
         private CheckedButton checkedButton_ByPassAll;
         private Label label_Freq;

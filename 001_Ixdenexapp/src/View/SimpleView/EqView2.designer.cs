@@ -8,10 +8,7 @@ using System.ComponentModel;
 
 using DanteUi;
 using Ixdenex.gui.UserControls;
-using Ixdenex.gui.Page;
-using Ixdenex.gui.Page.Common;
 using Ixdenex.gui;
-using Ixdenex.gui.Common;
 
 namespace Ixdenex.app.View.SimpleView
 {

@@ -306,7 +306,7 @@ namespace Ixdenex.app.View.SimpleView
 		{
 			// This built-in layout is used when the system config gives no main view layout.
 			var viewConfig = DeviceConfig.SysConfig.MainViewConfig ??
-							 @"InputSourceView-0-12:80:116-Input-InputSourceViewData-1,ExpanderView-0-12:80:116-Exp-ExpanderViewData-2,EqView-0-12:80:116-EQ-EqViewData-3,CompressView-0-12:80:116-COMP-CompressViewData-4,AgcView-0-12:80:116-AGC-AgcViewData-5,AutoMixerView_AncView_DuckerView-3-12:80:116-AM-AutoMixerViewData_AncViewData_DuckerViewData-6,InAfcMixerView_AecView_InAnsMixerView-3-12:80:116-AFCAECANS-InAfcMixerViewData_AecViewData_InAnsMixerViewData-7,MatrixMixerView-4-12:80:116-AllMixer-MatrixMixerViewData-8,DelayView-1-12:80:116-Delay-DelayViewData-9,XoverView-1-12:80:116-XOVER-XoverViewData-10,GeqView-1-12:80:116-GEQ-GeqViewData-11,LimiterView-1-12:80:116-LIM-LimiterViewData-12,OutputSensitivityView-1-12:80:116-Output-OutputSensitivityViewData-13";
+							 @"InputSourceView-0-12:80:116-Input-InputSourceViewData-1,ExpanderView-0-12:80:116-Exp-ExpanderViewData-2,EqView2-0-12:80:116-EQ-EqView2Data-3,CompressView-0-12:80:116-COMP-CompressViewData-4,AgcView-0-12:80:116-AGC-AgcViewData-5,AutoMixerView_AncView_DuckerView-3-12:80:116-AM-AutoMixerViewData_AncViewData_DuckerViewData-6,AfcNewMixerView_AecView_InAnsMixerView-3-12:80:116-AFCAECANS-InAfcMixerViewData_AecViewData_InAnsMixerViewData-7,MatrixMixerView-4-12:80:116-AllMixer-MatrixMixerViewData-8,DelayView-1-12:80:116-Delay-DelayViewData-9,XoverView-1-12:80:116-XOVER-XoverViewData-10,GeqView-1-12:80:116-GEQ-GeqViewData-11,LimiterView-1-12:80:116-LIM-LimiterViewData-12,OutputSensitivityView-1-12:80:116-Output-OutputSensitivityViewData-13";
 			FlowConfigCovert(viewConfig);
 		}
 
@@ -1394,6 +1394,7 @@ namespace Ixdenex.app.View.SimpleView
 						break;
 					case EViewType.RoutingMatrix:
 					case EViewType.Delay:
+					case EViewType.DuckerView:
 					case EViewType.DelayPresetMatrix:
 						baseview.ViewData = ViewDataService.GetViewData(viewDataType);
 						break;
