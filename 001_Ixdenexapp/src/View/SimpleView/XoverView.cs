@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.bas;
 using Ixdenex.bas.Core.Topo_S;
+using Ixdenex.bas.DspParams;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui;
 using Ixdenex.gui.Lib;
