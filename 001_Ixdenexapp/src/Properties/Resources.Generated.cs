@@ -64,6 +64,60 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 图示均衡 的本地化字符串。
+        /// </summary>
+        public static string GeqView_Text {
+            get {
+                return ResourceManager.GetString("GeqView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 输出 的本地化字符串。
+        /// </summary>
+        public static string OutputSensitivityView_Text {
+            get {
+                return ResourceManager.GetString("OutputSensitivityView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 自动混音 的本地化字符串。
+        /// </summary>
+        public static string AutoMixerView_Text {
+            get {
+                return ResourceManager.GetString("AutoMixerView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 环境噪声补偿 的本地化字符串。
+        /// </summary>
+        public static string AncView_Text {
+            get {
+                return ResourceManager.GetString("AncView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 回声消除 的本地化字符串。
+        /// </summary>
+        public static string AecView_Text {
+            get {
+                return ResourceManager.GetString("AecView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   查找类似 噪声抑制 的本地化字符串。
+        /// </summary>
+        public static string InAnsMixerView_Text {
+            get {
+                return ResourceManager.GetString("InAnsMixerView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         public static global::System.Drawing.Bitmap AFC_MIC3 {
