@@ -48,7 +48,7 @@ namespace Ixdenex.app.UserControls.Component {
             for (var i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 if (_flowLayoutPanelMixers.Count > i)
                     _flowLayoutPanelMixers[i].Height = myFlowLayoutPanel_Mixer.Height - 10;
-            for (var i = 16; i < BasicConfig.ModuleInfo.InDigitChnNum + 16; i++)
+            for (var i = (int)BasicConfig.ModuleInfo.InChnnNum; i < BasicConfig.ModuleInfo.InDigitChnNum + BasicConfig.ModuleInfo.InChnnNum; i++)
                 if (_flowLayoutPanelMixers.Count > i)
                     _flowLayoutPanelMixers[i].Height = myFlowLayoutPanel_Mixer.Height - 10;
         }

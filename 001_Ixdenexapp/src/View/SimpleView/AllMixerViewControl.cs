@@ -1293,7 +1293,7 @@ namespace Ixdenex.app.View.SimpleView
             var lstCor = new List<Color>();
             bool is1 = _allMixerData.MixMatrixValues[afcIndex, row].Value && _allMixerData.ExtMixer[0][_allMixerData.AlgIndex.Value].Value;//afc is ok?
             bool is2 = _allMixerData.MixMatrixValues[ansIndex, row].Value && _allMixerData.ExtMixer[1][_allMixerData.AlgIndex.Value].Value;
-            bool is3 = _allMixerData.MixMatrixValues[aecIndex, row].Value && _allMixerData.ExtMixer[3][_allMixerData.AlgIndex.Value].Value;
+            bool is3 = _allMixerData.MixMatrixValues[aecIndex, row].Value && _allMixerData.ExtMixer[2][_allMixerData.AlgIndex.Value].Value;
             // At the crosspoint (16,16) the third check never counts, so it adds no stripe and
             // does not block the button.
             if ((row == 16 && col == 16))
