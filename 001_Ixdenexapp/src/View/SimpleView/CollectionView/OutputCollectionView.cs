@@ -130,6 +130,9 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
                 x += StripWidth;
             }
             _stripPanel.Size = new Size(Math.Max(x, Width), Height);
+            // Wider than its container when the strips do not fit, so the container slides.
+            if (Parent != null && Width != Math.Max(x, Parent.Width))
+                Width = Math.Max(x, Parent.Width);
         }
     }
 }
