@@ -371,6 +371,7 @@ namespace Ixdenex.app.View.SimpleView
             lbl_reset.Text = Resources.AllMixerView_Clear;
             base.ChangeLanguage();
             Lib.FormCommons.ChangeFontSize(Controls);
+            ResumeLayout();
             Invalidate();
         }
 
