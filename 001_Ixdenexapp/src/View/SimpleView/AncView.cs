@@ -1,6 +1,7 @@
 using System.Drawing;
 using Ixdenex.app.Properties;
 using Ixdenex.app.UserControls.Component;
+using Ixdenex.bas.Configuration;
 using Ixdenex.gui;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
@@ -37,7 +38,7 @@ namespace Ixdenex.app.View.SimpleView
         private CheckedButton checkedButton_ForceGap;
         private CheckedButton checkedButton_AFC;
         private CheckedButton checkedButton_ANS;
-        private CheckedButton[] _outputButtons;
+        private MixerOutputControl mixerOutputControl1;
         private CheckedButton[] _danteOutputButtons;
         private CheckedButton checkedButton_ByPass;
         private CheckedButton normalButton_ResetAll;
@@ -67,6 +68,7 @@ namespace Ixdenex.app.View.SimpleView
         public override void ChangeLanguage()
         {
             base.ChangeLanguage();
+            mixerOutputControl1.Changelanguage();
             Multilanguage.ChangeLanguage(Resources.ResourceManager, "AncView", this);
             checkedButton_ByPass.CheckText = Resources.DelayView_ByPass_Checked;
             checkedButton_ByPass.UnCheckText = Resources.DelayView_ByPass_UnChecked;
@@ -93,7 +95,9 @@ namespace Ixdenex.app.View.SimpleView
                 checkedButton_ByPass.Value = anc.ByPass;
                 StageControls.Bind(checkedButton_AFC, _ancViewData.AfcValue);
                 StageControls.Bind(checkedButton_ANS, _ancViewData.AnsValue);
-                StageControls.Bind(_outputButtons, _ancViewData.OutputMixerValues);
+                if (_ancViewData.OutputMixerValues != null)
+                    mixerOutputControl1.UpdateParam(_ancViewData.OutputMixerValues, (int)BasicConfig.ModuleInfo.OutChnnNum,
+                        BasicConfig.ModuleInfo.IsHaveUSB, BasicConfig.ModuleInfo.IsHaveTEL);
                 StageControls.Bind(_danteOutputButtons, _ancViewData.DanteoutputMixerValues);
                 if (_ancViewData.MixerValues != null)
                     ancMixerView.UpdateParam(_ancViewData.RouterValue, _ancViewData.MixerValues, _ancViewData.MixerGains, _ancViewData.InputChanName);
@@ -130,14 +134,15 @@ namespace Ixdenex.app.View.SimpleView
             checkedButton_ForceGap = StageControls.Button(this, "checkedButton_ForceGap", "Gap", 526, 210);
             checkedButton_AFC = StageControls.Button(this, "checkedButton_AFC", "AFC", 390, 250);
             checkedButton_ANS = StageControls.Button(this, "checkedButton_ANS", "ANS", 458, 250);
-            _outputButtons = StageControls.Buttons(this, "Output", 18, 690, 22, 6);
-            _danteOutputButtons = StageControls.Buttons(this, "DanteOutput", 16, 690, 112, 6);
+            mixerOutputControl1 = new MixerOutputControl { Location = new Point(690, 22), Size = new Size(111, 330), ForeColor = StageControls.TextColor };
+            Controls.Add(mixerOutputControl1);
+            _danteOutputButtons = StageControls.Buttons(this, "DanteOutput", 16, 810, 22, 2, 50);
             checkedButton_ByPass = StageControls.ByPass(this, 390, 330);
             normalButton_ResetAll = StageControls.ResetAll(this, 458, 330, () => ResetViewData(InOrOut));
             BackColor = Color.FromArgb(9, 23, 38);
             IsShowTitle = true;
             Name = "AncView";
-            Size = new Size(930, 365);
+            Size = new Size(920, 365);
             ResumeLayout(false);
         }
     }

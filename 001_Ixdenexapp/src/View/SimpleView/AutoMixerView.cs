@@ -42,7 +42,7 @@ namespace Ixdenex.app.View.SimpleView
         private CheckedButton checkedButton_AFC;
         private CheckedButton checkedButton_ANS;
         private CheckedButton checkedButton_USB2;
-        private CheckedButton[] _outputButtons;
+        private MixerOutputControl mixerOutputControl1;
         private CheckedButton[] _danteOutputButtons;
         private CheckedButton checkedButton_ByPass;
         private CheckedButton normalButton_ResetAll;
@@ -72,6 +72,7 @@ namespace Ixdenex.app.View.SimpleView
         public override void ChangeLanguage()
         {
             base.ChangeLanguage();
+            mixerOutputControl1.Changelanguage();
             Multilanguage.ChangeLanguage(Resources.ResourceManager, "AutoMixerView", this);
             checkedButton_ByPass.CheckText = Resources.AutoMixerView_ByPass_Checked;
             checkedButton_ByPass.UnCheckText = Resources.DelayView_ByPass_UnChecked;
@@ -125,7 +126,9 @@ namespace Ixdenex.app.View.SimpleView
                 StageControls.Bind(checkedButton_AFC, _autoMixerViewData.AfcValue);
                 StageControls.Bind(checkedButton_ANS, _autoMixerViewData.AnsValue);
                 StageControls.Bind(checkedButton_USB2, _autoMixerViewData.UsbMixerValue2);
-                StageControls.Bind(_outputButtons, _autoMixerViewData.OutputMixerValues);
+                if (_autoMixerViewData.OutputMixerValues != null)
+                    mixerOutputControl1.UpdateParam(_autoMixerViewData.OutputMixerValues, (int)BasicConfig.ModuleInfo.OutChnnNum,
+                        BasicConfig.ModuleInfo.IsHaveUSB, BasicConfig.ModuleInfo.IsHaveTEL);
                 StageControls.Bind(_danteOutputButtons, _autoMixerViewData.DanteOutMixerValues);
             }
         }
@@ -170,8 +173,9 @@ namespace Ixdenex.app.View.SimpleView
             checkedButton_AFC = StageControls.Button(panel1, "checkedButton_AFC", "AFC", 0, 234);
             checkedButton_ANS = StageControls.Button(panel1, "checkedButton_ANS", "ANS", 72, 234);
             checkedButton_USB2 = StageControls.Button(panel1, "checkedButton_USB2", "USB2", 144, 234);
-            _outputButtons = StageControls.Buttons(panel1, "Output", 18, 300, 4, 6);
-            _danteOutputButtons = StageControls.Buttons(panel1, "DanteOutput", 16, 300, 94, 6);
+            mixerOutputControl1 = new MixerOutputControl { Location = new Point(300, 4), Size = new Size(111, 330), ForeColor = StageControls.TextColor };
+            panel1.Controls.Add(mixerOutputControl1);
+            _danteOutputButtons = StageControls.Buttons(panel1, "DanteOutput", 16, 420, 4, 2, 50);
             checkedButton_ByPass = StageControls.ByPass(panel1, 0, 312);
             normalButton_ResetAll = StageControls.ResetAll(panel1, 72, 312, () => ResetViewData(InOrOut));
             Controls.Add(panel1);
