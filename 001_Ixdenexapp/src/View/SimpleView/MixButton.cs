@@ -29,8 +29,5 @@ namespace Ixdenex.app.View.SimpleView
             if (Visible && Enabled && IsChecked != null)
                 IsChecked.Value = !IsChecked.Value;
         }
-
-        /// <summary>The colour the switch shows now.</summary>
-        public Color CurrentColor => !Enabled ? UnEnabledColor : IsChecked != null && IsChecked.Value ? CheckedColor : UnCheckedColor;
     }
 }
