@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Ixdenex.app.View.ObjectViews;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
@@ -80,7 +79,7 @@ namespace Ixdenex.app.View.SimpleView {
                 }
                 else
                 {
-                    for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
+                    for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                     {
                         bool enabled = _danteMixButtonList[i].Enabled;
                         if(!enabled)

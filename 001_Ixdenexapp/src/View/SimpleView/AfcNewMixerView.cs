@@ -173,7 +173,7 @@ namespace Ixdenex.app.View.SimpleView
             afcMixerView_PropertyChanged( null, null );
             BindValue();
             // The parameter panel is shown only when the AFC type is nonzero.
-            panelafc.Visible = _afcMixerData.AfcType.Value != 0;
+            if ( _afcMixerData != null ) panelafc.Visible = _afcMixerData.AfcType.Value != 0;
             AutoLayOut();
         }
 
@@ -470,7 +470,7 @@ namespace Ixdenex.app.View.SimpleView
 
         void Resonance_Changed( object sender, PropertyChangedEventArgs e )
         {
-            var rs = sender as NotifyValue<short>;
+            var rs = sender as NotifyValue<uint>;
             if ( _afcMixerData != null )
             {
                 // The band is found by reference to its FType object. A sender that belongs to no
