@@ -31,7 +31,21 @@ namespace Ixdenex.gui.Lib
             {
                 if (!string.IsNullOrEmpty(child.Name))
                     resources.ApplyResources(child, child.Name);
+                if (child is ToolStrip toolStrip)
+                    Apply(resources, toolStrip.Items);
                 Apply(resources, child);
+            }
+        }
+
+        /// <summary>Menu and tool strip items, with their drop-down items.</summary>
+        private static void Apply(ComponentResourceManager resources, ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (!string.IsNullOrEmpty(item.Name))
+                    resources.ApplyResources(item, item.Name);
+                if (item is ToolStripDropDownItem dropDown)
+                    Apply(resources, dropDown.DropDownItems);
             }
         }
 
