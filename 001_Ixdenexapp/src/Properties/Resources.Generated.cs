@@ -118,6 +118,15 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 输入源 的本地化字符串。
+        /// </summary>
+        public static string InputSourceView_Text {
+            get {
+                return ResourceManager.GetString("InputSourceView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         public static global::System.Drawing.Bitmap AFC_MIC3 {

@@ -11,6 +11,7 @@ using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui;
+using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 
 namespace Ixdenex.app.View.SimpleView
@@ -28,15 +29,16 @@ namespace Ixdenex.app.View.SimpleView
         private readonly CheckedButton _phant = Button("48V", 60, 30, Color.FromArgb(231, 217, 144));
         private readonly CheckedButton _invert = Button("Ø", 110, 30, Color.FromArgb(1, 232, 243));
         private readonly ComboFormBox _sensitivity = Combo(10, 80);
-        private readonly CheckedButton _genOn = Button("GEN", 10, 130, Color.FromArgb(1, 232, 243));
+        private readonly CheckedButton _genOn = Button("GEN", 10, 130, Color.FromArgb(1, 232, 243), "checkedButton_Gen");
         private readonly ComboFormBox _genType = Combo(60, 130);
         private readonly LevelTrackBar _genLevel = new LevelTrackBar { Location = new Point(10, 160), Size = new Size(40, 150), BackColor = Color.FromArgb(28, 33, 36) };
         private readonly MyTextBox _genLevelBox = new MyTextBox { Location = new Point(5, 315), Size = new Size(50, 16), IsNumberText = true, IsFloat = true, DecimalOffset = 1, IsDisRealValue = true };
         private readonly MyTextBox _genFreq = new MyTextBox { Location = new Point(70, 180), Size = new Size(60, 16), IsNumberText = true, IsDisRealValue = false, DecimalOffset = 0 };
         private readonly ComboFormBox _meterSource = Combo(70, 230);
         private readonly ComboFormBox _signalSource = Combo(70, 280);
-        private readonly Label _sensitivityLabel = Text(10, 62), _genFreqLabel = Text(70, 162), _meterLabel = Text(70, 212), _signalLabel = Text(70, 262);
-        private readonly CheckedButton _reset = Button("Reset", 10, 345, Color.Gray);
+        private readonly Label _sensitivityLabel = Text("label_Sensitivity", 10, 62), _genFreqLabel = Text("label_Freq", 70, 162),
+            _meterLabel = Text("label_Meter", 70, 212), _signalLabel = Text("label_Source", 70, 262);
+        private readonly CheckedButton _reset = Button("Reset", 10, 345, Color.Gray, "normalButton_ResetAll");
         private readonly DanteSourceControl _danteSource = new DanteSourceControl { Location = new Point(10, 375), Visible = false };
         private InputSourceViewData _viewData;
 
@@ -47,12 +49,6 @@ namespace Ixdenex.app.View.SimpleView
             Size = new Size(200, 460);
             BackColor = Color.FromArgb(9, 23, 38);
             _sensitivity.DataSource = Enumerable.Range(0, 4).Select(i => new DorpDownPair<string, object>(i.ToString(), (byte)i)).ToList();
-            _genType.DataSource = new List<DorpDownPair<string, object>>
-            {
-                new DorpDownPair<string, object>("Sine", (byte)0),
-                new DorpDownPair<string, object>("Pink", (byte)1),
-                new DorpDownPair<string, object>("White", (byte)2)
-            };
             // InRouter takes an input number (0-based) or 255 for none.
             var sources = Enumerable.Range(0, (int)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum))
                 .Select(i => new DorpDownPair<string, object>("IN " + (i + 1), i)).ToList();
@@ -62,11 +58,12 @@ namespace Ixdenex.app.View.SimpleView
             _reset.Click += Reset_Click;
             Controls.AddRange(new Control[] { _mute, _phant, _invert, _sensitivityLabel, _sensitivity, _genOn, _genType, _genLevel, _genLevelBox,
                 _genFreqLabel, _genFreq, _meterLabel, _meterSource, _signalLabel, _signalSource, _reset, _danteSource });
+            ChangeLanguage();
         }
 
-        private static CheckedButton Button(string text, int x, int y, Color checkedColor)
+        private static CheckedButton Button(string text, int x, int y, Color checkedColor, string name = "")
         {
-            return new CheckedButton { Location = new Point(x, y), Size = new Size(44, 22), MyText = text, ShowMytext = true, CheckedColor = checkedColor };
+            return new CheckedButton { Name = name, Location = new Point(x, y), Size = new Size(44, 22), MyText = text, ShowMytext = true, CheckedColor = checkedColor };
         }
 
         private static ComboFormBox Combo(int x, int y)
@@ -74,9 +71,9 @@ namespace Ixdenex.app.View.SimpleView
             return new ComboFormBox { Location = new Point(x, y), Size = new Size(80, 20), ListBackColor = Color.FromArgb(43, 43, 43), ForeColor = Color.White };
         }
 
-        private static Label Text(int x, int y)
+        private static Label Text(string name, int x, int y)
         {
-            return new Label { Location = new Point(x, y), AutoSize = true, ForeColor = ForeText };
+            return new Label { Name = name, Location = new Point(x, y), AutoSize = true, ForeColor = ForeText };
         }
 
         /// <summary>The current input's number among the Dante channels (1-based).</summary>
@@ -84,11 +81,11 @@ namespace Ixdenex.app.View.SimpleView
 
         public override void ChangeLanguage()
         {
-            Title = Resources.MainView_Input;
-            _sensitivityLabel.Text = "Sensitivity";
-            _genFreqLabel.Text = "Hz";
-            _meterLabel.Text = "Meter";
-            _signalLabel.Text = Resources.MainView_Input;
+            Title = Resources.InputSourceView_Text;
+            Multilanguage.ChangeLanguage(Resources.ResourceManager, nameof(InputSourceView), this);
+            // The generator types 0..2.
+            _genType.DataSource = new[] { "Sine", "Pink", "White" }
+                .Select((t, i) => new DorpDownPair<string, object>(Resources.ResourceManager.GetString(nameof(InputSourceView) + "_" + t), (byte)i)).ToList();
         }
 
         public override IViewData ViewData
