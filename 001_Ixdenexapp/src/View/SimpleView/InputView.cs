@@ -72,6 +72,7 @@ namespace Ixdenex.app.View.SimpleView {
 			CurrentIoView.InOrOutChannelChange += UpdateAllMixerData;
 			DevManager.DeviceLogined += DevLoginedHandle;
 			RightMenuInit();
+			RightMenu.VisibleChanged += RightMenu_VisibleChanged;
 			InitUi();
 			Resize += InputView_Resize;
 			label_level.BackgroundImageLayout = ImageLayout.Stretch;	

@@ -64,6 +64,7 @@ namespace Ixdenex.app.View.SimpleView
             }
             InitUi();
             RightMenuInit();
+            RightMenu.VisibleChanged += RightMenu_VisibleChanged;
 
             label_level.BackgroundImageLayout = ImageLayout.Stretch;
             IsShowQicBtn();

@@ -45,6 +45,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             Quick(CommpressBypass, d => d.CommpressBypass);
             Quick(AgcBypass, d => d.AgcBypass);
             Resize += (s, e) => LayoutStrips();
+            AddStrips();
         }
 
         private static int ChannelCount => (int)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
@@ -85,12 +86,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
         /// </summary>
         public void UpdateViewData()
         {
-            for (int i = _views.Count; i < ChannelCount; i++)
-            {
-                var view = ViewCollection.GetView<InputView>("InputView" + i);
-                _views.Add(view);
-                _stripPanel.Controls.Add(view);
-            }
+            AddStrips();
             SelectedBinding.Binding("Input", _views.ToArray());
             CurrentIoView.Binding("Input", _views.ToArray());
             for (int i = 0; i < _views.Count; i++)
@@ -103,6 +99,17 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
                 update();
             LayoutStrips();
             SetAllViewColor();
+        }
+
+        /// <summary>Makes the strips the channel count asks for (MainForm pages through them).</summary>
+        private void AddStrips()
+        {
+            for (int i = _views.Count; i < ChannelCount; i++)
+            {
+                var view = ViewCollection.GetView<InputView>("InputView" + i);
+                _views.Add(view);
+                _stripPanel.Controls.Add(view);
+            }
         }
 
         /// <summary>Marks the strip of the current input channel.</summary>

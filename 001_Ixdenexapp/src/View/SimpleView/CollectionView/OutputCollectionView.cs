@@ -45,6 +45,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             Quick(InvertDisable, d => d.Invert_disable);
             Quick(LimitBypass, d => d.Limit_bypass);
             Resize += (s, e) => LayoutStrips();
+            AddStrips();
         }
 
         private static int ChannelCount => (int)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
@@ -85,12 +86,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
         /// </summary>
         public void UpdateViewData()
         {
-            for (int i = _views.Count; i < ChannelCount; i++)
-            {
-                var view = ViewCollection.GetView<OutputView>("OutputView" + i);
-                _views.Add(view);
-                _stripPanel.Controls.Add(view);
-            }
+            AddStrips();
             SelectedBinding.Binding("Output", _views.ToArray());
             CurrentIoView.Binding("Output", _views.ToArray());
             for (int i = 0; i < _views.Count; i++)
@@ -103,6 +99,17 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
                 update();
             LayoutStrips();
             SetAllViewColor();
+        }
+
+        /// <summary>Makes the strips the channel count asks for (MainForm pages through them).</summary>
+        private void AddStrips()
+        {
+            for (int i = _views.Count; i < ChannelCount; i++)
+            {
+                var view = ViewCollection.GetView<OutputView>("OutputView" + i);
+                _views.Add(view);
+                _stripPanel.Controls.Add(view);
+            }
         }
 
         /// <summary>Marks the strip of the current output channel.</summary>
