@@ -87,7 +87,8 @@ namespace Ixdenex.app.View.SimpleView
 
         public override void SetView(EViewType inOrOut)
         {
-
+            // The main view lays out a view of its stage type (Delay for this group) at the view's own width.
+            base.SetView(inOrOut);
         }
 
         private void Dev_logoff(object sender, NetEventArgs e)
