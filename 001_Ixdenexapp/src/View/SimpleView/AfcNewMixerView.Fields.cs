@@ -14,7 +14,8 @@ namespace Ixdenex.app.View.SimpleView
     /// <summary>
     /// The AFC mixer: the drawn MixButtons route the inputs into AFC and its result to the outputs;
     /// below the response of its notch filters sits their grid (one column per band: frequency,
-    /// gain, bandwidth and type) beside the AFC type, detection time, threshold and bypass.
+    /// gain, bandwidth and type) beside the detection time, threshold and bypass. The level and the
+    /// AFC type sit in the level panel: the AFC panel shows only while the type is not 0.
     /// It is loaded like the other views of its "-3-" group, through ViewDataService.GetViewData(Type).
     /// </summary>
     public partial class AfcNewMixerView
@@ -196,6 +197,8 @@ namespace Ixdenex.app.View.SimpleView
             this.checkedButton_SPL = new MixButton();
             this.checkedButton_Ducker = new MixButton();
             this.checkedButton_AutoMixer = new MixButton();
+            this.panelLevel.Controls.Add(this.label21);
+            this.panelLevel.Controls.Add(this.AfcTypeBox);
             this.panelafc.SuspendLayout();
             this.panel1.SuspendLayout();
             this.panelLevel.SuspendLayout();
@@ -255,8 +258,6 @@ namespace Ixdenex.app.View.SimpleView
             this.panel1.Controls.Add(this.comboFormBox14);
             this.panel1.Controls.Add(this.comboFormBox15);
             this.panel1.Controls.Add(this.comboFormBox16);
-            this.panel1.Controls.Add(this.label21);
-            this.panel1.Controls.Add(this.AfcTypeBox);
             this.panel1.Controls.Add(this.label22);
             this.panel1.Controls.Add(this.textbox_Time);
             this.panel1.Controls.Add(this.label20);
@@ -278,16 +279,19 @@ namespace Ixdenex.app.View.SimpleView
             // 
             // AFC type, detection time, threshold and limiter
             // 
-            SetLabel(this.label21, "label21", "类型", new System.Drawing.Point(885, 10), new System.Drawing.Size(60, 16));
-            SetLabel(this.label22, "label22", "时间", new System.Drawing.Point(885, 35), new System.Drawing.Size(60, 16));
-            SetLabel(this.label20, "label20", "阈值", new System.Drawing.Point(885, 58), new System.Drawing.Size(60, 16));
+            SetLabel(this.label21, "label21", "类型", new System.Drawing.Point(24, 50), new System.Drawing.Size(74, 17));
+            SetLabel(this.label22, "label22", "时间", new System.Drawing.Point(885, 10), new System.Drawing.Size(60, 16));
+            SetLabel(this.label20, "label20", "阈值", new System.Drawing.Point(885, 35), new System.Drawing.Size(60, 16));
             SetLabel(this.label19, "label19", "限幅", new System.Drawing.Point(140, 234), new System.Drawing.Size(60, 16));
-            SetEqCombo(this.AfcTypeBox, "AfcTypeBox", new System.Drawing.Point(950, 8));
-            this.AfcTypeBox.Size = new System.Drawing.Size(90, 20);
-            SetTextBox(this.textbox_Time, "textbox_Time", 0, new System.Drawing.Point(950, 35));
+            SetEqCombo(this.AfcTypeBox, "AfcTypeBox", new System.Drawing.Point(13, 72));
+            this.AfcTypeBox.CheckedBackPic = global::Ixdenex.app.Properties.Resources.ComboBox_Unchecked_Sence;
+            this.AfcTypeBox.UnCheckedBackPic = global::Ixdenex.app.Properties.Resources.ComboBox_Unchecked_Sence;
+            this.AfcTypeBox.ListBackColor = System.Drawing.Color.Silver;
+            this.AfcTypeBox.Size = new System.Drawing.Size(106, 20);
+            SetTextBox(this.textbox_Time, "textbox_Time", 0, new System.Drawing.Point(950, 10));
             this.textbox_Time.IsFloat = false;
             this.textbox_Time.IsNegative = false;
-            SetTextBox(this.myTextBox46, "myTextBox46", 1, new System.Drawing.Point(950, 58));
+            SetTextBox(this.myTextBox46, "myTextBox46", 1, new System.Drawing.Point(950, 35));
             SetTextBox(this.myTextBox47, "myTextBox47", 1, new System.Drawing.Point(140, 260));
             // 
             // the EQ grid's cells of part 1: band 0, the frequencies of bands 13 to 15, the type combos of bands 1 to 6
@@ -312,9 +316,9 @@ namespace Ixdenex.app.View.SimpleView
             // 
             // bypass, save, clear
             // 
-            SetButton(this.checkedButton_Bypass, "checkedButton_Bypass", new System.Drawing.Point(885, 84));
-            SetButton(this.checkedButton1, "checkedButton1", new System.Drawing.Point(955, 84));
-            SetButton(this.normalButton_ResetAll, "normalButton_ResetAll", new System.Drawing.Point(885, 110));
+            SetButton(this.checkedButton_Bypass, "checkedButton_Bypass", new System.Drawing.Point(885, 60));
+            SetButton(this.checkedButton1, "checkedButton1", new System.Drawing.Point(885, 86));
+            SetButton(this.normalButton_ResetAll, "normalButton_ResetAll", new System.Drawing.Point(955, 86));
             this.checkedButton1.Click += new System.EventHandler(this.checkedButton1_Click);
             this.normalButton_ResetAll.Click += new System.EventHandler(this.normalButton_ResetAll_Click_1);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AfcNewMixerView_MouseDown);

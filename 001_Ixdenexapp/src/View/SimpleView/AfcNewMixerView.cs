@@ -211,6 +211,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             if ( _afcMixerData != null )
                 if ( ( AfcTypeBox.DataSource as List<DorpDownPair<string, object>> ).Find( d => ( (short)d.Value ) == _afcMixerData.AfcType.Value ) != null ) AfcTypeBox.DorpDownSelectItem = ( AfcTypeBox.DataSource as List<DorpDownPair<string, object>> ).Find( d => ( (short)d.Value ) == _afcMixerData.AfcType.Value );
+            if ( _afcMixerData != null ) panelafc.Visible = _afcMixerData.AfcType.Value != 0;
         }
 
         /// <summary>
