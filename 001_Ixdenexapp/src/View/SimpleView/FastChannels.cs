@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
-using Ixdenex.bas.Manager;
+using Ixdenex.bas.Configuration;
 using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
@@ -36,7 +36,9 @@ namespace Ixdenex.app.View.SimpleView
             var isInput = InOrOut == EViewType.Input;
             if (!isInput && InOrOut != EViewType.Output)
                 return;
-            var count = DevManager.CurrentVertex.DspParamDic[isInput ? "InputSource" : "Output"].Count;
+            // As many channels as the side has strips.
+            var info = BasicConfig.ModuleInfo;
+            var count = (int)(isInput ? info.InChnnNum + info.InDigitChnNum : info.OutChnnNum + info.OutDigitChnNum);
             if (count == 0)
                 return;
             var current = isInput ? CurrentIoView.CurrentInNumber : CurrentIoView.CurrentOutNumber;
