@@ -49,6 +49,10 @@ namespace Ixdenex.app
 
         public void MainForm_Resize(object sender, EventArgs e)
         {
+            // Everything below is placed relative to _panelDetail, so nothing is laid out before
+            // it exists.
+            if (_panelDetail == null)
+                return;
             // While the panels are being moved the form is kept nearly transparent, and it goes
             // back to fully opaque at the end. The first layout pass is exempt.
             if (!_firstInit)
@@ -74,10 +78,6 @@ namespace Ixdenex.app
                     mShowW = Width;
             }
             mShowW = DeviceConfig.SysConfig.IsOem ? mShowW - _devListViewOem.Width : mShowW;
-            // Everything below is placed relative to _panelDetail, so nothing is laid out before
-            // it exists.
-            if (_panelDetail == null)
-                return;
 
             panelMenu.Location = new Point(2, 30);
             if (_isHaveBorder)
@@ -369,7 +369,7 @@ namespace Ixdenex.app
                 switch (e.KeyCode)
                 {
                     case Keys.M:
-                        if (radioCheckButton_M.Value != null) radioCheckButton11.Value.Value = !(bool)radioCheckButton11.Value.Value;
+                        if (radioCheckButton11.Value != null) radioCheckButton11.Value.Value = !(bool)radioCheckButton11.Value.Value;
                         break;
                     case Keys.C:
                         ClipboardOperate.Copy();
@@ -440,7 +440,7 @@ namespace Ixdenex.app
             if (File.Exists(p1pluspath))
             {
                 XmlNode Lcode = xmlDocPlus.SelectSingleNode("/SysConfig/LangCode");
-                XmlNode Adress = xmlDocPlus.SelectSingleNode("/SysConfig/LangCode");
+                XmlNode Adress = xmlDocPlus.SelectSingleNode("/SysConfig/MultIp");
                 XmlNode Port = xmlDocPlus.SelectSingleNode("/SysConfig/Port");
                 string Az = DeviceConfig.SysConfig.Language;
                 Adress.InnerText = "230.0.0.11";

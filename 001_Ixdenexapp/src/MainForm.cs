@@ -115,7 +115,7 @@ namespace Ixdenex.app
             DevManager.GlobalFontChanged += DevManager_GlobalFontChanged;
             // The P1Plus config is loaded only when the file exists, so installs without the panel
             // tool skip the language sync.
-            p1pluspath = Path.Combine(Application.StartupPath, "P1Plus") + @"\Config\Config.xml";
+            p1pluspath = Path.Combine(Application.StartupPath, "P1Plus", "Config", "Config.xml");
             if (File.Exists(p1pluspath))
             {
                 xmlDocPlus.Load(p1pluspath);
@@ -165,7 +165,7 @@ namespace Ixdenex.app
 
         private void ToolStrip_PanelPlus_Click(object sender, EventArgs e)
         {
-            string exePath = Path.Combine(Application.StartupPath, "P1Plus") + @"\PanelControl.exe";
+            string exePath = Path.Combine(Application.StartupPath, "P1Plus", "PanelControl.exe");
             // UseShellExecute is true, so the tool starts as its own process, and CreateNoWindow
             // has no effect in that mode.
             var startInfo = new ProcessStartInfo(exePath)
@@ -498,14 +498,13 @@ namespace Ixdenex.app
             if (panelInput != null)
             {
                 int visible = 0;
-                // Both loops index the strip container from 0, so the analog count and the digital
-                // count each check the first strips again. Each count must not be larger than the
-                // number of child controls, or the indexer throws.
+                // The analog strips come first and the digital strips follow them. Each count must
+                // not be larger than the number of child controls, or the indexer throws.
                 for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.InChnnNum; i++)
                 {
                     if (panelInput.Controls[0].Controls[0].Controls[i].Visible) visible++;
                 }
-                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum; i++)
+                for (int i = (int)BasicConfig.ModuleConfig.ModuleInfo.InChnnNum; i < BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     if (panelInput.Controls[0].Controls[0].Controls[i].Visible) visible++;
                 }
@@ -527,7 +526,7 @@ namespace Ixdenex.app
                 {
                     if (panelOutput.Controls[0].Controls[0].Controls[i].Visible) visible++;
                 }
-                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
+                for (int i = (int)BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum; i < BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
                 {
                     if (panelOutput.Controls[0].Controls[0].Controls[i].Visible) visible++;
                 }

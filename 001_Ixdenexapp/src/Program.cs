@@ -70,10 +70,12 @@ namespace Ixdenex.app
         static void Run()
         {
             // The wait screen runs on its own background thread so it shows while the main form is
-            // built, and cannot keep the process alive.
+            // built, and cannot keep the process alive. Only on Windows: under Mono two threads
+            // drawing text at once crash its native text layout.
             Thread newThead = new Thread(WaitForm.ShowWaitForm);
             newThead.IsBackground = true;
-            newThead.Start();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                newThead.Start();
             var wnd = new DanteUi.WpfWindow();
             MainForm = new MainForm();
             MsgBoxEx.MainWnd = MainForm;
