@@ -41,7 +41,7 @@ namespace Ixdenex.gui.Controls.Popup
 
         public new void Show(Control control, Point position)
         {
-            if (ClickSender != null && unchecked(Environment.TickCount - _closedBySenderAt) < SystemInformation.DoubleClickTime)
+            if (ClickSender != null && _closedBySenderAt != int.MinValue && unchecked(Environment.TickCount - _closedBySenderAt) < SystemInformation.DoubleClickTime)
             {
                 _closedBySenderAt = int.MinValue;
                 return;
