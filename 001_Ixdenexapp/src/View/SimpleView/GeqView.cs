@@ -14,7 +14,7 @@ namespace Ixdenex.app.View.SimpleView
     [System.ComponentModel.ToolboxItem(false)]
     public class GeqView : BaseView
     {
-        private const int BandWidth = 30;
+        private const int BandWidth = 36;
         private GeqViewData _geqViewData;
         private readonly List<LevelTrackBar> _levelTrackBarGains = new List<LevelTrackBar>();
         private readonly List<MyTextBox> _myTextBoxGains = new List<MyTextBox>();
@@ -29,7 +29,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             InitializeComponent();
             SetView(EViewType.Output);
-            Ratio = 2.85f;
+            Ratio = 3.3f;
         }
 
         public GeqViewData GeqViewData
@@ -92,7 +92,7 @@ namespace Ixdenex.app.View.SimpleView
             StageControls.Label(this, (i + 1).ToString(), x, 22, BandWidth);
             var levelTrackBar = new LevelTrackBar
             {
-                Location = new Point(x + 5, 40),
+                Location = new Point(x + 8, 40),
                 Size = new Size(20, 240),
                 ForeColor = StageControls.OnColor,
                 BackColor = Color.Transparent,
@@ -101,6 +101,9 @@ namespace Ixdenex.app.View.SimpleView
             Controls.Add(levelTrackBar);
             _levelTrackBarGains.Add(levelTrackBar);
             _myTextBoxGains.Add(StageControls.Box(this, x, 286, 2, BandWidth - 1));
+            // Made after Init, so they take the selection click here.
+            levelTrackBar.MouseDown += OnControlAndChild_MouseDown;
+            _myTextBoxGains[i].MouseDown += OnControlAndChild_MouseDown;
         }
 
         public override void ViewDispose()
@@ -120,13 +123,13 @@ namespace Ixdenex.app.View.SimpleView
                 Size = new Size(19, 15)
             };
             Controls.Add(fastChannels1);
-            turnKnob_Bandwidth = StageControls.Knob(this, "Bandwidth", 955, 40, 2, out myTextBox_Bandwidth);
-            checkedButton_ByPass = StageControls.ByPass(this, 958, 300);
-            normalButton_ResetAll = StageControls.ResetAll(this, 958, 330, () => ResetViewData(InOrOut));
+            turnKnob_Bandwidth = StageControls.Knob(this, "Bandwidth", 1125, 40, 2, out myTextBox_Bandwidth);
+            checkedButton_ByPass = StageControls.ByPass(this, 1128, 300);
+            normalButton_ResetAll = StageControls.ResetAll(this, 1128, 330, () => ResetViewData(InOrOut));
             BackColor = Color.FromArgb(9, 23, 38);
             IsShowTitle = true;
             Name = "GeqView";
-            Size = new Size(1040, 365);
+            Size = new Size(1205, 365);
             ResumeLayout(false);
         }
     }

@@ -27,7 +27,7 @@ namespace Ixdenex.app.View.SimpleView
                 Name = "label_" + key,
                 Text = key,
                 Location = new Point(x, y),
-                Size = new Size(width, 16),
+                Size = new Size(width, 18),
                 ForeColor = TextColor,
                 BackColor = Color.Transparent,
                 TextAlign = ContentAlignment.MiddleCenter
@@ -83,11 +83,9 @@ namespace Ixdenex.app.View.SimpleView
                 BackColor = Color.Transparent,
                 ForeColor = TextColor,
                 MyText = text,
-                CheckedBackPic = Resources.concave,
-                UnCheckedBackPic = Resources.convex,
-                ShowPic = true,
-                ShowCheckedPic = true,
-                CheckFontColor = OnColor,
+                CheckedColor = OnColor,
+                UnCheckedColor = Color.FromArgb(51, 59, 63),
+                CheckFontColor = Color.Black,
                 UnCheckFontColor = TextColor,
                 TabStop = false
             };
@@ -99,10 +97,10 @@ namespace Ixdenex.app.View.SimpleView
         public static CheckedButton ByPass(Control parent, int x, int y)
         {
             var button = Button(parent, "checkedButton_ByPass", "", x, y);
-            button.CheckedBackPic = Resources.convex;
-            button.UnCheckedBackPic = Resources.concave;
+            button.CheckedColor = Color.FromArgb(51, 59, 63);
+            button.UnCheckedColor = OnColor;
             button.CheckFontColor = TextColor;
-            button.UnCheckFontColor = OnColor;
+            button.UnCheckFontColor = Color.Black;
             return button;
         }
 
@@ -111,7 +109,6 @@ namespace Ixdenex.app.View.SimpleView
         {
             var button = Button(parent, "normalButton_ResetAll", "", x, y);
             button.ShowMytext = true;
-            button.UnCheckedBackPic = Resources.convex;
             button.Click += (s, e) =>
             {
                 var msgForm = new MsgForm(Resources.MainForm_ParamReset, DevManager.GlobalFont);
@@ -163,9 +160,7 @@ namespace Ixdenex.app.View.SimpleView
                 Location = new Point(x + 5, y + 18),
                 Size = new Size(80, 22),
                 ForeColor = OnColor,
-                BackColor = Color.FromArgb(9, 23, 38),
-                UnCheckedBackPic = Resources.convex,
-                CheckedBackPic = Resources.concave
+                BackColor = Color.FromArgb(9, 23, 38)
             };
             parent.Controls.Add(combo);
             return combo;
