@@ -30,7 +30,7 @@ namespace Ixdenex.app.View.SimpleView
         private readonly CheckedButton _invert = Button("Ø", 110, 30, Color.FromArgb(1, 232, 243));
         private readonly ComboFormBox _sensitivity = Combo(10, 80);
         private readonly CheckedButton _genOn = Button("GEN", 10, 130, Color.FromArgb(1, 232, 243), "checkedButton_Gen");
-        private readonly ComboFormBox _genType = Combo(60, 130);
+        private readonly ComboFormBox _genType = Combo(76, 130);
         private readonly LevelTrackBar _genLevel = new LevelTrackBar { Location = new Point(10, 160), Size = new Size(40, 150), BackColor = Color.FromArgb(28, 33, 36) };
         private readonly MyTextBox _genLevelBox = new MyTextBox { Location = new Point(5, 315), Size = new Size(50, 16), IsNumberText = true, IsFloat = true, DecimalOffset = 1, IsDisRealValue = true };
         private readonly MyTextBox _genFreq = new MyTextBox { Location = new Point(70, 180), Size = new Size(60, 16), IsNumberText = true, IsDisRealValue = false, DecimalOffset = 0 };
@@ -45,6 +45,7 @@ namespace Ixdenex.app.View.SimpleView
         public InputSourceView()
             : base(EViewType.Input, true)
         {
+            IsShowTitle = true;
             Ratio = 0.4f;
             Size = new Size(200, 460);
             BackColor = Color.FromArgb(9, 23, 38);
@@ -63,7 +64,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private static CheckedButton Button(string text, int x, int y, Color checkedColor, string name = "")
         {
-            return new CheckedButton { Name = name, Location = new Point(x, y), Size = new Size(44, 22), MyText = text, ShowMytext = true, CheckedColor = checkedColor };
+            return new CheckedButton { Name = name, Location = new Point(x, y), Size = new Size(name.Length == 0 ? 44 : 62, 22), MyText = text, ShowMytext = true, CheckedColor = checkedColor };
         }
 
         private static ComboFormBox Combo(int x, int y)
