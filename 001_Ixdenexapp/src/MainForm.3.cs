@@ -71,8 +71,9 @@ namespace Ixdenex.app
         private void MainFormLoad(object sender, EventArgs e)
         {
             // Shown is hooked before Init so the handler is in place before the form first
-            // appears.
-            this.Shown += MainForm_Shown;
+            // appears. It is posted, so that it runs after the CreateView that Init posts (Mono
+            // raises Shown at once, Windows posts it).
+            this.Shown += (s, ev) => BeginInvoke(new EventHandler(MainForm_Shown), s, ev);
             Init();
             // DPI scaling runs after Init, so it covers whatever Init has added to the form.
             gui.Lib.MultiDpi.ChangeDpi(this);

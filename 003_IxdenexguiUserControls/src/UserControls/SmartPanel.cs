@@ -20,7 +20,7 @@ namespace Ixdenex.gui.UserControls
             SetStyle(ControlStyles.ResizeRedraw, true);
         }
 
-        /// <summary>Raised after each slide.</summary>
+        /// <summary>Raised after each slide that moves the content.</summary>
         public event Action SlideEvent;
 
         /// <summary>Paints through an off-screen buffer.</summary>
@@ -60,8 +60,8 @@ namespace Ixdenex.gui.UserControls
                 foreach (Control c in Controls)
                     c.Location = new Point(c.Left + dx, c.Top + dy);
                 ResumeLayout();
+                SlideEvent?.Invoke();
             }
-            SlideEvent?.Invoke();
         }
 
         protected override void OnPaint(PaintEventArgs e)
