@@ -82,7 +82,7 @@ namespace Ixdenex.app.Tests
 
             Call(grid, "OnMouseDown", click);
             Call(Field(grid, "lbl_reset"), "OnClick", EventArgs.Empty);
-            Assert.False(mixer.MixMatrix[2, 5].Value);
+            Assert.Equal(((Mixer)ParamResetService.DspParamBackupDic["AllMixer"][0]).MixMatrix[2, 5].Value, mixer.MixMatrix[2, 5].Value);
         }
 
         /// <summary>
