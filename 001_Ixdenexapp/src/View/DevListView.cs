@@ -37,6 +37,7 @@ namespace Ixdenex.app.View
                 HideSelection = false, MultiSelect = false, HeaderStyle = ColumnHeaderStyle.None
             };
             _list.Columns.Add("", 170);
+            DarkTheme.Apply(this);
             Controls.Add(_list);
             Controls.Add(_top);
             _search.Click += BtSearch_Click;
@@ -156,6 +157,15 @@ namespace Ixdenex.app.View
         {
             foreach (ListViewItem item in _list.Items)
                 item.BackColor = item.Selected ? ItemSelColor : _list.BackColor;
+        }
+
+        /// <summary>
+        /// Under Mono the window's menu shortcuts take the top-level control of a key's target for a
+        /// Form, and in a popup it is not one: keys typed here skip them there.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return Type.GetType("Mono.Runtime") == null && base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

@@ -32,6 +32,7 @@ namespace Ixdenex.app.View
             _list.DoubleClick += (s, e) => _call.PerformClick();
             Controls.Add(_list);
             Controls.Add(_call);
+            DarkTheme.Apply(this);
             DevManager.DeviceLogoff += (s, e) => { CurrentScene = 255; ShowScenes(); };
             ChangeLanguage();
             _list.SelectedIndex = 0;
@@ -74,6 +75,15 @@ namespace Ixdenex.app.View
             _list.EndUpdate();
             if (selected >= 0)
                 _list.SelectedIndex = selected;
+        }
+
+        /// <summary>
+        /// Under Mono the window's menu shortcuts take the top-level control of a key's target for a
+        /// Form, and in a popup it is not one: keys typed here skip them there.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return Type.GetType("Mono.Runtime") == null && base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
