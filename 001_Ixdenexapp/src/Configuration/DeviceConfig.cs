@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ixdenex.app.Configuration.Sysfield;
 
@@ -12,7 +11,7 @@ namespace Ixdenex.app.Configuration
     /// </summary>
     public static class DeviceConfig
     {
-        public static readonly string SysConfigPath = Path.Combine(Application.StartupPath, "Config", "SysConfig.xml");
+        public static readonly string SysConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "SysConfig.xml");
 
         public static SystemConfig SysConfig { get; private set; }
 
@@ -29,7 +28,7 @@ namespace Ixdenex.app.Configuration
         {
             get
             {
-                string dir = Path.Combine(Application.StartupPath, "Help");
+                string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help");
                 foreach (var name in new[] { SysConfig.Language + ".chm", "Help.chm" })
                 {
                     var path = Path.Combine(dir, name);

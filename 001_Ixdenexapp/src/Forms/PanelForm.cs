@@ -15,7 +15,7 @@ namespace Ixdenex.app.Forms
     /// </summary>
     public class PanelForm : Form
     {
-        public static readonly string ConfigPath = Path.Combine(Application.StartupPath, "Config", "PanelConfig.xml");
+        public static readonly string ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "PanelConfig.xml");
 
         private readonly CheckedListBox _inputs;
         private readonly CheckedListBox _outputs;
