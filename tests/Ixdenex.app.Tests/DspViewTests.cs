@@ -46,7 +46,7 @@ namespace Ixdenex.app.Tests
             return (T)ViewCollection.BaseMainViewDic[dataKey];
         }
 
-        /// <summary>The control at a path of names below c, e.g. "monoFilterControl_Low.turnKnob_Freq".</summary>
+        /// <summary>The control at a path of names below c, e.g. "monoFilterControl_Low.turnKnob_FreqValue".</summary>
         private static Control Find(Control c, string path) => path.Split('.').Aggregate(c, (p, name) => p.Controls.Find(name, true).First());
 
         private static void Click(Control view, string button) => Call(Find(view, button), "OnClick", EventArgs.Empty);
@@ -194,9 +194,9 @@ namespace Ixdenex.app.Tests
             var xover = ((XoverViewData)view.ViewData).XoverParam;
             Assert.Same(Dic["XOVER"][CurrentIoView.CurrentOutNumber], xover);
             var diagram = (FilterViewBase)Find(view, "xoverDiagram1");
-            AssertStageJobs(view, "monoFilterControl_Low.turnKnob_Freq", xover.LowCorner.Freq, "monoFilterControl_High.myTextBox_Freq", xover.HighCorner.Freq,
+            AssertStageJobs(view, "monoFilterControl_Low.turnKnob_FreqValue", xover.LowCorner.Freq, "monoFilterControl_High.myTextBox_FreqValue", xover.HighCorner.Freq,
                 "15000", (ushort)15000, xover.ByPass, null);
-            Call(Find(view, "monoFilterControl_Low.turnKnob_Freq"), "OnKeyDown", new KeyEventArgs(Keys.Up));
+            Call(Find(view, "monoFilterControl_Low.turnKnob_FreqValue"), "OnKeyDown", new KeyEventArgs(Keys.Up));
             Assert.Equal(xover.LowCorner.Freq.Value, diagram.LowFrep);
             Assert.Equal(!xover.ByPass.Value, diagram.AllBypass);
 

@@ -81,7 +81,7 @@ namespace Ixdenex.app.UserControls.Component
             if (rows == 0)
                 return;
             var top = label_Output.Bottom + 4;
-            var height = System.Math.Max(12, (Height - top) / rows - 4);
+            var height = System.Math.Min(28, System.Math.Max(12, (Height - top) / rows - 4));
             var width = (Width - 6) / 2;
             for (var i = 0; i < _buttons.Count; i++)
                 _buttons[i].SetBounds(2 + (i / rows) * (width + 2), top + (i % rows) * (height + 4), width, height);

@@ -25,11 +25,11 @@ namespace Ixdenex.app.UserControls.Component
 
         public MonoFilterSimpleComboControl()
         {
-            checkedButton_Filter = new CheckedButton { Name = "checkedButton_Filter", Location = new Point(4, 4), Size = new Size(60, 22) };
+            checkedButton_Filter = new CheckedButton { Name = "checkedButton_Filter", Location = new Point(4, 4), Size = new Size(90, 22) };
             label_Freq = new Label { Name = "label_Freq", Text = "Freq(Hz)", Location = new Point(4, 34), AutoSize = true };
-            turnKnob_Freq = new TurnKnob { Name = "turnKnob_Freq", Location = new Point(4, 52), Size = new Size(50, 50) };
+            turnKnob_Freq = new TurnKnob { Name = "turnKnob_FreqValue", Location = new Point(4, 52), Size = new Size(50, 50) };
             turnKnob_Freq.InitTurnKnob(new[] { 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000 });
-            myTextBox_Freq = new MyTextBox { Name = "myTextBox_Freq", Location = new Point(4, 108), Size = new Size(56, 20), IsNumberText = true, IsDisRealValue = false, IsNegative = false };
+            myTextBox_Freq = new MyTextBox { Name = "myTextBox_FreqValue", Location = new Point(4, 108), Size = new Size(56, 20), IsNumberText = true, IsDisRealValue = false, IsNegative = false };
             comboFormBox_Series = new ComboFormBox { Name = "comboFormBox_Series", Location = new Point(74, 52), Size = new Size(100, 20) };
             comboFormBox_Slope = new ComboFormBox { Name = "comboFormBox_Slope", Location = new Point(74, 84), Size = new Size(100, 20) };
             Controls.AddRange(new Control[] { checkedButton_Filter, label_Freq, turnKnob_Freq, myTextBox_Freq, comboFormBox_Series, comboFormBox_Slope });
