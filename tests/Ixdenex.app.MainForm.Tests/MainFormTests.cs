@@ -1,0 +1,215 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DspStandIn;
+using Ixdenex.app.Configuration;
+using Ixdenex.app.Forms;
+using Ixdenex.app.ThemeForm;
+using Ixdenex.app.View;
+using Ixdenex.bas.Configuration;
+using Ixdenex.bas.Manager;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Ixdenex.app.Tests
+{
+    /// <summary>
+    /// The stand-in processor, and the program's Run (main window, device link) on a UI thread of its own.
+    /// Run inside a private network namespace (tests/run.sh): the window searches with UDP on loopback.
+    /// </summary>
+    public class AppFixture : IDisposable
+    {
+        public DspProcessor Dsp { get; } = new DspProcessor(BasicConfig.ModuleInfo.Port, "DSP-Window");
+        public MainForm Window { get; private set; }
+
+        public AppFixture()
+        {
+            Dsp.Start();
+            DeviceConfig.SysConfig.Language = "zh-CN";
+            Type program = typeof(MainForm).Assembly.GetType("Ixdenex.app.Program");
+            var ui = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(DeviceConfig.SysConfig.Language);
+                program.GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Until(() => (Window = (MainForm)program.GetField("MainForm").GetValue(null)) != null && Window.IsHandleCreated && Window.Visible);
+            Until(() => Ui(() => Field<object>("_panelDetail") != null));
+        }
+
+        public T Ui<T>(Func<T> f) => (T)Window.Invoke(f);
+
+        public void Ui(Action a) => Window.Invoke(a);
+
+        public T Field<T>(string name) =>
+            (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Window);
+
+        public static void Until(Func<bool> done, int ms = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Waits for the app's message box, closes it and returns its text.</summary>
+        public string TakeMessage()
+        {
+            MsgForm box = null;
+            Until(() => (box = Ui(() => Application.OpenForms.OfType<MsgForm>().FirstOrDefault())) != null);
+            Ui(() => box.Close());
+            return box.MessageText;
+        }
+
+        /// <summary>Logs in through the device list and the login popup.</summary>
+        public void Login(string user, string password)
+        {
+            Ui(() =>
+            {
+                Field<ToolStripButton>("SearchBtn").PerformClick();
+                var list = (ListView)Field<DevListView>("_devListView").Controls.Find("listView_Devices", true)[0];
+                list.Items.Cast<ListViewItem>().First(i => i.Text.Contains(Dsp.Name)).Selected = true;
+                ((Button)Field<DevListView>("_devListView").Controls.Find("button_Login", true)[0]).PerformClick();
+                var login = Field<LoginView>("_myLoginView");
+                login.Controls.Find("textBox_User", true)[0].Text = user;
+                login.Controls.Find("textBox_Password", true)[0].Text = password;
+                ((Button)login.Controls.Find("button_Login", true)[0]).PerformClick();
+            });
+        }
+
+        public void EnsureLoggedIn()
+        {
+            if (DevManager.ConnState)
+                return;
+            Until(() => Ui(() => ((ListView)Field<DevListView>("_devListView").Controls.Find("listView_Devices", true)[0]).Items.Count > 0));
+            Login("root", "root");
+            Until(() => DevManager.ConnState);
+        }
+
+        public void Dispose()
+        {
+            // The window's FormClosed ends the process, so it stays open until the test host ends.
+            Dsp.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Window")]
+    public class WindowCollection : ICollectionFixture<AppFixture>
+    {
+    }
+
+    [Collection("Window")]
+    public class MainFormTests
+    {
+        private readonly AppFixture _app;
+
+        public MainFormTests(AppFixture app)
+        {
+            _app = app;
+        }
+
+        [Fact]
+        public void TheWindowComesUpAndListsTheProcessor()
+        {
+            Assert.Equal(BasicConfig.ModuleInfo.VersionName, _app.Ui(() => _app.Window.Text));
+            AppFixture.Until(() => _app.Ui(() =>
+                ((ListView)_app.Field<DevListView>("_devListView").Controls.Find("listView_Devices", true)[0])
+                    .Items.Cast<ListViewItem>().Any(i => i.Text.Contains(_app.Dsp.Name))));
+        }
+
+        [Fact]
+        public void ALoginIsRefusedWithItsMessageThenTakesTheRightPassword()
+        {
+            if (DevManager.ConnState)
+                _app.Ui(() => DevManager.LoginOff());
+            AppFixture.Until(() => !DevManager.ConnState);
+            _app.Ui(() => _app.Field<DevListView>("_devListView").BtSearch_Click(null, null));
+            AppFixture.Until(() => _app.Ui(() => ((ListView)_app.Field<DevListView>("_devListView").Controls.Find("listView_Devices", true)[0]).Items.Count > 0));
+
+            _app.Login("root", "wrong");
+            Assert.Equal(Properties.Resources.MainForm_LoginFailed, _app.TakeMessage());
+            Assert.False(DevManager.ConnState);
+
+            _app.Login("root", "root");
+            AppFixture.Until(() => DevManager.ConnState);
+            AppFixture.Until(() => _app.Ui(() => _app.Field<ToolStripStatusLabel>("labelUserStatus").Text.EndsWith("root")));
+            Assert.True(_app.Ui(() => _app.Field<ToolStripMenuItem>("toolStrip_DevSet").Enabled));
+        }
+
+        [Fact]
+        public void TheLanguageMenuRelabelsTheWindow()
+        {
+            try
+            {
+                _app.Ui(() => _app.Field<ToolStripMenuItem>("ToolStripMenuItem_EN").PerformClick());
+                Assert.Equal("File(&F)", _app.Ui(() => _app.Field<ToolStripItem>("ToolStripMenuItem_File").Text));
+                Assert.Equal("Devices", _app.Ui(() => _app.Field<ToolStripButton>("SearchBtn").Text));
+                Assert.Equal("en-US", DeviceConfig.SysConfig.Language);
+            }
+            finally
+            {
+                _app.Ui(() => _app.Field<ToolStripMenuItem>("ToolStripMenuItem_CN").PerformClick());
+            }
+            Assert.Equal("文件(&F)", _app.Ui(() => _app.Field<ToolStripItem>("ToolStripMenuItem_File").Text));
+        }
+
+        [Fact]
+        public void ASavedSceneIsStoredAndCalledAgain()
+        {
+            _app.EnsureLoggedIn();
+            var inputs = DevManager.CurrentVertex.DspParamDic["InputSource"];
+            // An edit enables Save scene; the scene selected in the scene popup is saved.
+            _app.Ui(() =>
+            {
+                var mute = (Ixdenex.bas.NetData.NotifyValue<bool>)inputs[0].GetType().GetField("Mute").GetValue(inputs[0]);
+                mute.Value = !mute.Value;
+            });
+            AppFixture.Until(() => _app.Ui(() => _app.Field<ToolStripButton>("Button_SaveSence").Enabled));
+            _app.Ui(() =>
+            {
+                ((ListBox)_app.Field<SceneView>("_sceneView").Controls.Find("listBox_Scenes", true)[0]).SelectedIndex = 4;
+                _app.Field<ToolStripButton>("Button_SaveSence").PerformClick();
+            });
+            AppFixture.Until(() => _app.Dsp.Scenes.ContainsKey(5));
+
+            int downloads = 0;
+            EventHandler<NetEventArgs> counted = (s, e) => downloads++;
+            DevManager.TopoDownLoaded += counted;
+            try
+            {
+                _app.Ui(() => _app.Field<SceneView>("_sceneView").CallScene(5));
+                AppFixture.Until(() => downloads > 0);
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= counted;
+            }
+            Assert.Equal(5, _app.Field<DevListView>("_devListView")._currentScene);
+        }
+
+        [Fact]
+        public void TheUpgradeShowsItsProgressAndReportsItsResult()
+        {
+            _app.EnsureLoggedIn();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixdenex-test.upd");
+            System.IO.File.WriteAllBytes(file, new byte[3000]);
+            Upgrading progress = null;
+            // As Help > Upgrade does once its file dialog returns the file.
+            _app.Window.BeginInvoke(new Action(() =>
+            {
+                DevManager.UpgradeDev(file);
+                progress = new Upgrading();
+                progress.ShowDialog();
+            }));
+            Assert.Equal(Properties.Resources.MainForm_UpgradeComplete, _app.TakeMessage());
+            AppFixture.Until(() => progress != null && _app.Ui(() => !progress.Visible && progress.Percent == 100));
+            Assert.Equal(3000, _app.Dsp.Firmware.Length);
+        }
+    }
+}
