@@ -78,7 +78,7 @@ namespace Ixdenex.bas.DspParams
             Limiter.Min = -3000;
             DetectionTime.Max = 1000;
             DetectionTime.Min = 1;
-            AFCType.Max = 2;
+            AFCType.Max = 4;
             AFCType.Min = 0;
 
             ByPass.Value = true;
