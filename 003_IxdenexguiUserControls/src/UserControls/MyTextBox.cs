@@ -10,7 +10,7 @@ namespace Ixdenex.gui.UserControls
 {
     /// <summary>
     /// A text box bound to a NotifyValue. A string value is shown and edited as is. A number is
-    /// shown as its real value (hundredths when IsFloat, else shifted by DecimalOffset) with
+    /// shown as its real value (hundredths or finer when IsFloat with decimals, else shifted by DecimalOffset) with
     /// DecimalOffset decimals; a typed number is written back on Enter or on leaving the box when
     /// it lies within the value's Min..Max, otherwise it is refused and the old value shown again.
     /// </summary>
@@ -107,7 +107,10 @@ namespace Ixdenex.gui.UserControls
             get
             {
                 if (!IsDisRealValue) return 1;
-                return IsFloat ? 100 : Math.Pow(10, DecimalOffset);
+                // A float box holds hundredths (or finer, with more decimals); with no decimals it
+                // shows its raw value, as the designers' Hz and ms boxes need.
+                if (IsFloat && DecimalOffset > 0) return Math.Pow(10, Math.Max(2, DecimalOffset));
+                return Math.Pow(10, DecimalOffset);
             }
         }
 
