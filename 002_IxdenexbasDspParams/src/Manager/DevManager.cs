@@ -426,6 +426,9 @@ namespace Ixdenex.bas.Manager
                         OnMeter(data);
                     break;
                 case NetCmd.Gpio:
+                    // A level sent before a log-off reached the processor leaves the indicators grey.
+                    if (!fromCurrent || !ConnState)
+                        break;
                     e.Obj = new List<byte>(data);
                     Raise(GpioLevelUpdated, e);
                     break;
