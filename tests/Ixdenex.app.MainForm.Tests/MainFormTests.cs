@@ -194,6 +194,40 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
+        public void SettingsAndHelpOpenTheirDialogs()
+        {
+            _app.EnsureLoggedIn();
+            foreach (var (item, dialog) in new[]
+            {
+                ("toolStrip_DevSet", typeof(SettingForm.DevsetForm)), ("toolStrip_CCGen", typeof(CcDForm)),
+                ("toolStrip_Panel", typeof(PanelForm)), ("toolStrip_About", typeof(FormAbout))
+            })
+            {
+                _app.Window.BeginInvoke(new Action(() => _app.Field<ToolStripMenuItem>(item).PerformClick()));
+                Form shown = null;
+                AppFixture.Until(() => (shown = _app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialog && f.Visible))) != null);
+                _app.Ui(() => shown.Close());
+            }
+        }
+
+        [Fact]
+        public void RegisterSendsTheKeyAndTheProcessorRefusesIt()
+        {
+            _app.EnsureLoggedIn();
+            // Help > Register is hidden; its form is shown as the item would.
+            _app.Ui(() => new RegisterForm().Show(_app.Window));
+            RegisterForm form = null;
+            AppFixture.Until(() => (form = _app.Ui(() => Application.OpenForms.OfType<RegisterForm>().FirstOrDefault())) != null);
+            _app.Ui(() =>
+            {
+                form.Controls.Find("textBox_Key", true)[0].Text = "0123-4567-89AB";
+                ((Button)form.Controls.Find("button_Register", true)[0]).PerformClick();
+            });
+            AppFixture.Until(() => _app.Ui(() => form.Controls.Find("label_Status", true)[0].Text) == Properties.Resources.RegisterForm_KeyLock);
+            _app.Ui(() => form.Close());
+        }
+
+        [Fact]
         public void TheUpgradeShowsItsProgressAndReportsItsResult()
         {
             _app.EnsureLoggedIn();
