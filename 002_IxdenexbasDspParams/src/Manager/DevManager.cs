@@ -309,7 +309,9 @@ namespace Ixdenex.bas.Manager
                 }
                 try
                 {
-                    owner.BeginInvoke(action);
+                    // Run in the window's own context: its language, not the one this thread had.
+                    using (System.Threading.ExecutionContext.SuppressFlow())
+                        owner.BeginInvoke(action);
                     return;
                 }
                 catch (InvalidOperationException)
