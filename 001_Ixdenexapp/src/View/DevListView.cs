@@ -37,9 +37,9 @@ namespace Ixdenex.app.View
                 HideSelection = false, MultiSelect = false, HeaderStyle = ColumnHeaderStyle.None
             };
             _list.Columns.Add("", 170);
-            DarkTheme.Apply(this);
             Controls.Add(_list);
             Controls.Add(_top);
+            DarkTheme.Apply(this);
             _search.Click += BtSearch_Click;
             _add.Click += BtAddDev_Click;
             _login.Click += (s, e) => RequestLogin();
