@@ -228,6 +228,25 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
+        public void ALostLinkShowsTheReconnectFormUntilTheLoginIsBack()
+        {
+            _app.EnsureLoggedIn();
+            // The window shortens the keep-alive limit once the topology is in.
+            AppFixture.Until(() => Ixdenex.bas.Core.SubDevice.MAX_KEEP_ALIVE_TIME == 4);
+            _app.Dsp.Dispose();
+            try
+            {
+                AppFixture.Until(() => _app.Ui(() => Application.OpenForms.OfType<ReConnectForm>().Any(f => f.Visible)));
+                Assert.False(DevManager.ConnState);
+            }
+            finally
+            {
+                _app.Dsp.Start();
+            }
+            AppFixture.Until(() => DevManager.ConnState && _app.Ui(() => !Application.OpenForms.OfType<ReConnectForm>().Any(f => f.Visible)));
+        }
+
+        [Fact]
         public void TheUpgradeShowsItsProgressAndReportsItsResult()
         {
             _app.EnsureLoggedIn();
