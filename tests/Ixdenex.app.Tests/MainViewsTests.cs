@@ -77,9 +77,18 @@ namespace Ixdenex.app.Tests
             CurrentIoView.CurrentOutNumber = 2;
             // Stage 12 of the built-in layout: the limiter of the current output.
             var button = Field<Panel>(main, "btnPanel").Controls["12"];
+            var panels = Field<System.Collections.Generic.Dictionary<string, Panel>>(main, "_mainViewPnls");
+            // When another test left the stage built, it holds that test's channel: close it, and
+            // move it to output 2 as a click on that output's strip does.
+            if (panels.ContainsKey("12"))
+            {
+                if (panels["12"].Visible)
+                    Raise(button, "OnDoubleClick", System.EventArgs.Empty);
+                ViewCollection.UpdateViewData(typeof(LimiterView), 2, Ixdenex.gui.EViewType.Output, 0);
+            }
             Raise(button, "OnDoubleClick", System.EventArgs.Empty);
 
-            var panel = Field<System.Collections.Generic.Dictionary<string, Panel>>(main, "_mainViewPnls")["12"];
+            var panel = panels["12"];
             Assert.True(panel.Visible);
             var data = Assert.IsType<LimiterViewData>(((BaseView)panel.Controls[0]).ViewData);
             Assert.Same(DevManager.CurrentVertex.DspParamDic["Limiter"][2], data.LimParam);
