@@ -22,10 +22,7 @@ namespace Ixdenex.app.View.SimpleView
         private CheckedButton[] _danteRemoteButtons;
         private CheckedButton[] _outputButtons;
         private CheckedButton[] _danteOutputButtons;
-        private CheckedButton checkedButton_USB;
-        private CheckedButton checkedButton_USB2;
-        private CheckedButton checkedButton_SPL;
-        private CheckedButton checkedButton_Ducker;
+        private CheckedButton[] _pathButtons;
         private CheckedButton normalButton_ResetAll;
 
         public AecView()
@@ -72,10 +69,7 @@ namespace Ixdenex.app.View.SimpleView
                 StageControls.Bind(_danteRemoteButtons, _aecViewData.DanteRemoteMixerValues);
                 StageControls.Bind(_outputButtons, _aecViewData.LocalOutMixerValues);
                 StageControls.Bind(_danteOutputButtons, _aecViewData.DanteOutMixerValues);
-                StageControls.Bind(checkedButton_USB, _aecViewData.UsbMixerValue);
-                StageControls.Bind(checkedButton_USB2, _aecViewData.UsbMixerValue2);
-                StageControls.Bind(checkedButton_SPL, _aecViewData.SplMixerValues);
-                StageControls.Bind(checkedButton_Ducker, _aecViewData.DuckerMixerValues);
+                StageControls.BindPaths(_pathButtons, _aecViewData);
             }
         }
 
@@ -95,10 +89,7 @@ namespace Ixdenex.app.View.SimpleView
             _danteRemoteButtons = StageControls.Buttons(this, "DanteRemote", 16, 10, 280, 8);
             _outputButtons = StageControls.Buttons(this, "Output", 16, 330, 22, 8);
             _danteOutputButtons = StageControls.Buttons(this, "DanteOutput", 16, 330, 92, 8);
-            checkedButton_USB = StageControls.Button(this, "checkedButton_USB", "USB", 330, 166);
-            checkedButton_USB2 = StageControls.Button(this, "checkedButton_USB2", "USB2", 398, 166);
-            checkedButton_SPL = StageControls.Button(this, "checkedButton_SPL", "SPL", 466, 166);
-            checkedButton_Ducker = StageControls.Button(this, "checkedButton_Ducker", "Ducker", 534, 166);
+            _pathButtons = StageControls.Paths(this, 330, 166, 68, 0);
             comboFormBox_Level = StageControls.Level(this, "Level", 330, 210);
             comboFormBox_NsLevel = StageControls.Level(this, "NsLevel", 430, 210);
             normalButton_ResetAll = StageControls.ResetAll(this, 534, 330, () => ResetViewData(InOrOut));

@@ -1,7 +1,6 @@
 using System.Drawing;
 using Ixdenex.app.Properties;
 using Ixdenex.app.UserControls.Component;
-using Ixdenex.bas.Configuration;
 using Ixdenex.gui;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
@@ -95,10 +94,7 @@ namespace Ixdenex.app.View.SimpleView
                 checkedButton_ByPass.Value = anc.ByPass;
                 StageControls.Bind(checkedButton_AFC, _ancViewData.AfcValue);
                 StageControls.Bind(checkedButton_ANS, _ancViewData.AnsValue);
-                if (_ancViewData.OutputMixerValues != null)
-                    mixerOutputControl1.UpdateParam(_ancViewData.OutputMixerValues, (int)BasicConfig.ModuleInfo.OutChnnNum,
-                        BasicConfig.ModuleInfo.IsHaveUSB, BasicConfig.ModuleInfo.IsHaveTEL);
-                StageControls.Bind(_danteOutputButtons, _ancViewData.DanteoutputMixerValues);
+                StageControls.BindOutputs(mixerOutputControl1, _danteOutputButtons, _ancViewData.OutputMixerValues, _ancViewData.DanteoutputMixerValues);
                 if (_ancViewData.MixerValues != null)
                     ancMixerView.UpdateParam(_ancViewData.RouterValue, _ancViewData.MixerValues, _ancViewData.MixerGains, _ancViewData.InputChanName);
             }
@@ -134,9 +130,7 @@ namespace Ixdenex.app.View.SimpleView
             checkedButton_ForceGap = StageControls.Button(this, "checkedButton_ForceGap", "Gap", 526, 210);
             checkedButton_AFC = StageControls.Button(this, "checkedButton_AFC", "AFC", 390, 250);
             checkedButton_ANS = StageControls.Button(this, "checkedButton_ANS", "ANS", 458, 250);
-            mixerOutputControl1 = new MixerOutputControl { Location = new Point(690, 22), Size = new Size(111, 330), ForeColor = StageControls.TextColor };
-            Controls.Add(mixerOutputControl1);
-            _danteOutputButtons = StageControls.Buttons(this, "DanteOutput", 16, 810, 22, 2, 50);
+            mixerOutputControl1 = StageControls.Outputs(this, 690, 22, out _danteOutputButtons);
             checkedButton_ByPass = StageControls.ByPass(this, 390, 330);
             normalButton_ResetAll = StageControls.ResetAll(this, 458, 330, () => ResetViewData(InOrOut));
             BackColor = Color.FromArgb(9, 23, 38);

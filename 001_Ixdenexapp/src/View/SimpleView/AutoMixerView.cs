@@ -126,10 +126,7 @@ namespace Ixdenex.app.View.SimpleView
                 StageControls.Bind(checkedButton_AFC, _autoMixerViewData.AfcValue);
                 StageControls.Bind(checkedButton_ANS, _autoMixerViewData.AnsValue);
                 StageControls.Bind(checkedButton_USB2, _autoMixerViewData.UsbMixerValue2);
-                if (_autoMixerViewData.OutputMixerValues != null)
-                    mixerOutputControl1.UpdateParam(_autoMixerViewData.OutputMixerValues, (int)BasicConfig.ModuleInfo.OutChnnNum,
-                        BasicConfig.ModuleInfo.IsHaveUSB, BasicConfig.ModuleInfo.IsHaveTEL);
-                StageControls.Bind(_danteOutputButtons, _autoMixerViewData.DanteOutMixerValues);
+                StageControls.BindOutputs(mixerOutputControl1, _danteOutputButtons, _autoMixerViewData.OutputMixerValues, _autoMixerViewData.DanteOutMixerValues);
             }
         }
 
@@ -173,9 +170,7 @@ namespace Ixdenex.app.View.SimpleView
             checkedButton_AFC = StageControls.Button(panel1, "checkedButton_AFC", "AFC", 0, 234);
             checkedButton_ANS = StageControls.Button(panel1, "checkedButton_ANS", "ANS", 72, 234);
             checkedButton_USB2 = StageControls.Button(panel1, "checkedButton_USB2", "USB2", 144, 234);
-            mixerOutputControl1 = new MixerOutputControl { Location = new Point(300, 4), Size = new Size(111, 330), ForeColor = StageControls.TextColor };
-            panel1.Controls.Add(mixerOutputControl1);
-            _danteOutputButtons = StageControls.Buttons(panel1, "DanteOutput", 16, 420, 4, 2, 50);
+            mixerOutputControl1 = StageControls.Outputs(panel1, 300, 4, out _danteOutputButtons);
             checkedButton_ByPass = StageControls.ByPass(panel1, 0, 312);
             normalButton_ResetAll = StageControls.ResetAll(panel1, 72, 312, () => ResetViewData(InOrOut));
             Controls.Add(panel1);

@@ -115,14 +115,7 @@ namespace Ixdenex.app.View.SimpleView
         private void InitializeComponent()
         {
             SuspendLayout();
-            fastChannels1 = new FastChannels
-            {
-                BackgroundImage = Resources.DownArrow,
-                BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom,
-                Location = new Point(1, 1),
-                Size = new Size(19, 15)
-            };
-            Controls.Add(fastChannels1);
+            fastChannels1 = StageControls.Channels(this);
             turnKnob_Bandwidth = StageControls.Knob(this, "Bandwidth", 1125, 40, 2, out myTextBox_Bandwidth);
             checkedButton_ByPass = StageControls.ByPass(this, 1128, 300);
             normalButton_ResetAll = StageControls.ResetAll(this, 1128, 330, () => ResetViewData(InOrOut));

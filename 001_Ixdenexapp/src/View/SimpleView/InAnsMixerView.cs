@@ -19,10 +19,7 @@ namespace Ixdenex.app.View.SimpleView
         private CheckedButton[] _danteInputButtons;
         private CheckedButton[] _outputButtons;
         private CheckedButton[] _danteOutputButtons;
-        private CheckedButton checkedButton_USB;
-        private CheckedButton checkedButton_USB2;
-        private CheckedButton checkedButton_SPL;
-        private CheckedButton checkedButton_Ducker;
+        private CheckedButton[] _pathButtons;
         private CheckedButton normalButton_ResetAll;
 
         public InAnsMixerView()
@@ -65,10 +62,7 @@ namespace Ixdenex.app.View.SimpleView
                 StageControls.Bind(_danteInputButtons, _ansMixerViewData.DanteMixerValues);
                 StageControls.Bind(_outputButtons, _ansMixerViewData.LocalOutMixerValues);
                 StageControls.Bind(_danteOutputButtons, _ansMixerViewData.DanteOutMixerValues);
-                StageControls.Bind(checkedButton_USB, _ansMixerViewData.UsbMixerValue);
-                StageControls.Bind(checkedButton_USB2, _ansMixerViewData.UsbMixerValue2);
-                StageControls.Bind(checkedButton_SPL, _ansMixerViewData.SplMixerValues);
-                StageControls.Bind(checkedButton_Ducker, _ansMixerViewData.DuckerMixerValues);
+                StageControls.BindPaths(_pathButtons, _ansMixerViewData);
             }
         }
 
@@ -85,10 +79,7 @@ namespace Ixdenex.app.View.SimpleView
             _danteInputButtons = StageControls.Buttons(this, "DanteInput", 16, 10, 92, 8);
             _outputButtons = StageControls.Buttons(this, "Output", 16, 10, 162, 8);
             _danteOutputButtons = StageControls.Buttons(this, "DanteOutput", 16, 10, 232, 8);
-            checkedButton_USB = StageControls.Button(this, "checkedButton_USB", "USB", 330, 40);
-            checkedButton_USB2 = StageControls.Button(this, "checkedButton_USB2", "USB2", 330, 66);
-            checkedButton_SPL = StageControls.Button(this, "checkedButton_SPL", "SPL", 330, 92);
-            checkedButton_Ducker = StageControls.Button(this, "checkedButton_Ducker", "Ducker", 330, 118);
+            _pathButtons = StageControls.Paths(this, 330, 40, 0, 26);
             comboFormBox_Level = StageControls.Level(this, "Level", 317, 162);
             normalButton_ResetAll = StageControls.ResetAll(this, 330, 330, () => ResetViewData(InOrOut));
             BackColor = Color.FromArgb(9, 23, 38);

@@ -81,14 +81,7 @@ namespace Ixdenex.app.View.SimpleView
         private void InitializeComponent()
         {
             SuspendLayout();
-            fastChannels1 = new FastChannels
-            {
-                BackgroundImage = Resources.DownArrow,
-                BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom,
-                Location = new Point(1, 1),
-                Size = new Size(19, 15)
-            };
-            Controls.Add(fastChannels1);
+            fastChannels1 = StageControls.Channels(this);
             turnKnob_Sensitivity = StageControls.Knob(this, "Sensitivity", 37, 40, 0, out myTextBox_Sensitivity);
             checkedButton_Mute = StageControls.Button(this, "checkedButton_Mute", "Mute", 40, 150);
             checkedButton_Tel = StageControls.Button(this, "checkedButton_Tel", "TEL", 40, 180);

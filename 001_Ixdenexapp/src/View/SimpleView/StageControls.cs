@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.app.ThemeForm;
+using Ixdenex.app.UserControls.Component;
+using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
@@ -149,6 +151,51 @@ namespace Ixdenex.app.View.SimpleView
             button.Value = value;
             button.Visible = value != null;
             return value != null;
+        }
+
+        /// <summary>The USB, USB2, SPL and ducker path buttons, each (dx, dy) on from the one before.</summary>
+        public static CheckedButton[] Paths(Control parent, int x, int y, int dx, int dy)
+        {
+            var names = new[] { "USB", "USB2", "SPL", "Ducker" };
+            var buttons = new CheckedButton[names.Length];
+            for (int i = 0; i < names.Length; i++)
+                buttons[i] = Button(parent, "checkedButton_" + names[i], names[i], x + i * dx, y + i * dy);
+            return buttons;
+        }
+
+        public static void BindPaths<T>(CheckedButton[] paths, AlgMixerViewData<T> data) where T : AlgMixerViewData<T>, new()
+        {
+            Bind(paths, new[] { data.UsbMixerValue, data.UsbMixerValue2, data.SplMixerValues, data.DuckerMixerValues });
+        }
+
+        /// <summary>The outputs (local, USB, TEL) the result goes to, and right of them the Dante outputs in two columns.</summary>
+        public static MixerOutputControl Outputs(Control parent, int x, int y, out CheckedButton[] danteOutputs)
+        {
+            var outputs = new MixerOutputControl { Location = new Point(x, y), Size = new Size(111, 330), ForeColor = TextColor };
+            parent.Controls.Add(outputs);
+            danteOutputs = Buttons(parent, "DanteOutput", 16, x + 120, y, 2, 50);
+            return outputs;
+        }
+
+        public static void BindOutputs(MixerOutputControl outputs, CheckedButton[] danteOutputs, NotifyValue<bool>[] values, NotifyValue<bool>[] danteValues)
+        {
+            if (values != null)
+                outputs.UpdateParam(values, (int)BasicConfig.ModuleInfo.OutChnnNum, BasicConfig.ModuleInfo.IsHaveUSB, BasicConfig.ModuleInfo.IsHaveTEL);
+            Bind(danteOutputs, danteValues);
+        }
+
+        /// <summary>The arrow at the top left that picks the channel an output stage shows.</summary>
+        public static FastChannels Channels(Control parent)
+        {
+            var channels = new FastChannels
+            {
+                BackgroundImage = Resources.DownArrow,
+                BackgroundImageLayout = ImageLayout.Zoom,
+                Location = new Point(1, 1),
+                Size = new Size(19, 15)
+            };
+            parent.Controls.Add(channels);
+            return channels;
         }
 
         /// <summary>A level choice (Off, Low, Medium, High: the values 0 to 3) under its caption.</summary>
