@@ -60,11 +60,11 @@ namespace Ixdenex.app.View.SimpleView
     }
 
     /// <summary>
-    /// The ANC (SPL) page.
+    /// The ANC and ducker pages: the input routed to the block (RouterValue), the inputs it acts on
+    /// with their gains, and where its result goes.
     /// </summary>
-    public class AncViewData : ViewData<AncViewData>
+    public abstract class RouterMixerViewData<T> : ViewData<T> where T : RouterMixerViewData<T>, new()
     {
-        public ANC AncParam = new ANC();
         public NotifyValue<bool>[] InMixerValues;
         public NotifyValue<bool>[] MixerValues;
         public NotifyValue<short>[] MixerGains;
@@ -73,27 +73,26 @@ namespace Ixdenex.app.View.SimpleView
         public NotifyValue<int> RouterValue;
         public NotifyValue<bool> AfcValue;
         public NotifyValue<bool> AnsValue;
+        public NotifyValue<string>[] InputChanName;
+    }
+
+    /// <summary>
+    /// The ANC (SPL) page.
+    /// </summary>
+    public class AncViewData : RouterMixerViewData<AncViewData>
+    {
+        public ANC AncParam = new ANC();
         public NotifyValue<int> DuckerThresHold;
         public Router AutoMixerSplRouter = new Router();
-        public NotifyValue<string>[] InputChanName;
     }
 
     /// <summary>
     /// The ducker page.
     /// </summary>
-    public class DuckerViewData : ViewData<DuckerViewData>
+    public class DuckerViewData : RouterMixerViewData<DuckerViewData>
     {
         public Ducker DuckerParam = new Ducker();
-        public NotifyValue<bool>[] InMixerValues;
-        public NotifyValue<bool>[] MixerValues;
-        public NotifyValue<short>[] MixerGains;
-        public NotifyValue<bool>[] OutputMixerValues;
-        public NotifyValue<bool>[] DanteoutputMixerValues;
-        public NotifyValue<int> RouterValue;
-        public NotifyValue<bool> AfcValue;
-        public NotifyValue<bool> AnsValue;
         public Router AutoMixerDuckerRouter = new Router();
-        public NotifyValue<string>[] InputChanName;
     }
 
     /// <summary>
