@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
-using Ixdenex.app.ThemeForm;
 using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.DspParams;
@@ -13,6 +11,7 @@ using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.app.Tests.ViewTests;
 
 namespace Ixdenex.app.Tests
 {
@@ -21,64 +20,14 @@ namespace Ixdenex.app.Tests
     {
         public DspViewTests()
         {
-            DevManager.CurrentVertex.LoadDefaultTopo();
-            ParamResetService.Init();
+            LoadDefaultTopo();
         }
 
         private static Dictionary<string, List<BaseParam>> Dic => DevManager.CurrentVertex.DspParamDic;
 
-        private static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        private static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-
-        /// <summary>Double-clicks the flow button of the stage holding dataKey, as the user opens it.</summary>
-        private static T Open<T>(string dataKey) where T : BaseView
-        {
-            if (!ViewCollection.BaseMainViewDic.ContainsKey(dataKey))
-            {
-                var main = ViewCollection.GetView<MainView>();
-                var flows = ((MainViewData)Field(main, "_mViewData")).FlowViewDatas;
-                var index = flows.FindIndex(f => f.ViewDataKey.Split('_').Contains(dataKey)).ToString();
-                Call(main, "pnlSmallFlow_DoubleClick", ((List<UPanel>)Field(main, "_flowUPanels")).First(u => index.Equals(u.Tag)), EventArgs.Empty);
-            }
-            return (T)ViewCollection.BaseMainViewDic[dataKey];
-        }
-
-        /// <summary>The control at a path of names below c, e.g. "monoFilterControl_Low.turnKnob_FreqValue".</summary>
-        private static Control Find(Control c, string path) => path.Split('.').Aggregate(c, (p, name) => p.Controls.Find(name, true).First());
+        private static T Open<T>(string dataKey) where T : BaseView => (T)ViewTests.Open(dataKey);
 
         private static void Click(Control view, string button) => Call(Find(view, button), "OnClick", EventArgs.Empty);
-
-        /// <summary>Clicks the reset button and answers its question with OK or Yes.</summary>
-        private static void Reset(BaseView view)
-        {
-            EventHandler answer = (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.OfType<MsgForm>().ToList())
-                    form.DialogResult = form.Controls.Find("button_OK", true).Any() ? DialogResult.OK : DialogResult.Yes;
-            };
-            Application.Idle += answer;
-            try { Click(view, "normalButton_ResetAll"); }
-            finally { Application.Idle -= answer; }
-        }
-
-        /// <summary>The backup (default) value of a parameter value, found at the same place in the backup topology.</summary>
-        private static object BackupOf(INotifyValue value) =>
-            Dic.SelectMany(pair => pair.Value.Select((param, i) => BackupIn(param, ParamResetService.DspParamBackupDic[pair.Key][i], value))).First(v => v != null);
-
-        private static object BackupIn(object live, object backup, INotifyValue value)
-        {
-            foreach (var f in live.GetType().GetFields())
-            {
-                var v = f.GetValue(live);
-                var found = v == value ? ((INotifyValue)f.GetValue(backup)).Value : v is BaseParam ? BackupIn(v, f.GetValue(backup), value) : null;
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
 
         private static double Number(object v) => Convert.ToDouble(v);
 
@@ -123,7 +72,7 @@ namespace Ixdenex.app.Tests
             Click(view, "checkedButton_ByPass");
             Assert.Equal(!bypassed, bypass.Value);
 
-            Reset(view);
+            ClickAnsweringOk(Find(view, "normalButton_ResetAll"));
             Assert.Equal(backups, new[] { knobValue.Value, boxValue.Value, bypass.Value });
         }
 

@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
-using Ixdenex.app.ThemeForm;
 using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.app.Tests.ViewTests;
 
 namespace Ixdenex.app.Tests
 {
@@ -23,27 +22,7 @@ namespace Ixdenex.app.Tests
     {
         static EqAfcViewTests()
         {
-            DevManager.CurrentVertex.LoadDefaultTopo();
-            ParamResetService.Init();
-        }
-
-        private static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        private static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-
-        /// <summary>Double-clicks the flow button of the stage holding dataKey, as the user opens it.</summary>
-        private static BaseView Open(string dataKey)
-        {
-            if (!ViewCollection.BaseMainViewDic.ContainsKey(dataKey))
-            {
-                var main = ViewCollection.GetView<MainView>();
-                var flows = ((MainViewData)Field(main, "_mViewData")).FlowViewDatas;
-                var index = flows.FindIndex(f => f.ViewDataKey.Split('_').Contains(dataKey)).ToString();
-                Call(main, "pnlSmallFlow_DoubleClick", ((List<UPanel>)Field(main, "_flowUPanels")).First(u => index.Equals(u.Tag)), EventArgs.Empty);
-            }
-            return ViewCollection.BaseMainViewDic[dataKey];
+            LoadDefaultTopo();
         }
 
         /// <summary>Types text into a box and presses Enter.</summary>
@@ -94,14 +73,7 @@ namespace Ixdenex.app.Tests
             Call(Field(view, "checkedButton_ByPassAll"), "OnClick", EventArgs.Empty);
             Assert.Equal(!all, eq.ByPassAll.Value);
 
-            EventHandler answer = (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.OfType<MsgForm>().ToList())
-                    form.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += answer;
-            try { Call(Field(view, "normalButton_ResetAll"), "OnClick", EventArgs.Empty); }
-            finally { Application.Idle -= answer; }
+            ClickAnsweringOk((Control)Field(view, "normalButton_ResetAll"));
             Assert.Equal(gain, band.Gain.Value);
             Assert.Equal(bypass, band.ByPass.Value);
         }

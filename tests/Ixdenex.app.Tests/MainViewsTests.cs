@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Ixdenex.app.Containers;
 using Ixdenex.app.Service;
@@ -9,6 +8,7 @@ using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.app.Tests.ViewTests;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -24,8 +24,7 @@ namespace Ixdenex.app.Tests
 
         public MainViewsTests()
         {
-            DevManager.CurrentVertex.LoadDefaultTopo();
-            ParamResetService.Init();
+            LoadDefaultTopo();
             if (_window == null)
             {
                 _window = new Form { Size = new Size(1400, 900) };
@@ -42,12 +41,6 @@ namespace Ixdenex.app.Tests
             ViewCollection.GetView<MainView>().UpdateAllData();
         }
 
-        private static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        private static void Raise(Control c, string method, object args) =>
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
-
         private static Inputter Input(int ch) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][ch];
 
         [Fact]
@@ -55,13 +48,13 @@ namespace Ixdenex.app.Tests
         {
             var strip = ViewCollection.GetView<InputView>("InputView1");
             var mute = Input(1).Mute.Value;
-            Field<CheckedButton>(strip, "radioCheckButton_M").Checked = !mute;
+            ((CheckedButton)Field(strip, "radioCheckButton_M")).Checked = !mute;
             Assert.Equal(!mute, Input(1).Mute.Value);
 
-            var fader = Field<LevelTrackBar>(strip, "levelTrackBar_Gain");
+            var fader = (LevelTrackBar)Field(strip, "levelTrackBar_Gain");
             var gain = Input(1).ChanGain.Value;
-            Raise(fader, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
-            Raise(fader, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
+            Call(fader, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
+            Call(fader, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, fader.Width / 2, 2, 0));
             Assert.NotEqual(gain, Input(1).ChanGain.Value);
             Assert.Equal(1, CurrentIoView.CurrentInNumber);
 
@@ -76,17 +69,17 @@ namespace Ixdenex.app.Tests
             var main = ViewCollection.GetView<MainView>();
             CurrentIoView.CurrentOutNumber = 2;
             // Stage 12 of the built-in layout: the limiter of the current output.
-            var button = Field<Panel>(main, "btnPanel").Controls["12"];
-            var panels = Field<System.Collections.Generic.Dictionary<string, Panel>>(main, "_mainViewPnls");
+            var button = ((Panel)Field(main, "btnPanel")).Controls["12"];
+            var panels = (System.Collections.Generic.Dictionary<string, Panel>)Field(main, "_mainViewPnls");
             // When another test left the stage built, it holds that test's channel: close it, and
             // move it to output 2 as a click on that output's strip does.
             if (panels.ContainsKey("12"))
             {
                 if (panels["12"].Visible)
-                    Raise(button, "OnDoubleClick", System.EventArgs.Empty);
+                    Call(button, "OnDoubleClick", System.EventArgs.Empty);
                 ViewCollection.UpdateViewData(typeof(LimiterView), 2, Ixdenex.gui.EViewType.Output, 0);
             }
-            Raise(button, "OnDoubleClick", System.EventArgs.Empty);
+            Call(button, "OnDoubleClick", System.EventArgs.Empty);
 
             var panel = panels["12"];
             Assert.True(panel.Visible);

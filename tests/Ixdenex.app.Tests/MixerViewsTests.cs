@@ -2,16 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
-using Ixdenex.app.ThemeForm;
 using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.app.Tests.ViewTests;
 
 namespace Ixdenex.app.Tests
 {
@@ -24,38 +23,7 @@ namespace Ixdenex.app.Tests
     {
         static MixerViewsTests()
         {
-            DevManager.CurrentVertex.LoadDefaultTopo();
-            ParamResetService.Init();
-        }
-
-        private static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        private static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-
-        private static BaseView Open(string dataKey)
-        {
-            if (!ViewCollection.BaseMainViewDic.ContainsKey(dataKey))
-            {
-                var main = ViewCollection.GetView<MainView>();
-                var index = ((MainViewData)Field(main, "_mViewData")).FlowViewDatas.FindIndex(f => f.ViewDataKey == dataKey).ToString();
-                Call(main, "pnlSmallFlow_DoubleClick", ((List<UPanel>)Field(main, "_flowUPanels")).First(u => index.Equals(u.Tag)), EventArgs.Empty);
-            }
-            return ViewCollection.BaseMainViewDic[dataKey];
-        }
-
-        /// <summary>Clicks the control as the user does, answering the reset question with OK.</summary>
-        private static void ClickAnsweringOk(Control c)
-        {
-            EventHandler answer = (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.OfType<MsgForm>().ToList())
-                    form.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += answer;
-            try { Call(c, "OnClick", EventArgs.Empty); }
-            finally { Application.Idle -= answer; }
+            LoadDefaultTopo();
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace Ixdenex.app.Tests
     {
         public ViewDataTests()
         {
-            DevManager.CurrentVertex.LoadDefaultTopo();
-            ParamResetService.Init();
+            ViewTests.LoadDefaultTopo();
         }
 
         private static Dictionary<string, List<BaseParam>> Dic => DevManager.CurrentVertex.DspParamDic;
