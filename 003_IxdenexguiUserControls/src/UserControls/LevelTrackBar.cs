@@ -77,15 +77,7 @@ namespace Ixdenex.gui.UserControls
         public bool IsExternalPaint { get; set; }
         public bool IsSetp { get; set; }
 
-        private double[] Points
-        {
-            get
-            {
-                if (_dividedPoints.Length >= 2) return Array.ConvertAll(_dividedPoints, p => (double)p);
-                if (_binder.HasRange) return new[] { _binder.Min.Value, _binder.Max.Value };
-                return new double[] { MinValue, MaxValue };
-            }
-        }
+        private double[] Points => _binder.Scale(Array.ConvertAll(_dividedPoints, p => (double)p), MinValue, MaxValue);
 
         private bool Vertical => Orientation == Orientation.Vertical;
         private int Length => Vertical ? Height : Width;

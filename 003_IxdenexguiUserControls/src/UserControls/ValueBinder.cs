@@ -73,6 +73,14 @@ namespace Ixdenex.gui.UserControls
             get { return Min.HasValue && Max.HasValue && Min.Value < Max.Value; }
         }
 
+        /// <summary>A control's scale: its own divisions (two or more), else the bound value's range, else min..max.</summary>
+        public double[] Scale(double[] divided, double min, double max)
+        {
+            if (divided.Length >= 2) return divided;
+            if (HasRange) return new[] { Min.Value, Max.Value };
+            return new[] { min, max };
+        }
+
         /// <summary>Clamps n into the bound value's range, when it has one.</summary>
         public double Clamp(double n)
         {
