@@ -12,7 +12,7 @@ namespace Ixdenex.gui.UserControls
     /// point evenly spaced along the track. A drag, the wheel or the arrow keys change the bound
     /// value, which stops at the ends of the scale and of the value's own Min..Max.
     /// </summary>
-    public class LevelTrackBar : Control
+    public class LevelTrackBar : SteppedControl
     {
         private const int Steps = 100;
         private readonly ValueBinder _binder;
@@ -114,7 +114,7 @@ namespace Ixdenex.gui.UserControls
             _binder.Set(_binder.Clamp(v));
         }
 
-        private void Step(int direction)
+        protected override void Step(int direction)
         {
             double v = ScaleMap.FromPosition(Points, ScaleMap.ToPosition(Points, CurrentValue) + direction / (double)Steps);
             if (Math.Round(v) == CurrentValue) v = CurrentValue + direction;
@@ -149,24 +149,6 @@ namespace Ixdenex.gui.UserControls
         {
             _dragging = false;
             base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseWheel(MouseEventArgs e)
-        {
-            Step(Math.Sign(e.Delta));
-            base.OnMouseWheel(e);
-        }
-
-        protected override bool IsInputKey(Keys keyData)
-        {
-            return keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right || base.IsInputKey(keyData);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Right) Step(1);
-            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Left) Step(-1);
-            base.OnKeyDown(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

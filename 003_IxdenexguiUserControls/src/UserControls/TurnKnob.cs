@@ -13,7 +13,7 @@ namespace Ixdenex.gui.UserControls
     /// moves one of StepCount steps per pixel, the wheel and the arrow keys one step (StepValue
     /// with IsStepChangeVale, MyStepValue with IsCustChangeValue); the value stops at the ends.
     /// </summary>
-    public class TurnKnob : Control
+    public class TurnKnob : SteppedControl
     {
         private const float StartAngle = 135f;
         private const float SweepAngle = 270f;
@@ -101,7 +101,7 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        private void Step(int direction)
+        protected override void Step(int direction)
         {
             if (IsStepChangeVale)
                 SetValue(CurrentValue + direction * StepValue);
@@ -140,24 +140,6 @@ namespace Ixdenex.gui.UserControls
             _dragging = false;
             _tip?.Hide(this);
             base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseWheel(MouseEventArgs e)
-        {
-            Step(Math.Sign(e.Delta));
-            base.OnMouseWheel(e);
-        }
-
-        protected override bool IsInputKey(Keys keyData)
-        {
-            return keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right || base.IsInputKey(keyData);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Right) Step(1);
-            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Left) Step(-1);
-            base.OnKeyDown(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

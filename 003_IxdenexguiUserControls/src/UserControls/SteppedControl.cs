@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ixdenex.gui.UserControls
+{
+    /// <summary>
+    /// A control whose value the mouse wheel and the arrow keys move one step (up and right
+    /// raise it, down and left lower it).
+    /// </summary>
+    public abstract class SteppedControl : Control
+    {
+        protected abstract void Step(int direction);
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            Step(Math.Sign(e.Delta));
+            base.OnMouseWheel(e);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right || base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Right) Step(1);
+            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Left) Step(-1);
+            base.OnKeyDown(e);
+        }
+    }
+}
