@@ -24,10 +24,17 @@ namespace Ixdenex.app.Tests
         private bool[] DspMutes(string key) =>
             _app.Dsp.Vertex.DspParamDic[key].Take(16).Select(p => p is Inputter i ? i.Mute.Value : ((Outputter)p).Mute.Value).ToArray();
 
+        /// <summary>Logged in, with the topology downloaded (its progress at 100).</summary>
+        private void LoggedIn()
+        {
+            _app.EnsureLoggedIn();
+            AppFixture.Until(() => _app.Ui(() => _app.Field<Ixdenex.gui.Controls.MyToolStripLabel>("progressBarInfo").Value) == 100);
+        }
+
         [Fact]
         public void TheQuickMuteAndCtrlMReachTheProcessor()
         {
-            _app.EnsureLoggedIn();
+            LoggedIn();
             bool muted = !_app.Ui(() => (bool)_app.Field<CheckedButton>("radioCheckButton_M").Value.Value);
             _app.Ui(() => _app.Field<CheckedButton>("radioCheckButton_M").Value.Value = muted);
             AppFixture.Until(() => DspMutes("InputSource").All(m => m == muted));
@@ -42,7 +49,7 @@ namespace Ixdenex.app.Tests
         [Fact]
         public void TheGpioIndicatorsShowTheProcessorsLevelsUntilLogOff()
         {
-            _app.EnsureLoggedIn();
+            LoggedIn();
             _app.Dsp.GpioLevels[0] = 3;
             _app.Dsp.GpioLevels[1] = 1;
             try
@@ -59,6 +66,25 @@ namespace Ixdenex.app.Tests
             {
                 Array.Clear(_app.Dsp.GpioLevels, 0, 16);
             }
+        }
+
+        [Fact]
+        public void PanelPlusGetsTheLanguageTheGroupAddressAndThePort()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ixdenex-p1plus.xml");
+            System.IO.File.WriteAllText(file, "<SysConfig><LangCode>en-US</LangCode><MultIp></MultIp><Port>0</Port></SysConfig>");
+            var doc = new System.Xml.XmlDocument();
+            doc.Load(file);
+            _app.Ui(() =>
+            {
+                typeof(MainForm).GetField("p1pluspath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_app.Window, file);
+                typeof(MainForm).GetField("xmlDocPlus", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_app.Window, doc);
+                typeof(MainForm).GetMethod("SavePlusLangugage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_app.Window, null);
+            });
+            var saved = System.Xml.Linq.XElement.Load(file);
+            Assert.Equal(Ixdenex.app.Configuration.DeviceConfig.SysConfig.Language, (string)saved.Element("LangCode"));
+            Assert.Equal("230.0.0.11", (string)saved.Element("MultIp"));
+            Assert.Equal((BasicConfig.ModuleInfo.Port + 1).ToString(), (string)saved.Element("Port"));
         }
     }
 }
