@@ -15,31 +15,9 @@ namespace Ixdenex.gui.UserControls
     public class LevelTrackBar : SteppedControl
     {
         private const int Steps = 100;
-        private readonly ValueBinder _binder;
         private int[] _dividedPoints = new int[0];
-        private int _currentValue;
         private int _currentValidValue;
         private bool _dragging;
-
-        public LevelTrackBar()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.Selectable, true);
-            _binder = new ValueBinder(this, Invalidate);
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
-        }
-
-        public int CurrentValue
-        {
-            get { return (int)(_binder.Number ?? _currentValue); }
-            set { _currentValue = value; Invalidate(); }
-        }
 
         /// <summary>The effective value marked on the track when IsShowGroupPoint is set.</summary>
         public int CurrentValidValue

@@ -1,14 +1,40 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using Ixdenex.bas.NetData;
 
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A control whose value the mouse wheel and the arrow keys move one step (up and right
-    /// raise it, down and left lower it).
+    /// A control showing a bound number, which the mouse wheel and the arrow keys move one step
+    /// (up and right raise it, down and left lower it).
     /// </summary>
     public abstract class SteppedControl : Control
     {
+        private protected readonly ValueBinder _binder;
+        private int _currentValue;
+
+        protected SteppedControl()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
+                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.Selectable, true);
+            _binder = new ValueBinder(this, Invalidate);
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public INotifyValue Value
+        {
+            get { return _binder.Value; }
+            set { _binder.Value = value; }
+        }
+
+        /// <summary>The raw value shown: the bound value, or the set one when nothing is bound.</summary>
+        public int CurrentValue
+        {
+            get { return (int)(_binder.Number ?? _currentValue); }
+            set { _currentValue = value; Invalidate(); }
+        }
+
         protected abstract void Step(int direction);
 
         protected override void OnMouseWheel(MouseEventArgs e)

@@ -17,34 +17,11 @@ namespace Ixdenex.gui.UserControls
     {
         private const float StartAngle = 135f;
         private const float SweepAngle = 270f;
-        private readonly ValueBinder _binder;
-        private int _currentValue;
         private double[] _marks;
         private bool _dragging;
         private int _dragY;
         private double _dragPos;
         private ToolTip _tip;
-
-        public TurnKnob()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.Selectable, true);
-            _binder = new ValueBinder(this, Invalidate);
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
-        }
-
-        /// <summary>The raw value shown: the bound value, or the set one when nothing is bound.</summary>
-        public int CurrentValue
-        {
-            get { return (int)(_binder.Number ?? _currentValue); }
-            set { _currentValue = value; Invalidate(); }
-        }
 
         public ushort ControlId { get; set; }
         public ushort LinkControlId { get; set; }
