@@ -86,5 +86,25 @@ namespace Ixdenex.app.Tests
             Assert.Equal("230.0.0.11", (string)saved.Element("MultIp"));
             Assert.Equal((BasicConfig.ModuleInfo.Port + 1).ToString(), (string)saved.Element("Port"));
         }
+
+        [Fact]
+        public void ALayoutPassBeforeTheViewsExistLeavesTheWindowOpaque()
+        {
+            var detail = typeof(MainForm).GetField("_panelDetail", BindingFlags.NonPublic | BindingFlags.Instance);
+            _app.Ui(() =>
+            {
+                object views = detail.GetValue(_app.Window);
+                detail.SetValue(_app.Window, null);
+                try
+                {
+                    _app.Window.MainForm_Resize(null, null);
+                }
+                finally
+                {
+                    detail.SetValue(_app.Window, views);
+                }
+            });
+            Assert.Equal(1.0, _app.Ui(() => _app.Window.Opacity));
+        }
     }
 }
