@@ -130,12 +130,6 @@ namespace Ixdenex.bas.TreeMgr
             }
         }
 
-        /// <summary>Raises SysMute with the processor's mute state in Obj.</summary>
-        public void OnSysMute(NetEventArgs e)
-        {
-            SysMute?.Invoke(this, e);
-        }
-
         /// <summary>Sets every value back to the default topology's.</summary>
         public void LoadDefaultTopo()
         {
