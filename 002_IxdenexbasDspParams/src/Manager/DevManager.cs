@@ -585,16 +585,8 @@ namespace Ixdenex.bas.Manager
             string key = BytesStr(r.ReadBytes(32), 0, 32);
             int index = r.ReadInt32();
             int count = r.ReadInt32();
-            _applying = true;
-            try
-            {
-                for (int i = 0; i < count; i++)
-                    CurrentVertex.ApplyValue(key, index, r.ReadInt32(), r.ReadSingle());
-            }
-            finally
-            {
-                _applying = false;
-            }
+            for (int i = 0; i < count; i++)
+                CurrentVertex.ApplyValue(key, index, r.ReadInt32(), r.ReadSingle());
         }
 
         private static object DanteObj(EMsgDante sub, byte[] data)
