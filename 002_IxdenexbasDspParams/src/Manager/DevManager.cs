@@ -530,7 +530,7 @@ namespace Ixdenex.bas.Manager
                 return;
             _topoBuf = _topoBuf.Concat(msg.msg_data).ToArray();
             var progress = new TagNetMsg { MsgNum = (ushort)(msg.MsgNum + 1), MsgTotalnum = msg.MsgTotalnum };
-            Raise(TopoDownLoading, new NetEventArgs(CurrentDevice.Ip, StrCode.NETWORK_MSG_OK, progress) { MsgNum = progress.MsgNum, MsgTotalnum = progress.MsgTotalnum });
+            Raise(TopoDownLoading, new NetEventArgs(CurrentDevice.Ip, StrCode.NETWORK_MSG_OK, progress));
             if (msg.MsgNum + 1 < msg.MsgTotalnum)
             {
                 Send(CurrentDevice.Ip, NetCmd.TopoDownload, 0, null, (ushort)(msg.MsgNum + 1));
