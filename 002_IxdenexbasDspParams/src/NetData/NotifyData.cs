@@ -39,7 +39,7 @@ namespace Ixdenex.bas.NetData
                     object value = field.GetValue(this);
                     if (value is INotifyValue nv)
                     {
-                        result.Add(NewInfo(field, attr, indexPath, type, nv, -1));
+                        result.Add(NewInfo(field, attr, indexPath, nv, -1));
                     }
                     else if (value is NotifyData part)
                     {
@@ -59,7 +59,7 @@ namespace Ixdenex.bas.NetData
                             }
                             else if (element is INotifyValue item)
                             {
-                                result.Add(NewInfo(field, attr, indexPath, type, item, i));
+                                result.Add(NewInfo(field, attr, indexPath, item, i));
                             }
                             i++;
                         }
@@ -69,7 +69,7 @@ namespace Ixdenex.bas.NetData
             return result;
         }
 
-        private NotifyValueInfo NewInfo(FieldInfo field, CompileAttribute attr, List<int> indexPath, CompileFiledType type, INotifyValue nv, int listIndex)
+        private NotifyValueInfo NewInfo(FieldInfo field, CompileAttribute attr, List<int> indexPath, INotifyValue nv, int listIndex)
         {
             return new NotifyValueInfo
             {
@@ -77,9 +77,7 @@ namespace Ixdenex.bas.NetData
                 Owner = this,
                 Field = field,
                 IndexPath = new List<int>(indexPath),
-                FiledType = type,
                 StructFieldIndex = attr.StructFieldIndex,
-                DisplayDecimalOffset = attr.DisplayDecimalOffset,
                 NotSendToDevice = attr.NotSendToDevice,
                 NotifyValue = nv,
                 ListIndex = listIndex

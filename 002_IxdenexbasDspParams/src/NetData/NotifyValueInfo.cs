@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Ixdenex.bas.DesignTime;
 
 namespace Ixdenex.bas.NetData
 {
@@ -22,11 +21,7 @@ namespace Ixdenex.bas.NetData
         /// <summary>The indices into [Compile] lists from the param down to Owner.</summary>
         public List<int> IndexPath { get; set; }
 
-        public CompileFiledType FiledType { get; set; }
-
         public int StructFieldIndex { get; set; }
-
-        public int DisplayDecimalOffset { get; set; }
 
         public bool NotSendToDevice { get; set; }
 
