@@ -62,7 +62,6 @@ namespace DspStandIn
 
         public int Port { get; }
         public string Name { get; }
-        public string TopoKey { get; }
         public string Alias { get; private set; }
         public string SerialNo { get; }
 
@@ -79,11 +78,10 @@ namespace DspStandIn
         /// <summary>The last firmware image taken, or null.</summary>
         public byte[] Firmware { get; private set; }
 
-        public DspProcessor(int port, string name, string topoKey = null)
+        public DspProcessor(int port, string name)
         {
             Port = port;
             Name = name;
-            TopoKey = topoKey ?? Ixdenex.bas.Configuration.BasicConfig.ModuleInfo.TopoKey;
             Alias = name;
             _danteName = name;
             SerialNo = "SN" + port.ToString("D6", CultureInfo.InvariantCulture);
@@ -171,7 +169,7 @@ namespace DspStandIn
             byte[] info = new byte[256];
             StrBytes(Alias, 32).CopyTo(info, 0);
             StrBytes(SerialNo, 32).CopyTo(info, 32);
-            StrBytes(TopoKey, 32).CopyTo(info, 64);
+            StrBytes(Ixdenex.bas.Configuration.BasicConfig.ModuleInfo.TopoKey, 32).CopyTo(info, 64);
             StrBytes(Name, 16).CopyTo(info, 204);
             return info;
         }
