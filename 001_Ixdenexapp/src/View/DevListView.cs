@@ -14,7 +14,7 @@ namespace Ixdenex.app.View
     /// The processors found on the network: search, add one by address, ask to log in to the selected
     /// one (DLoginEvent) and lock the controls.
     /// </summary>
-    public class DevListView : UserControl
+    public class DevListView : PopupView
     {
         protected readonly Panel _top;
         protected readonly ListView _list;
@@ -39,7 +39,7 @@ namespace Ixdenex.app.View
             _list.Columns.Add("", 170);
             Controls.Add(_list);
             Controls.Add(_top);
-            DarkTheme.Apply(this);
+            ApplyDarkTheme(this);
             _search.Click += BtSearch_Click;
             _add.Click += BtAddDev_Click;
             _login.Click += (s, e) => RequestLogin();
@@ -157,15 +157,6 @@ namespace Ixdenex.app.View
         {
             foreach (ListViewItem item in _list.Items)
                 item.BackColor = item.Selected ? ItemSelColor : _list.BackColor;
-        }
-
-        /// <summary>
-        /// Under Mono the window's menu shortcuts take the top-level control of a key's target for a
-        /// Form, and in a popup it is not one: keys typed here skip them there.
-        /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            return Type.GetType("Mono.Runtime") == null && base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Ixdenex.app.View
     /// Log in to a processor: its address (filled from the device list), the user and the password.
     /// The answer comes as DeviceLogining / DeviceLogined, which the main window shows.
     /// </summary>
-    public class LoginView : UserControl
+    public class LoginView : PopupView
     {
         private readonly Label _ipLabel;
         private readonly Label _userLabel;
@@ -37,7 +37,7 @@ namespace Ixdenex.app.View
             _login.Click += Login_Click;
             _password.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) _login.PerformClick(); };
             Controls.AddRange(new Control[] { _ipLabel, _userLabel, _passwordLabel, _ip, _user, _password, _login });
-            DarkTheme.Apply(this);
+            ApplyDarkTheme(this);
             ChangeLanguage();
         }
 
@@ -97,15 +97,6 @@ namespace Ixdenex.app.View
                     dropDown.Close();
                     break;
                 }
-        }
-
-        /// <summary>
-        /// Under Mono the window's menu shortcuts take the top-level control of a key's target for a
-        /// Form, and in a popup it is not one: keys typed here skip them there.
-        /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            return Type.GetType("Mono.Runtime") == null && base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Ixdenex.app.View
     /// processor's topology (downloaded again); the main window saves the current topology as the
     /// selected scene.
     /// </summary>
-    public class SceneView : UserControl
+    public class SceneView : PopupView
     {
         public const int SceneCount = 16;
 
@@ -32,7 +32,7 @@ namespace Ixdenex.app.View
             _list.DoubleClick += (s, e) => _call.PerformClick();
             Controls.Add(_list);
             Controls.Add(_call);
-            DarkTheme.Apply(this);
+            ApplyDarkTheme(this);
             DevManager.DeviceLogoff += (s, e) => { CurrentScene = 255; ShowScenes(); };
             ChangeLanguage();
             _list.SelectedIndex = 0;
@@ -75,15 +75,6 @@ namespace Ixdenex.app.View
             _list.EndUpdate();
             if (selected >= 0)
                 _list.SelectedIndex = selected;
-        }
-
-        /// <summary>
-        /// Under Mono the window's menu shortcuts take the top-level control of a key's target for a
-        /// Form, and in a popup it is not one: keys typed here skip them there.
-        /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            return Type.GetType("Mono.Runtime") == null && base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
