@@ -186,13 +186,12 @@ namespace Ixdenex.bas.Manager
                     return;
                 if (ConnState)
                     Send(CurrentDevice.Ip, NetCmd.Logout, 0, null);
-                Disconnect();
-                Raise(DeviceLogoff, new NetEventArgs(LastDevice?.Ip, StrCode.MOD_MCU_LOGOUT_SUCCESS));
-                CurrentUserChanged?.Invoke(null, EventArgs.Empty);
+                Disconnect(new NetEventArgs(LastDevice?.Ip, StrCode.MOD_MCU_LOGOUT_SUCCESS));
             });
         }
 
-        private static void Disconnect()
+        /// <summary>Ends the session and tells the window (DeviceLogoff with e, then CurrentUserChanged).</summary>
+        private static void Disconnect(NetEventArgs e)
         {
             ConnState = false;
             IsReconnect = false;
@@ -200,6 +199,8 @@ namespace Ixdenex.bas.Manager
             _pendingLogin = null;
             _tx = null;
             CurrentDevice = null;
+            Raise(DeviceLogoff, e);
+            CurrentUserChanged?.Invoke(null, EventArgs.Empty);
         }
 
         /// <summary>Logs off the current processor and logs in to another with the last user.</summary>
@@ -401,11 +402,7 @@ namespace Ixdenex.bas.Manager
                     _missed = 0;
                     IsRecvMsg = true;
                     if (result == StrCode.MSG_OCCUPIED_FAILED)
-                    {
-                        Disconnect();
-                        Raise(DeviceLogoff, e);
-                        CurrentUserChanged?.Invoke(null, EventArgs.Empty);
-                    }
+                        Disconnect(e);
                     break;
                 case NetCmd.TopoDownload:
                     if (fromCurrent)
