@@ -14,7 +14,6 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class BiquadsDiagram : EqDiagramBase
     {
-        private static readonly int[] FreMarks = { 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000 };
         private double[] _gainMarks = { -24, -18, -12, -6, 0, 6 };
         private string _gain = "";
         private readonly List<float[]> _bands = new List<float[]>();
@@ -72,9 +71,7 @@ namespace Ixdenex.gui.UserControls.Diagram
 
         protected override void DrawScale(Graphics g)
         {
-            foreach (var f in FreMarks)
-                if (f <= MaxFre)
-                    DrawVMark(g, GetX(f), f >= 1000 ? f / 1000 + "k" : f.ToString());
+            DrawFreMarks(g);
             foreach (var db in _gainMarks)
                 DrawHMark(g, GainY(db), db.ToString(CultureInfo.InvariantCulture));
         }

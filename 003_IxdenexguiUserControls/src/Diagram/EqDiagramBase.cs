@@ -87,11 +87,17 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        protected override void DrawScale(Graphics g)
+        /// <summary>The frequency lines and their marks, up to MaxFre.</summary>
+        protected void DrawFreMarks(Graphics g)
         {
             foreach (var f in FreMarks)
                 if (f <= _maxFre)
                     DrawVMark(g, GetX(f), f >= 1000 ? f / 1000 + "k" : f.ToString());
+        }
+
+        protected override void DrawScale(Graphics g)
+        {
+            DrawFreMarks(g);
             for (var db = MaxGain; db >= MinGain; db -= 6)
                 DrawHMark(g, GetY(db), db.ToString());
         }
