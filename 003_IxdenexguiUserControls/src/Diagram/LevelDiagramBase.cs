@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Ixdenex.bas.NetData;
@@ -17,7 +16,6 @@ namespace Ixdenex.gui.UserControls.Diagram
     {
         private float[] _feqrXPoints = { -60, -54, -48, -42, -36, -30, -24, -18, -12, -6, 0 };
         private float[] _feqrYPoints = { 0, -6, -12, -18, -24, -30, -36, -42, -48, -54, -60 };
-        private readonly List<INotifyPropertyChanged> _watched = new List<INotifyPropertyChanged>();
 
         /// <summary>Input levels of the vertical grid lines.</summary>
         public float[] FeqrXPoints { get => _feqrXPoints; set { _feqrXPoints = value; Invalidate(); } }
@@ -68,25 +66,6 @@ namespace Ixdenex.gui.UserControls.Diagram
 
         /// <summary>Output level for input level (dB); NaN when there is no param to draw.</summary>
         protected abstract double GetOutput(double input);
-
-        /// <summary>Redraws on any change of these values, in place of the ones watched before.</summary>
-        protected void Watch(params INotifyValue[] values)
-        {
-            foreach (var v in _watched)
-                v.PropertyChanged -= Value_PropertyChanged;
-            _watched.Clear();
-            foreach (var v in values.OfType<INotifyPropertyChanged>())
-            {
-                v.PropertyChanged += Value_PropertyChanged;
-                _watched.Add(v);
-            }
-            Invalidate();
-        }
-
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            Invalidate();
-        }
 
         /// <summary>A value stored ×100, in its real unit.</summary>
         protected static double Real(INotifyValue v)

@@ -16,7 +16,6 @@ namespace Ixdenex.gui.UserControls.Diagram
     public class PeqDiagram : EqDiagram
     {
         private Equalizer_P _peqParam;
-        private readonly List<INotifyPropertyChanged> _watched = new List<INotifyPropertyChanged>();
 
         public event EventHandler CurrentEqIndexChanged;
 
@@ -30,18 +29,17 @@ namespace Ixdenex.gui.UserControls.Diagram
             get => _peqParam;
             set
             {
-                foreach (var v in _watched)
-                    v.PropertyChanged -= Value_PropertyChanged;
-                _watched.Clear();
                 _peqParam = value;
                 FilterParamList = value?.EQFilter ?? new List<Filter>();
                 ParamByPassAll = value?.ByPassAll;
+                var watched = new List<INotifyPropertyChanged>();
                 if (value != null)
                 {
-                    Watch(value.ByPassAll);
+                    watched.Add(value.ByPassAll);
                     foreach (var f in value.EQFilter)
-                        Watch(f.ByPass, f.Freq, f.Gain, f.QValue, f.SubType);
+                        watched.AddRange(new INotifyPropertyChanged[] { f.ByPass, f.Freq, f.Gain, f.QValue, f.SubType });
                 }
+                Watch(watched.ToArray());
                 InitEqCircularPointList();
                 if (FilterParamList.Count > 0)
                 {
@@ -64,20 +62,6 @@ namespace Ixdenex.gui.UserControls.Diagram
                 Invalidate();
                 CurrentEqIndexChanged?.Invoke(this, EventArgs.Empty);
             }
-        }
-
-        private void Watch(params INotifyPropertyChanged[] values)
-        {
-            foreach (var v in values)
-            {
-                v.PropertyChanged += Value_PropertyChanged;
-                _watched.Add(v);
-            }
-        }
-
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            Invalidate();
         }
 
         protected override void Draw(Graphics g)
