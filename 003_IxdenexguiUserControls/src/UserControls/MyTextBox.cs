@@ -92,7 +92,6 @@ namespace Ixdenex.gui.UserControls
         public bool IsExternalPaint { get; set; }
         public bool IsSetp { get; set; }
 
-        /// <summary>Raw units per shown unit.</summary>
         /// <summary>Adds steps × step (raw units) to a bound number, held within its Min..Max.</summary>
         protected void StepValue(int steps, double step)
         {
@@ -102,6 +101,7 @@ namespace Ixdenex.gui.UserControls
             Text = FormatValue();
         }
 
+        /// <summary>Raw units per shown unit.</summary>
         protected virtual double ValueScale
         {
             get

@@ -6,7 +6,7 @@ namespace Ixdenex.gui.UserControls
 {
     /// <summary>
     /// A progress bar in a tool strip: BackImage fills the item and the part of ProcessImage
-    /// (or of the ProcessColor fill) up to Value on the MinValue..MaxValue range is drawn over it.
+    /// (or of the ProcessBrush fill) up to Value on the MinValue..MaxValue range is drawn over it.
     /// </summary>
     public class UToolStripProgressBar : ToolStripItem
     {
