@@ -63,8 +63,12 @@ namespace Ixdenex.app.Tests
         {
             MsgForm box = null;
             Until(() => (box = Ui(() => Application.OpenForms.OfType<MsgForm>().FirstOrDefault())) != null);
-            Ui(() => box.Close());
-            return box.MessageText;
+            return Ui(() =>
+            {
+                string text = box.Controls.Find("label_Text", false)[0].Text;
+                box.Close();
+                return text;
+            });
         }
 
         /// <summary>Logs in through the device list and the login popup.</summary>

@@ -56,8 +56,6 @@ namespace Ixdenex.app.ThemeForm
             }
         }
 
-        public string MessageText { get { return _label.Text; } }
-
         private void AddButtons(params DialogResult[] results)
         {
             // The flow runs right to left, so the last result is added first to keep the usual order.
