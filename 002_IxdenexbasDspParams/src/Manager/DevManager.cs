@@ -165,7 +165,7 @@ namespace Ixdenex.bas.Manager
             {
                 if (ConnState && CurrentDevice != null && !CurrentDevice.Ip.Equals(device.Ip))
                     LoginOff();
-                _pendingLogin = new LoginRequest { Device = device, Name = userName, Password = password, Time = DateTime.Now };
+                _pendingLogin = new LoginRequest { Device = device, Name = userName, Password = password };
                 SendLogin();
                 Raise(DeviceLogining, new NetEventArgs(device.Ip, StrCode.NETWORK_MSG_SEND_OK));
             });
@@ -372,7 +372,7 @@ namespace Ixdenex.bas.Manager
                     dev.IsConnect = false;
                     _tx = null;
                     _pendingLogin = new LoginRequest { Device = dev, Name = LastLoginUser.Name,
-                        Password = System.Text.Encoding.UTF8.GetString(LastLoginUser.Password), Time = DateTime.Now };
+                        Password = System.Text.Encoding.UTF8.GetString(LastLoginUser.Password) };
                     SendLogin();
                     Raise(DeviceReconnect, new NetEventArgs(dev.Ip, StrCode.NETWORK_MSG_TIME_OUT));
                 }
