@@ -17,7 +17,7 @@ namespace Ixdenex.bas.DspParams
         /// <summary>
         /// 录音通道数
         /// </summary>
-        public const int RecordChanCount = 32;
+        private const int RecordChanCount = 32;
 
         /// <summary>
         /// 通道名称
