@@ -92,7 +92,6 @@ namespace PanelControlsDLL.CustomClass
 
         public class USBMessage
         {
-            public ushort MsgType;
             public byte[] Payload;
         }
 
@@ -413,7 +412,7 @@ namespace PanelControlsDLL.CustomClass
             {
                 ip = ep.Address,
                 msg_index = msg.msg_index,
-                USBMsg = new USBMessage { MsgType = msg.msg_type, Payload = msg.msg_data },
+                USBMsg = new USBMessage { Payload = msg.msg_data },
             };
             switch ((MsgType)msg.msg_type)
             {
