@@ -11,8 +11,9 @@ namespace Ixdenex.bas.Core
     /// <summary>
     /// The processor's wire protocol. Every datagram is a TagNetMsg header (18 bytes, little-endian)
     /// followed by MsgLen bytes of msg_data. Requests go to the processor on ModuleInfo.Port (5060);
-    /// the processor answers the sender's endpoint. The processor search of PanelControl goes to Port+1
-    /// and is answered with the same header and a 1024-byte DevInfo block (name at bytes 204..219).
+    /// the processor answers the sender's endpoint. PanelControl's processor search goes to Port+1 in
+    /// PanelControl's own framing ([u16 16][u8 index]) and is answered [u16 16][u8 index][info], the
+    /// name at info bytes 204..219.
     /// </summary>
     public static class Protocal
     {
