@@ -380,7 +380,6 @@ namespace PanelControlsDLL.CustomClass
         public void Start(MainForm form)
         {
             owner = form;
-            CtType = ConnectType.DanteType;
         }
 
         public static bool SendByteData(IPAddress ip, ushort msgType, byte[] data, byte msg_index = 0)
