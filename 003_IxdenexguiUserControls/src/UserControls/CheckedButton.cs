@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
 using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
@@ -13,29 +12,13 @@ namespace Ixdenex.gui.UserControls
     /// locked) and a change of the value repaints the button. Unbound it is a push button that
     /// shows its checked look while the mouse is held down.
     /// </summary>
-    public class CheckedButton : Control
+    public class CheckedButton : BoundControl
     {
-        private readonly ValueBinder _binder;
         private bool _checked;
         private bool _hover;
         private bool _pressed;
         private string _myText = "";
         private Color _unEnabledColor = Color.DimGray;
-
-        public CheckedButton()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-            _binder = new ValueBinder(this, Invalidate);
-        }
-
-        /// <summary>The bound bool NotifyValue.</summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
-        }
 
         /// <summary>The state shown: the bound value, or Checked when nothing is bound.</summary>
         public bool Checked

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
 using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
@@ -13,9 +12,8 @@ namespace Ixdenex.gui.UserControls
     /// item selects it and writes its Value into the bound NotifyValue, and a change of the value
     /// selects the matching item. Without a DataSource the items are the ';'-separated Text.
     /// </summary>
-    public class ComboFormBox : Control
+    public class ComboFormBox : BoundControl
     {
-        private readonly ValueBinder _binder;
         private object _dataSource;
         private object _selectItem;
         private string _myText = "";
@@ -23,17 +21,7 @@ namespace Ixdenex.gui.UserControls
 
         public ComboFormBox()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-            _binder = new ValueBinder(this, SelectFromValue);
             List.Closed += (s, e) => Invalidate();
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
         }
 
         /// <summary>The items: a list of DorpDownPair.</summary>
@@ -94,6 +82,11 @@ namespace Ixdenex.gui.UserControls
             if (Equals(a, b)) return true;
             double? x = ValueBinder.ToNumber(a), y = ValueBinder.ToNumber(b);
             return x.HasValue && y.HasValue && x.Value == y.Value;
+        }
+
+        protected override void OnBoundValueChanged()
+        {
+            SelectFromValue();
         }
 
         private void SelectFromValue()

@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
 using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
@@ -12,25 +10,10 @@ namespace Ixdenex.gui.UserControls
     /// (else the value's Min..Max, else MinValue..MaxValue) and repaints when the value changes;
     /// the scale is marked beside the bar.
     /// </summary>
-    public class LevelDisplay : Control
+    public class LevelDisplay : BoundControl
     {
-        private readonly ValueBinder _binder;
         private float[] _dividedPoints = new float[0];
         private float _currentValue;
-
-        public LevelDisplay()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-            _binder = new ValueBinder(this, Invalidate);
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
-        }
 
         /// <summary>The value shown: the bound value, or the set one when nothing is bound.</summary>
         public float CurrentValue

@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
 
 namespace Ixdenex.gui.UserControls
 {
@@ -9,23 +7,13 @@ namespace Ixdenex.gui.UserControls
     /// A control showing a bound number, which the mouse wheel and the arrow keys move one step
     /// (up and right raise it, down and left lower it).
     /// </summary>
-    public abstract class SteppedControl : Control
+    public abstract class SteppedControl : BoundControl
     {
-        private protected readonly ValueBinder _binder;
         private int _currentValue;
 
         protected SteppedControl()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw |
-                     ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.Selectable, true);
-            _binder = new ValueBinder(this, Invalidate);
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
-        {
-            get { return _binder.Value; }
-            set { _binder.Value = value; }
+            SetStyle(ControlStyles.Selectable, true);
         }
 
         /// <summary>The raw value shown: the bound value, or the set one when nothing is bound.</summary>
