@@ -6,7 +6,7 @@ namespace Ixdenex.gui.Controls.Popup
 {
     /// <summary>
     /// Shows a control in a drop-down at a point and closes it when the user clicks elsewhere.
-    /// ShowingAnimation makes it slide or roll open from the given side or fade in. When the
+    /// ShowingAnimation with Slide makes it slide open from the given sides. When the
     /// click that closes it lands on ClickSender (the button that opens it), that same click does
     /// not open it again, so the button toggles the popup.
     /// </summary>
@@ -49,13 +49,10 @@ namespace Ixdenex.gui.Controls.Popup
             Size = _content.Size;
             base.Show(control, position);
             _target = Bounds;
-            bool move = (ShowingAnimation & (PopupAnimations.Slide | PopupAnimations.Roll)) != 0;
-            bool blend = (ShowingAnimation & PopupAnimations.Blend) != 0;
-            if (move || blend)
+            if ((ShowingAnimation & PopupAnimations.Slide) != 0)
             {
                 _frame = 0;
-                if (blend) Opacity = 0;
-                if (move) Bounds = FrameBounds(0);
+                Bounds = FrameBounds(0);
                 _timer.Start();
             }
         }
@@ -77,27 +74,15 @@ namespace Ixdenex.gui.Controls.Popup
                 w = (int)(t.Width * k);
                 if ((a & PopupAnimations.RightToLeft) != 0) x = t.Right - w;
             }
-            if ((a & PopupAnimations.Center) != 0)
-            {
-                w = (int)(t.Width * k);
-                h = (int)(t.Height * k);
-                x = t.X + (t.Width - w) / 2;
-                y = t.Y + (t.Height - h) / 2;
-            }
             return new Rectangle(x, y, Math.Max(1, w), Math.Max(1, h));
         }
 
         private void Timer_Tick(object sender, EventArgs e)
         {
             _frame++;
-            if ((ShowingAnimation & PopupAnimations.Blend) != 0) Opacity = Math.Min(1.0, (double)_frame / Frames);
-            if ((ShowingAnimation & (PopupAnimations.Slide | PopupAnimations.Roll)) != 0) Bounds = FrameBounds(_frame);
+            Bounds = FrameBounds(_frame);
             if (_frame >= Frames)
-            {
                 _timer.Stop();
-                Opacity = 1;
-                Bounds = _target;
-            }
         }
 
         protected override void OnClosing(ToolStripDropDownClosingEventArgs e)
