@@ -265,7 +265,7 @@ namespace Ixdenex.app.Tests
                 progress.ShowDialog();
             }));
             Assert.Equal(Properties.Resources.MainForm_UpgradeComplete, _app.TakeMessage());
-            AppFixture.Until(() => progress != null && _app.Ui(() => !progress.Visible && progress.Percent == 100));
+            AppFixture.Until(() => progress != null && _app.Ui(() => !progress.Visible && ((ProgressBar)progress.Controls["progressBar"]).Value == 100));
             Assert.Equal(3000, _app.Dsp.Firmware.Length);
         }
     }

@@ -34,8 +34,6 @@ namespace Ixdenex.app.Forms
             DevManager.DeviceLogoff += DevManager_UpdateDev;
         }
 
-        public int Percent { get { return _progress.Value; } }
-
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             DevManager.UpdateImageing -= DevManager_UpdateImageing;
