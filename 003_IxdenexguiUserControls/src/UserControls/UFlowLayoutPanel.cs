@@ -6,9 +6,9 @@ using System.Windows.Forms;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A paged row (or column) of controls. Items added with AddControl are laid out from
-    /// BeginShowIndex on; PageUp/PageDown move by the number of items that fit, and a drag along
-    /// the row slides it one item at a time (taking OtherUFlowLayoutPanel along).
+    /// A paged row of controls. Items added with AddControl are laid out from BeginShowIndex on;
+    /// PageUp/PageDown move by the number of items that fit, and a drag along the row slides it
+    /// one item at a time (taking OtherUFlowLayoutPanel along).
     /// </summary>
     public class UFlowLayoutPanel : Panel
     {
@@ -21,7 +21,6 @@ namespace Ixdenex.gui.UserControls
         private bool _dragging;
         private bool _syncing;
 
-        public Orientation OrientationHv { get; set; } = Orientation.Horizontal;
         /// <summary>Lays out only when set.</summary>
         public bool IsAllowUpdate { get; set; } = true;
         /// <summary>Spreads the shown items evenly, at least MinMargin apart.</summary>
@@ -29,20 +28,19 @@ namespace Ixdenex.gui.UserControls
         public int MinMargin { get; set; }
         /// <summary>Centres the items across the row.</summary>
         public bool IsSetCenter { get; set; }
-        /// <summary>Hides items that do not fit.</summary>
+        /// <summary>
+        /// The designers set these to their defaults (a horizontal row, no scaling, hiding or
+        /// vertical sliding); the layout reads none of them.
+        /// </summary>
+        public Orientation OrientationHv { get; set; } = Orientation.Horizontal;
         public bool IsHideOutOfRect { get; set; }
-        /// <summary>Shrinks items that are too tall (too wide in a column) to fit.</summary>
         public bool IsAllowScale { get; set; }
-        /// <summary>Sizes every item across the whole row.</summary>
         public bool IsCompelScale { get; set; }
-        /// <summary>A vertical drag slides a horizontal row (and the other way round).</summary>
         public bool IsVerticalSlide { get; set; }
         public bool IsShiftSelected { get; set; }
         public bool IsUserOld { get; set; }
         /// <summary>A panel paged along with this one when the user drags it.</summary>
         public UFlowLayoutPanel OtherUFlowLayoutPanel { get; set; }
-
-        private bool Horizontal => OrientationHv == Orientation.Horizontal;
 
         /// <summary>The first item shown; setting it lays the row out again.</summary>
         public int BeginShowIndex
@@ -68,9 +66,9 @@ namespace Ixdenex.gui.UserControls
             base.OnControlRemoved(e);
         }
 
-        private int Extent(Control c) => Horizontal ? c.Width + c.Margin.Horizontal : c.Height + c.Margin.Vertical;
+        private int Extent(Control c) => c.Width + c.Margin.Horizontal;
 
-        private int Room => Horizontal ? ClientSize.Width - Padding.Horizontal : ClientSize.Height - Padding.Vertical;
+        private int Room => ClientSize.Width - Padding.Horizontal;
 
         /// <summary>How many items from BeginShowIndex fit (at least one).</summary>
         private int PageSize
@@ -108,24 +106,16 @@ namespace Ixdenex.gui.UserControls
             for (int i = _beginShowIndex; i < _beginShowIndex + shown && i < _items.Count; i++)
                 total += Extent(_items[i]);
             int gap = IsAutoMargin && shown > 0 ? Math.Max(MinMargin, (Room - total) / (shown + 1)) : 0;
-            int pos = (Horizontal ? Padding.Left : Padding.Top) + gap;
-            int across = Horizontal ? ClientSize.Height - Padding.Vertical : ClientSize.Width - Padding.Horizontal;
+            int pos = Padding.Left + gap;
+            int across = ClientSize.Height - Padding.Vertical;
             for (int i = 0; i < _items.Count; i++)
             {
                 Control c = _items[i];
-                bool inPage = i >= _beginShowIndex && i < _beginShowIndex + shown;
-                c.Visible = i >= _beginShowIndex && (inPage || !IsHideOutOfRect);
+                c.Visible = i >= _beginShowIndex;
                 if (i < _beginShowIndex) continue;
-                if (IsCompelScale || (IsAllowScale && (Horizontal ? c.Height : c.Width) > across))
-                {
-                    if (Horizontal) c.Height = Math.Max(1, across - c.Margin.Vertical);
-                    else c.Width = Math.Max(1, across - c.Margin.Horizontal);
-                }
-                int size = Horizontal ? c.Height + c.Margin.Vertical : c.Width + c.Margin.Horizontal;
-                int start = (Horizontal ? Padding.Top : Padding.Left) + (IsSetCenter ? Math.Max(0, (across - size) / 2) : 0);
-                c.Location = Horizontal
-                    ? new Point(pos + c.Margin.Left, start + c.Margin.Top)
-                    : new Point(start + c.Margin.Left, pos + c.Margin.Top);
+                int size = c.Height + c.Margin.Vertical;
+                int start = Padding.Top + (IsSetCenter ? Math.Max(0, (across - size) / 2) : 0);
+                c.Location = new Point(pos + c.Margin.Left, start + c.Margin.Top);
                 pos += Extent(c) + gap;
             }
             ResumeLayout();
@@ -154,8 +144,7 @@ namespace Ixdenex.gui.UserControls
         {
             if (_dragging && !IsDrawingPoint && _items.Count > 0)
             {
-                bool alongY = Horizontal == IsVerticalSlide;
-                int moved = alongY ? e.Y - _dragStart.Y : e.X - _dragStart.X;
+                int moved = e.X - _dragStart.X;
                 int step = Math.Max(1, Extent(_items[Math.Min(_beginShowIndex, _items.Count - 1)]));
                 if (Math.Abs(moved) >= step)
                 {
