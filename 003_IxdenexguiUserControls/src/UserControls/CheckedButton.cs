@@ -35,7 +35,6 @@ namespace Ixdenex.gui.UserControls
 
         public ushort ControlId { get; set; }
         public ushort LinkControlId { get; set; }
-        /// <summary>When set the button draws nothing itself; its Paint handlers draw it.</summary>
         public bool IsExternalPaint { get; set; }
         public bool IsSetp { get; set; }
         /// <summary>An indicator only: no toggling, no pressed or hover look.</summary>
@@ -148,11 +147,6 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (IsExternalPaint)
-            {
-                base.OnPaint(e);
-                return;
-            }
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             var rect = new Rectangle(0, 0, Width - 1, Height - 1);

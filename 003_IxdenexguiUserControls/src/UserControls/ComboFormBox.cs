@@ -134,11 +134,6 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (IsExternalPaint)
-            {
-                base.OnPaint(e);
-                return;
-            }
             Graphics g = e.Graphics;
             Image pic = !Enabled ? UnEnablePic : List.Visible ? CheckedBackPic : UnCheckedBackPic;
             if (pic != null)

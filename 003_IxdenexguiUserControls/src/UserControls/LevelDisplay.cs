@@ -60,11 +60,6 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (IsExternalPaint)
-            {
-                base.OnPaint(e);
-                return;
-            }
             Graphics g = e.Graphics;
             double[] pts = Points;
             bool left = MarkAlign != MarkAlign.Right, right = MarkAlign == MarkAlign.Right || MarkAlign == MarkAlign.Both;

@@ -131,11 +131,6 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (IsExternalPaint)
-            {
-                base.OnPaint(e);
-                return;
-            }
             Graphics g = e.Graphics;
             double[] pts = Points;
             int cross = Vertical ? Width : Height;

@@ -121,11 +121,6 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (IsExternalPaint)
-            {
-                base.OnPaint(e);
-                return;
-            }
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             if (TurnKnobBackGroundImage != null)
