@@ -8,7 +8,7 @@ using Ixdenex.gui.Lib;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A fader. Its scale is DividedPoints (else the bound value's Min..Max, else MinValue..MaxValue), each
+    /// A vertical fader. Its scale is DividedPoints (else the bound value's Min..Max, else MinValue..MaxValue), each
     /// point evenly spaced along the track. A drag, the wheel or the arrow keys change the bound
     /// value, which stops at the ends of the scale and of the value's own Min..Max.
     /// </summary>
@@ -37,14 +37,13 @@ namespace Ixdenex.gui.UserControls
         /// <summary>The groove (slot) the cap runs in; its width is used, centred on the track.</summary>
         public Rectangle BackImage { get; set; } = new Rectangle(0, 0, 6, 100);
         public Image ButtonImage { get; set; }
-        /// <summary>Draw the cap as a plain rectangle even when ButtonImage is set.</summary>
+        /// <summary>The designers set these false and Vertical; the fader reads none of them.</summary>
         public bool IsButtonRec { get; set; }
-        /// <summary>Only a press on the cap drags it; otherwise a press anywhere moves it there.</summary>
         public bool IsOnButtonLocation { get; set; }
+        public Orientation Orientation { get; set; } = Orientation.Vertical;
         public bool IsShowGroupPoint { get; set; }
         /// <summary>Accept edits while Win32.LockControl is set.</summary>
         public bool IgnoreLock { get; set; }
-        public Orientation Orientation { get; set; } = Orientation.Vertical;
         public MarkAlign MarkAlign { get; set; }
         public int MarkWidth { get; set; }
         /// <summary>Scale labels show a point divided by 10^(ValueDecimalOffset + 1).</summary>
@@ -57,31 +56,18 @@ namespace Ixdenex.gui.UserControls
 
         private double[] Points => _binder.Scale(Array.ConvertAll(_dividedPoints, p => (double)p), MinValue, MaxValue);
 
-        private bool Vertical => Orientation == Orientation.Vertical;
-        private int Length => Vertical ? Height : Width;
-        private Size CapSize
-        {
-            get
-            {
-                if (ButtonImage != null && !IsButtonRec) return ButtonImage.Size;
-                return Vertical ? new Size(Math.Max(4, Width - 2), 10) : new Size(10, Math.Max(4, Height - 2));
-            }
-        }
-        private int CapLength => Vertical ? CapSize.Height : CapSize.Width;
+        private Size CapSize => ButtonImage != null ? ButtonImage.Size : new Size(Math.Max(4, Width - 2), 10);
+        private int CapLength => CapSize.Height;
 
-        /// <summary>Offset of the cap's leading edge for a position 0..1.</summary>
+        /// <summary>Offset of the cap's top edge for a position 0..1.</summary>
         private int CapOffset(double p)
         {
-            int travel = Math.Max(0, Length - CapLength);
-            return Vertical ? (int)Math.Round((1 - p) * travel) : (int)Math.Round(p * travel);
+            return (int)Math.Round((1 - p) * Math.Max(0, Height - CapLength));
         }
 
         private double PositionAt(Point pt)
         {
-            int travel = Math.Max(1, Length - CapLength);
-            double along = (Vertical ? pt.Y : pt.X) - CapLength / 2.0;
-            double p = along / travel;
-            return Vertical ? 1 - p : p;
+            return 1 - (pt.Y - CapLength / 2.0) / Math.Max(1, Height - CapLength);
         }
 
         private void SetValue(double v)
@@ -105,13 +91,9 @@ namespace Ixdenex.gui.UserControls
             {
                 Focus();
                 int off = CapOffset(ScaleMap.ToPosition(Points, CurrentValue));
-                int at = Vertical ? e.Y : e.X;
-                bool onCap = at >= off && at <= off + CapLength;
-                if (onCap || !IsOnButtonLocation)
-                {
-                    _dragging = true;
-                    if (!onCap) SetValue(ScaleMap.FromPosition(Points, PositionAt(e.Location)));
-                }
+                _dragging = true;
+                // A press beside the cap moves it there.
+                if (e.Y < off || e.Y > off + CapLength) SetValue(ScaleMap.FromPosition(Points, PositionAt(e.Location)));
             }
             base.OnMouseDown(e);
         }
@@ -133,13 +115,10 @@ namespace Ixdenex.gui.UserControls
         {
             Graphics g = e.Graphics;
             double[] pts = Points;
-            int cross = Vertical ? Width : Height;
-            int groove = Math.Min(cross, Math.Max(2, Vertical ? BackImage.Width : BackImage.Height));
-            int grooveAt = (cross - groove) / 2;
+            int groove = Math.Min(Width, Math.Max(2, BackImage.Width));
+            int grooveAt = (Width - groove) / 2;
             int half = CapLength / 2;
-            var slot = Vertical
-                ? new Rectangle(grooveAt, half, groove, Math.Max(1, Height - CapLength))
-                : new Rectangle(half, grooveAt, Math.Max(1, Width - CapLength), groove);
+            var slot = new Rectangle(grooveAt, half, groove, Math.Max(1, Height - CapLength));
             using (var b = new SolidBrush(ControlPaint.Dark(BackColor.A == 0 ? Color.Gray : BackColor)))
                 g.FillRectangle(b, slot);
 
@@ -151,33 +130,23 @@ namespace Ixdenex.gui.UserControls
                     int at = CapOffset(ScaleMap.ToPosition(pts, point)) + half;
                     int tick = Math.Max(2, Math.Min(grooveAt, MarkWidth / 4));
                     bool left = MarkAlign != MarkAlign.Right, right = MarkAlign == MarkAlign.Right || MarkAlign == MarkAlign.Both;
-                    if (Vertical)
-                    {
-                        if (left) g.DrawLine(pen, grooveAt - tick, at, grooveAt - 1, at);
-                        if (right) g.DrawLine(pen, grooveAt + groove, at, grooveAt + groove + tick, at);
-                        if (grooveAt >= MarkWidth && MarkWidth > 0)
-                            g.DrawString(ScaleMap.Label(point, ValueDecimalOffset + 1), Font, brush, 0, at - Font.Height / 2);
-                    }
-                    else
-                    {
-                        if (left) g.DrawLine(pen, at, grooveAt - tick, at, grooveAt - 1);
-                        if (right) g.DrawLine(pen, at, grooveAt + groove, at, grooveAt + groove + tick);
-                    }
+                    if (left) g.DrawLine(pen, grooveAt - tick, at, grooveAt - 1, at);
+                    if (right) g.DrawLine(pen, grooveAt + groove, at, grooveAt + groove + tick, at);
+                    if (grooveAt >= MarkWidth && MarkWidth > 0)
+                        g.DrawString(ScaleMap.Label(point, ValueDecimalOffset + 1), Font, brush, 0, at - Font.Height / 2);
                 }
                 if (IsShowGroupPoint)
                 {
                     int at = CapOffset(ScaleMap.ToPosition(pts, CurrentValidValue)) + half;
                     using (var mark = new SolidBrush(Color.Orange))
-                        g.FillRectangle(mark, Vertical ? new Rectangle(grooveAt - 2, at - 1, groove + 4, 3) : new Rectangle(at - 1, grooveAt - 2, 3, groove + 4));
+                        g.FillRectangle(mark, new Rectangle(grooveAt - 2, at - 1, groove + 4, 3));
                 }
             }
 
             Size cap = CapSize;
             int off = CapOffset(ScaleMap.ToPosition(pts, CurrentValue));
-            var capRect = Vertical
-                ? new Rectangle((Width - cap.Width) / 2, off, cap.Width, cap.Height)
-                : new Rectangle(off, (Height - cap.Height) / 2, cap.Width, cap.Height);
-            if (ButtonImage != null && !IsButtonRec)
+            var capRect = new Rectangle((Width - cap.Width) / 2, off, cap.Width, cap.Height);
+            if (ButtonImage != null)
                 g.DrawImage(ButtonImage, capRect);
             else
             {
