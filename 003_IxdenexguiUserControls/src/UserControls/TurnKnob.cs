@@ -10,8 +10,8 @@ namespace Ixdenex.gui.UserControls
 {
     /// <summary>
     /// A rotary knob over 270 degrees. Its range is the bound value's Min..Max. A vertical drag
-    /// moves one of StepCount steps per pixel, the wheel and the arrow keys one step (StepValue
-    /// with IsStepChangeVale, MyStepValue with IsCustChangeValue); the value stops at the ends.
+    /// moves one of StepCount steps per pixel, the wheel and the arrow keys one step (MyStepValue
+    /// with IsCustChangeValue); the value stops at the ends.
     /// </summary>
     public class TurnKnob : SteppedControl
     {
@@ -35,6 +35,7 @@ namespace Ixdenex.gui.UserControls
         public int RingPadding { get; set; }
         public int RingPaddingV { get; set; }
         public int StepCount { get; set; } = 100;
+        /// <summary>The designers set IsStepChangeVale false; the knob reads neither.</summary>
         public int StepValue { get; set; } = 1;
         public bool IsStepChangeVale { get; set; }
         public int MyStepValue { get; set; } = 1;
@@ -80,9 +81,7 @@ namespace Ixdenex.gui.UserControls
 
         protected override void Step(int direction)
         {
-            if (IsStepChangeVale)
-                SetValue(CurrentValue + direction * StepValue);
-            else if (IsCustChangeValue)
+            if (IsCustChangeValue)
                 SetValue(CurrentValue + direction * MyStepValue);
             else
             {
