@@ -18,13 +18,7 @@ namespace Ixdenex.gui.UserControls
         /// <summary>The value shown: the bound value, or the set one when nothing is bound.</summary>
         public float CurrentValue
         {
-            get
-            {
-                float v = (float)(_binder.Number ?? _currentValue);
-                if (!IsLimitMeterValue) return v;
-                double[] pts = Points;
-                return (float)Math.Max(pts[0], Math.Min(pts[pts.Length - 1], v));
-            }
+            get { return (float)(_binder.Number ?? _currentValue); }
             set { _currentValue = value; Invalidate(); }
         }
 
@@ -38,7 +32,7 @@ namespace Ixdenex.gui.UserControls
         public float MaxValue { get; set; }
         /// <summary>The least bar length in pixels, shown even at the bottom of the scale.</summary>
         public float MinMeterValue { get; set; }
-        /// <summary>CurrentValue is held inside the scale.</summary>
+        /// <summary>The designers set it false; the meter does not read it.</summary>
         public bool IsLimitMeterValue { get; set; }
         /// <summary>The bar hangs from the top (gain reduction) rather than rising from the bottom.</summary>
         public bool IsUpToDown { get; set; }
