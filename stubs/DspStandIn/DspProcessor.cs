@@ -85,7 +85,6 @@ namespace DspStandIn
             Alias = name;
             _danteName = name;
             SerialNo = "SN" + port.ToString("D6", CultureInfo.InvariantCulture);
-            Vertex.LoadDefaultTopo();
             for (ushort i = 0; i < _rxChannels.Length; i++)
                 _rxChannels[i] = new Protocal.DanteRxChannel { Id = i, RxName = StrBytes("RX" + (i + 1), 32) };
         }
