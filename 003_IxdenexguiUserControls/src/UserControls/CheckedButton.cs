@@ -18,7 +18,6 @@ namespace Ixdenex.gui.UserControls
         private bool _hover;
         private bool _pressed;
         private string _myText = "";
-        private Color _unEnabledColor = Color.DimGray;
 
         /// <summary>The state shown: the bound value, or Checked when nothing is bound.</summary>
         public bool Checked
@@ -54,11 +53,7 @@ namespace Ixdenex.gui.UserControls
         public bool IsChangeMvColor { get; set; }
 
         /// <summary>Fill of a disabled button; setting it repaints only on Invalidate.</summary>
-        public Color UnEnabledColor
-        {
-            get { return _unEnabledColor; }
-            set { _unEnabledColor = value; }
-        }
+        public Color UnEnabledColor { get; set; } = Color.DimGray;
 
         /// <summary>Stripes drawn across a disabled button, one per colour (null: UnEnabledColor).</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
