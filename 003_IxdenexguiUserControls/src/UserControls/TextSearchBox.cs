@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A text box with a button at its right end and a grey placeholder (WaterText) while empty.
+    /// A text box with a button at its right end.
     /// A short press on the button raises ButtonSelectClick, a press held for LongDownTime
     /// raises OnMouseLongDown instead; every text change raises TbTextChanged.
     /// </summary>
@@ -14,7 +14,6 @@ namespace Ixdenex.gui.UserControls
     {
         private const int LongDownTime = 800;
         private readonly TextBox _box = new TextBox { BorderStyle = BorderStyle.None, Dock = DockStyle.Fill };
-        private readonly Label _water = new Label { ForeColor = Color.Gray, BackColor = Color.Transparent, AutoSize = true, Location = new Point(1, 1) };
         private readonly Control _button = new Control { Dock = DockStyle.Right, Width = 24, Cursor = Cursors.Hand };
         private readonly Timer _longDown = new Timer { Interval = LongDownTime };
         private bool _hot;
@@ -24,13 +23,7 @@ namespace Ixdenex.gui.UserControls
         {
             Controls.Add(_box);
             Controls.Add(_button);
-            _box.Controls.Add(_water);
-            _water.Click += (s, e) => _box.Focus();
-            _box.TextChanged += (s, e) =>
-            {
-                _water.Visible = _box.Text.Length == 0;
-                TbTextChanged?.Invoke(this, e);
-            };
+            _box.TextChanged += (s, e) => TbTextChanged?.Invoke(this, e);
             _button.Paint += Button_Paint;
             _button.MouseEnter += (s, e) => { _hot = true; _button.Invalidate(); };
             _button.MouseLeave += (s, e) => { _hot = false; _button.Invalidate(); };
@@ -59,11 +52,8 @@ namespace Ixdenex.gui.UserControls
         public Image BtnImg { get; set; }
         public Image BtnHotImg { get; set; }
 
-        public string WaterText
-        {
-            get { return _water.Text; }
-            set { _water.Text = value; }
-        }
+        /// <summary>The designer sets it empty; the box shows no placeholder.</summary>
+        public string WaterText { get; set; }
 
         [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public override string Text
