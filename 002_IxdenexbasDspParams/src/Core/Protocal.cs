@@ -141,7 +141,6 @@ namespace Ixdenex.bas.Core
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)] public byte[] Ip = new byte[4];
             public ushort TxChnNum;
             public ushort RxChnNum;
-            public byte[] ToBytes() { return DataPack.ToBytes(this); }
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
