@@ -58,7 +58,7 @@ namespace Ixdenex.bas.Configuration
         public static ModuleInformation ModuleInfo { get; private set; }
 
         /// <summary>Where the processors are looked for (a host or a broadcast address).</summary>
-        public static IPAddress SearchAddress { get; set; }
+        public static IPAddress SearchAddress { get; private set; }
 
         /// <summary>The same ModuleInfo, reached as BasicConfig.ModuleConfig.ModuleInfo.</summary>
         public static class ModuleConfig
