@@ -58,6 +58,8 @@ namespace PanelControl
             InterfaceFunc.mainForm.TopLevel = false;//嵌入窗口
             InterfaceFunc.mainForm.FormBorderStyle = FormBorderStyle.None; //去除窗口顶部边线
             InterfaceFunc.mainForm.Parent = this;//指定子窗体的父窗体对象
+            // Mono applies the designer's CenterScreen when the form is shown, after it is placed here.
+            InterfaceFunc.mainForm.StartPosition = FormStartPosition.Manual;
 
             InterfaceFunc.OpenPanelForm(this.Left, this.Top);
             InterfaceFunc.SetPanelLangauge(languageCode);
