@@ -159,6 +159,32 @@ namespace PanelControl.Tests
         }
 
         [Fact]
+        public void EditingAMuteEntryKeepsItsName()
+        {
+            app.Fresh();
+            var mute = Get(MenuSetting, "muteView");
+            Action page = () => Call(app.Main, "Lbl_Click", Get(app.Main, "lbl_set"), EventArgs.Empty);
+            app.Ui(() =>
+            {
+                page();
+                ((RadioButton)Get(mute, "rbtn_output")).Checked = true;
+                ((ComboBox)Get(mute, "cobox_para")).SelectedIndex = 4;
+                ((ComboBox)Get(mute, "cobox_para2")).SelectedIndex = 5;
+                Set(mute, "tbox_menu", "RoomMute"); Set(mute, "tbox_mute", "On"); Set(mute, "tbox_unmute", "Off");
+                Ok(mute);
+                page();
+                var record = ((Control)Get(Setting, "panel_devlist")).Controls.OfType<MenuRecord>().Single();
+                Call(record, "ctr_Click", Get(record, "btn_edit"), EventArgs.Empty);
+                Set(mute, "tbox_unmute", "Unmute");
+                Ok(mute);
+                // Leaves the edit for a fresh entry page, as a user adding next does.
+                page();
+            });
+            Assert.Empty(app.TakeMessages());
+            Assert.Equal(new[] { "RoomMute" }, app.MenuRows());
+        }
+
+        [Fact]
         public void DeletingAnEntryRenumbersTheRest()
         {
             app.Fresh(MuteRecord("Mic 1", 1), MuteRecord("Mic 2", 2), MuteRecord("Mic 3", 3));

@@ -304,6 +304,8 @@ namespace PanelControlsDLL.UserControls
             // ChnIndex is 1-based on the device side. A value of 0 gives -1, which clears the
             // selection, and a value above 96 throws ArgumentOutOfRangeException.
             cobox_para.SelectedIndex = GainCmdData.ChnIndex - 1;
+            // The index change above rewrites tbox_menu; the stored name (ThirdArea) is put back.
+            tbox_menu.Text = Encoding.Default.GetString(GainCmdData.ThirdArea).TrimEnd('\0');
             // This reverses the ×10 encoding, e.g. a stored -720 is shown as -72.
             tbox_max.Text = (GainCmdData.Max / 10d).ToString();
             tbox_min.Text = (GainCmdData.Min / 10d).ToString();
@@ -317,6 +319,7 @@ namespace PanelControlsDLL.UserControls
                 rbtn_output.Checked = true;
             cobox_para.SelectedIndex = GainCmdData.FromChnIndex - 1;
             cobox_para2.SelectedIndex = GainCmdData.ToChnIndex - 1;
+            tbox_menu.Text = Encoding.Default.GetString(GainCmdData.ThirdArea).TrimEnd('\0');
             tbox_max.Text = (GainCmdData.Max / 10d).ToString();
             tbox_min.Text = (GainCmdData.Min / 10d).ToString();
             tbox_step.Text = (GainCmdData.Step / 10d).ToString();

@@ -362,9 +362,10 @@ namespace PanelControlsDLL.UserControls
             else this.rbtn_output.Checked = true;
             // Channel numbers are 1-based, so ChnIndex 1 selects index 0. The radio button is set
             // first because its change refills both lists and clears any selection. Setting
-            // SelectedIndex raises Cobox_para_SelectedIndexChanged, which rewrites tbox_menu; that
-            // is the only way this method fills the menu name.
+            // SelectedIndex raises Cobox_para_SelectedIndexChanged, which rewrites tbox_menu, so
+            // the stored name (ThirdArea) is put back after it.
             this.cobox_para.SelectedIndex = MuteCmdData.ChnIndex - 1;
+            this.tbox_menu.Text = Encoding.Default.GetString(MuteCmdData.ThirdArea).TrimEnd('\0');
 
             byte[] tmpByte1 = new byte[128];
             byte[] tmpByte2 = new byte[128];
@@ -393,10 +394,11 @@ namespace PanelControlsDLL.UserControls
         {
             if (MuteCmdData.InOrOut == 0) this.rbtn_input.Checked = true;
             else this.rbtn_output.Checked = true;
-            // Each of these two assignments raises Cobox_para_SelectedIndexChanged, so tbox_menu
-            // ends up built from both indices. For example, 3 and 6 give a range text.
+            // Each of these two assignments raises Cobox_para_SelectedIndexChanged, which rewrites
+            // tbox_menu, so the stored name (ThirdArea) is put back after them.
             this.cobox_para.SelectedIndex = MuteCmdData.FromChnIndex - 1;
             this.cobox_para2.SelectedIndex = MuteCmdData.ToChnIndex - 1;
+            this.tbox_menu.Text = Encoding.Default.GetString(MuteCmdData.ThirdArea).TrimEnd('\0');
 
             byte[] tmpByte1 = new byte[128];
             byte[] tmpByte2 = new byte[128];
