@@ -158,8 +158,10 @@ namespace PanelControl.Tests
             Assert.Equal(new[] { "Mic 1", "Stage" }, app.MenuRows());
         }
 
-        [Fact]
-        public void EditingAMuteEntryKeepsItsName()
+        [Theory]
+        [InlineData(5)]
+        [InlineData(4)]
+        public void EditingAMuteEntryKeepsItsName(int endIndex)
         {
             app.Fresh();
             var mute = Get(MenuSetting, "muteView");
@@ -169,7 +171,7 @@ namespace PanelControl.Tests
                 page();
                 ((RadioButton)Get(mute, "rbtn_output")).Checked = true;
                 ((ComboBox)Get(mute, "cobox_para")).SelectedIndex = 4;
-                ((ComboBox)Get(mute, "cobox_para2")).SelectedIndex = 5;
+                ((ComboBox)Get(mute, "cobox_para2")).SelectedIndex = endIndex;
                 Set(mute, "tbox_menu", "RoomMute"); Set(mute, "tbox_mute", "On"); Set(mute, "tbox_unmute", "Off");
                 Ok(mute);
                 page();

@@ -365,6 +365,7 @@ namespace PanelControlsDLL.UserControls
             // SelectedIndex raises Cobox_para_SelectedIndexChanged, which rewrites tbox_menu, so
             // the stored name (ThirdArea) is put back after it.
             this.cobox_para.SelectedIndex = MuteCmdData.ChnIndex - 1;
+            this.cobox_para2.SelectedIndex = MuteCmdData.ChnIndex - 1;
             this.tbox_menu.Text = Encoding.Default.GetString(MuteCmdData.ThirdArea).TrimEnd('\0');
 
             byte[] tmpByte1 = new byte[128];
