@@ -64,6 +64,21 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
+        public void AStripsMuteShowsRedWhenMutedAndGreyWhenNot()
+        {
+            var m = (CheckedButton)Field(ViewCollection.GetView<InputView>("InputView2"), "radioCheckButton_M");
+            foreach (var (mute, colour) in new[] { (true, Color.Red), (false, Color.DarkGray) })
+            {
+                Input(2).Mute.Value = mute;
+                using (var bmp = new Bitmap(m.Width, m.Height))
+                {
+                    m.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    Assert.Equal(colour.ToArgb(), bmp.GetPixel(1, 1).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void MainViewOpensAStageWithThatStagesData()
         {
             var main = ViewCollection.GetView<MainView>();

@@ -167,10 +167,9 @@ namespace Ixdenex.gui.UserControls
             else
             {
                 Image pic = on ? (ShowCheckedPic ? CheckedBackPic : null) : UnCheckedBackPic;
+                Fill(g, rect, IsChangeMvColor && _hover && !LabelStyle ? EnterColor : on ? CheckedColor : UnCheckedColor);
                 if (ShowPic && pic != null)
                     g.DrawImage(pic, rect);
-                else
-                    Fill(g, rect, IsChangeMvColor && _hover && !LabelStyle ? EnterColor : on ? CheckedColor : UnCheckedColor);
                 if (ShowPic && pic != null && IsChangeMvColor && _hover && !LabelStyle)
                     using (var b = new SolidBrush(Color.FromArgb(60, EnterColor)))
                         g.FillRectangle(b, rect);
