@@ -7,7 +7,7 @@ namespace Ixdenex.gui.Controls
 {
     /// <summary>
     /// A status label that doubles as a progress bar: MyText is written over the progress. The
-    /// done part is ProBackColor to ProBackColor1 when there is no ProcessImage; a disabled label
+    /// done part is ProBackColor to ProBackColor1, under any ProcessImage; a disabled label
     /// is filled with DisBackColor and its text drawn in FdisColor.
     /// </summary>
     public class MyToolStripLabel : UToolStripProgressBar

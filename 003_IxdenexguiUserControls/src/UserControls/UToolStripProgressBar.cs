@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// A progress bar in a tool strip: BackImage fills the item and the part of ProcessImage
-    /// (or of the ProcessBrush fill) up to Value on the MinValue..MaxValue range is drawn over it.
+    /// A progress bar in a tool strip: BackImage fills the item and the ProcessBrush fill, with
+    /// the part of ProcessImage over it, up to Value on the MinValue..MaxValue range is drawn over it.
     /// </summary>
     public class UToolStripProgressBar : ToolStripItem
     {
@@ -23,7 +23,7 @@ namespace Ixdenex.gui.UserControls
             set { _value = value; Invalidate(); }
         }
 
-        /// <summary>Fill of the done part when there is no ProcessImage.</summary>
+        /// <summary>Fill of the done part, under ProcessImage.</summary>
         protected virtual Brush ProcessBrush(Rectangle done)
         {
             return new SolidBrush(SystemColors.Highlight);
@@ -45,6 +45,8 @@ namespace Ixdenex.gui.UserControls
             var done = new Rectangle(0, 0, (int)Math.Round(rect.Width * part), rect.Height);
             if (done.Width > 0)
             {
+                using (Brush b = ProcessBrush(done))
+                    g.FillRectangle(b, done);
                 if (ProcessImage != null)
                 {
                     var state = g.Save();
@@ -52,9 +54,6 @@ namespace Ixdenex.gui.UserControls
                     g.DrawImage(ProcessImage, rect);
                     g.Restore(state);
                 }
-                else
-                    using (Brush b = ProcessBrush(done))
-                        g.FillRectangle(b, done);
             }
             base.OnPaint(e);
         }
