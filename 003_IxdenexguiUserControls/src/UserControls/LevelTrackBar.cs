@@ -146,13 +146,10 @@ namespace Ixdenex.gui.UserControls
             Size cap = CapSize;
             int off = CapOffset(ScaleMap.ToPosition(pts, CurrentValue));
             var capRect = new Rectangle((Width - cap.Width) / 2, off, cap.Width, cap.Height);
+            g.FillRectangle(Brushes.Gainsboro, capRect);
+            g.DrawRectangle(Pens.DimGray, capRect.X, capRect.Y, capRect.Width - 1, capRect.Height - 1);
             if (ButtonImage != null)
                 g.DrawImage(ButtonImage, capRect);
-            else
-            {
-                g.FillRectangle(Brushes.Gainsboro, capRect);
-                g.DrawRectangle(Pens.DimGray, capRect.X, capRect.Y, capRect.Width - 1, capRect.Height - 1);
-            }
             if (!string.IsNullOrEmpty(MyText))
                 TextRenderer.DrawText(g, MyText, Font, ClientRectangle, ForeColor, TextFormatFlags.Bottom | TextFormatFlags.HorizontalCenter);
             base.OnPaint(e);

@@ -471,7 +471,8 @@ namespace Ixdenex.app.View.SimpleView
                     Size = new Size(_btnWidth, _btnHight),
                     BackgroundImage = Resources.电平值底色,
                     BackgroundImageLayout = ImageLayout.Stretch,
-                    BackColor = Color.Black
+                    BackColor = Color.Black,
+                    ForeColor = fColor
                 };
 
                 Controls.Add(_myTextBoxs[i]);
