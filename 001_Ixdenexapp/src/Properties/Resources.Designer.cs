@@ -141,7 +141,7 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
-        ///   查找类似 标识 的本地化字符串。
+        ///   查找类似 分频器 的本地化字符串。
         /// </summary>
         public static string XOVERView_Text {
             get {
