@@ -71,8 +71,8 @@ namespace Ixdenex.app.Tests
             });
         }
 
-        /// <summary>Logs in through the device list and the login popup.</summary>
-        public void Login(string user, string password)
+        /// <summary>Logs in through the device list and the login popup: its button, or Enter typed in the password box.</summary>
+        public void Login(string user, string password, bool byEnter = false)
         {
             Ui(() =>
             {
@@ -83,7 +83,20 @@ namespace Ixdenex.app.Tests
                 var login = Field<LoginView>("_myLoginView");
                 login.Controls.Find("textBox_User", true)[0].Text = user;
                 login.Controls.Find("textBox_Password", true)[0].Text = password;
-                ((Button)login.Controls.Find("button_Login", true)[0]).PerformClick();
+                if (byEnter)
+                {
+                    // A key press typed with the box focused and the mouse over the popup (its item
+                    // selected), posted to the box's window so that it takes the message loop's path.
+                    var box = login.Controls.Find("textBox_Password", true)[0];
+                    box.Focus();
+                    Field<ToolStripDropDown>("_loginPopup").Items[0].Select();
+                    Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                    typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+                        .GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                        .Invoke(null, new object[] { box.Handle, Enum.ToObject(msg, 0x100 /* WM_KEYDOWN */), (IntPtr)Keys.Enter, IntPtr.Zero });
+                }
+                else
+                    ((Button)login.Controls.Find("button_Login", true)[0]).PerformClick();
             });
         }
 
@@ -144,6 +157,18 @@ namespace Ixdenex.app.Tests
             AppFixture.Until(() => DevManager.ConnState);
             AppFixture.Until(() => _app.Ui(() => _app.Field<ToolStripStatusLabel>("labelUserStatus").Text.EndsWith("root")));
             Assert.True(_app.Ui(() => _app.Field<ToolStripMenuItem>("toolStrip_DevSet").Enabled));
+        }
+
+        [Fact]
+        public void EnterInThePasswordBoxLogsIn()
+        {
+            if (DevManager.ConnState)
+                _app.Ui(() => DevManager.LoginOff());
+            AppFixture.Until(() => !DevManager.ConnState);
+            AppFixture.Until(() => _app.Ui(() => ((ListView)_app.Field<DevListView>("_devListView").Controls.Find("listView_Devices", true)[0]).Items.Count > 0));
+
+            _app.Login("root", "root", byEnter: true);
+            AppFixture.Until(() => DevManager.ConnState);
         }
 
         [Fact]

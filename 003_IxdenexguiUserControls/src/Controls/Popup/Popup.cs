@@ -93,6 +93,15 @@ namespace Ixdenex.gui.Controls.Popup
             base.OnClosing(e);
         }
 
+        /// <summary>
+        /// Enter goes to the shown control (as on Windows, where the control's host does not take
+        /// it); Mono's host would take it as a click on itself and close the popup.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return keyData != Keys.Enter && base.ProcessDialogKey(keyData);
+        }
+
         private bool SenderUnderMouse()
         {
             Point mouse = Cursor.Position;
