@@ -69,6 +69,7 @@ namespace Ixdenex.app.View.SimpleView
 		private int btnPnlH = 42;
 		private IContainer components;
 		private bool _isUsbTelCreate = false;
+		private bool _settingBtnPanel;
 
 		private string[] _viewClsTitle =
 		{
@@ -690,11 +691,14 @@ namespace Ixdenex.app.View.SimpleView
 		private void Enabled__Changed(object sender, EventArgs e)
 		{
 			var upanel = sender as UPanel;
-			// Any change to Enabled, including enabling, closes that stage's panel.
-			CloseForm(upanel.Name);
+			// A change of the button's own Enabled (SetBtnPanel), enabling or disabling, closes that
+			// stage's panel; one that comes from its window (Mono disables the windows behind a dialog) does not.
+			if (_settingBtnPanel)
+				CloseForm(upanel.Name);
 		}
 		public void SetBtnPanel(string type, bool isEnabled)
 		{
+			_settingBtnPanel = true;
 			switch (type)
 			{
 				case "Input":
@@ -727,6 +731,7 @@ namespace Ixdenex.app.View.SimpleView
 					break;
 				}
 			}
+			_settingBtnPanel = false;
 		}
 		private BaseView CreateBaseView(string viewName, string viewStData)
 		{
