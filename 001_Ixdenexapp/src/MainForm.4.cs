@@ -115,6 +115,8 @@ namespace Ixdenex.app
             // odd pixel. Example: USB 100, play 80, no TEL gives (1134 - 180) / 2 = 477.
             panelInput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth) / 2, panelHeight);
             panelPlay.Location = new Point(panelInput.Right, addHeight);
+            // TEL goes right of Play when Play takes width, else right of the input panel.
+            panelTel.Location = new Point(panelInput.Right + playWidth, addHeight);
             // The USB panel goes right of TEL if present, else right of Play if present, else
             // right of the input panel.
             var newx = BasicConfig.ModuleConfig.ModuleInfo.IsHaveTEL ? panelTel.Right
@@ -127,6 +129,7 @@ namespace Ixdenex.app
             panelOutput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth) / 2, panelHeight);
 
             panelPlay.Height = panelHeight;
+            panelTel.Height = panelHeight;
             panel_USB.Height = panelHeight;
             quickInputPanel.Height = panelHeight;
             quickOutputPanel.Height = panelHeight;

@@ -1941,7 +1941,7 @@ namespace Ixdenex.app
 			this.panelTel.Selected = false;
 			this.panelTel.SelectImage = null;
 			this.panelTel.ShowText = "";
-			this.panelTel.Size = new System.Drawing.Size(19, 235);
+			this.panelTel.Size = new System.Drawing.Size(64, 235);
 			this.panelTel.TabIndex = 42;
 			this.panelTel.TBackColor = System.Drawing.Color.Transparent;
 			this.panelTel.UnEnabledColor = System.Drawing.Color.DimGray;

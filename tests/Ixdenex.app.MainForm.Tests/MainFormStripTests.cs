@@ -88,6 +88,17 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
+        public void TheTelPanelSitsRightOfThePlayPanel()
+        {
+            _app.Ui(() => _app.Window.MainForm_Resize(null, null));
+            var play = _app.Ui(() => _app.Field<UPanel>("panelPlay").Bounds);
+            var tel = _app.Ui(() => _app.Field<UPanel>("panelTel").Bounds);
+            Assert.Equal(play.Right, tel.Left);
+            Assert.Equal(play.Top, tel.Top);
+            Assert.Equal(play.Height, tel.Height);
+        }
+
+        [Fact]
         public void ALayoutPassBeforeTheViewsExistLeavesTheWindowOpaque()
         {
             var detail = typeof(MainForm).GetField("_panelDetail", BindingFlags.NonPublic | BindingFlags.Instance);
