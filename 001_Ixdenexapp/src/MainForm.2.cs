@@ -165,6 +165,15 @@ namespace Ixdenex.app
                 usb.Top = 2; usb.Left = 2;
                 panel_USB.Controls.Add(usb);
             }
+            if (!BasicConfig.ModuleConfig.ModuleInfo.IsDante64)
+            {
+                for (var i = 0; i < 8; i++)
+                {
+                    ViewCollection.DcaViewList[i].Location = new Point(2 + i * 62, 2);
+                    panelDca.Controls.Add(ViewCollection.DcaViewList[i]);
+                }
+                Controls.Add(panelDca);
+            }
             if (!BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
                 TelQicView telQicView = ViewCollection.GetView<TelQicView>("TelQicView");

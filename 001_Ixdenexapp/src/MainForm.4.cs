@@ -104,6 +104,7 @@ namespace Ixdenex.app
             var uSbWidth = (BasicConfig.ModuleConfig.ModuleInfo.IsHaveUSB || DeviceConfig.SysConfig.IsSoundAdapter) ? panel_USB.Width : 0;
             var playWidth = (BasicConfig.ModuleConfig.ModuleInfo.IsHaveUSB || DeviceConfig.SysConfig.IsSoundAdapter) ? panelPlay.Width : 0;
             var telWidth = BasicConfig.ModuleConfig.ModuleInfo.IsHaveTEL ? panelTel.Width : 0;
+            var dcaWidth = BasicConfig.ModuleConfig.ModuleInfo.IsDante64 ? 0 : panelDca.Width;
             var addHeight = _panelDetail.Bottom + 1;
 
             panelInput.Location = new Point(quickWidth, addHeight);
@@ -113,7 +114,7 @@ namespace Ixdenex.app
             var panelHeight = Height - _panelDetail.Height - softHeight;
             // Input and output share the remaining width equally, and integer division drops an
             // odd pixel. Example: USB 100, play 80, no TEL gives (1134 - 180) / 2 = 477.
-            panelInput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth) / 2, panelHeight);
+            panelInput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth - dcaWidth) / 2, panelHeight);
             panelPlay.Location = new Point(panelInput.Right, addHeight);
             // TEL goes right of Play when Play takes width, else right of the input panel.
             panelTel.Location = new Point(panelInput.Right + playWidth, addHeight);
@@ -123,14 +124,16 @@ namespace Ixdenex.app
                      : (BasicConfig.ModuleConfig.ModuleInfo.IsHaveUSB || DeviceConfig.SysConfig.IsSoundAdapter) ? panelPlay.Right
                      : panelInput.Right;
             panel_USB.Location = new Point(newx, addHeight);
+            panelDca.Location = new Point(newx + uSbWidth, addHeight);
             // Output starts after the input half plus the middle panels. Example: 25 + 477 + 180 =
             // 682.
-            panelOutput.Location = new Point(panelInput.Location.X + (mShowW - uSbWidth - playWidth - telWidth) / 2 + uSbWidth + playWidth + telWidth, addHeight);
-            panelOutput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth) / 2, panelHeight);
+            panelOutput.Location = new Point(panelInput.Location.X + (mShowW - uSbWidth - playWidth - telWidth - dcaWidth) / 2 + uSbWidth + playWidth + telWidth + dcaWidth, addHeight);
+            panelOutput.Size = new Size((mShowW - uSbWidth - playWidth - telWidth - dcaWidth) / 2, panelHeight);
 
             panelPlay.Height = panelHeight;
             panelTel.Height = panelHeight;
             panel_USB.Height = panelHeight;
+            panelDca.Height = panelHeight;
             quickInputPanel.Height = panelHeight;
             quickOutputPanel.Height = panelHeight;
 

@@ -285,6 +285,8 @@ namespace Ixdenex.app
         private Label label1;
         public UPanel panelPlay;
         public UPanel panelTel;
+        /// <summary>The eight DCA faders (ViewCollection.DcaViewList), beside the USB, play and TEL panels.</summary>
+        private readonly Panel panelDca = new Panel { Size = new Size(8 * 62 + 4, 235) };
         private CheckedButton inUp;
         private CheckedButton inDown;
         private CheckedButton outUp;

@@ -99,6 +99,25 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
+        public void ADcaFaderOfTheWindowReachesTheProcessor()
+        {
+            LoggedIn();
+            var dca = _app.Ui(() => _app.Field<Panel>("panelDca").Controls.OfType<View.SimpleView.DcaView>().First());
+            var gain = dca.DViewData.DcAerParam.Gain;
+            int before = gain.Value;
+            _app.Ui(() =>
+            {
+                var bar = dca.Controls.OfType<LevelTrackBar>().First();
+                var keyDown = bar.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyDown.Invoke(bar, new object[] { new KeyEventArgs(Keys.Down) });
+                if (gain.Value == before)
+                    keyDown.Invoke(bar, new object[] { new KeyEventArgs(Keys.Up) });
+            });
+            Assert.NotEqual(before, gain.Value);
+            AppFixture.Until(() => ((DCAer)_app.Dsp.Vertex.DspParamDic["DCA"][dca.DViewData.ChanNumber]).Gain.Value == gain.Value, 5000);
+        }
+
+        [Fact]
         public void ALayoutPassBeforeTheViewsExistLeavesTheWindowOpaque()
         {
             var detail = typeof(MainForm).GetField("_panelDetail", BindingFlags.NonPublic | BindingFlags.Instance);
