@@ -115,7 +115,9 @@ namespace Ixdenex.gui.UserControls
                 if (i < _beginShowIndex) continue;
                 int size = c.Height + c.Margin.Vertical;
                 int start = Padding.Top + (IsSetCenter ? Math.Max(0, (across - size) / 2) : 0);
-                c.Location = new Point(pos + c.Margin.Left, start + c.Margin.Top);
+                // Locations are taken from the scrolled origin, so a layout pass on a scrolled row
+                // keeps it where its scroll bar (and the row that follows it) shows it.
+                c.Location = new Point(pos + c.Margin.Left - HorizontalScroll.Value, start + c.Margin.Top - VerticalScroll.Value);
                 pos += Extent(c) + gap;
             }
             ResumeLayout();

@@ -38,6 +38,19 @@ namespace Ixdenex.app.UserControls.Component {
             BackColor = Color.Transparent;
             Init();
             Resize += RouterMixerControl_Resize;
+            // The routing row has no scroll bar of its own (28 px leave it no room): it follows the
+            // mixer row's, so each routing button stays above the strip for the same input. A scroll
+            // reports its new value before the row moves; a refill or resize may reset it unreported.
+            myFlowLayoutPanel_Mixer.Scroll += (s, e) => {
+                if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
+                    FollowMixerScroll(e.NewValue);
+            };
+            myFlowLayoutPanel_Mixer.Layout += (s, e) => FollowMixerScroll(myFlowLayoutPanel_Mixer.HorizontalScroll.Value);
+        }
+
+        private void FollowMixerScroll(int scrolled) {
+            myFlowLayoutPanel_Router.SetBounds(myFlowLayoutPanel_Mixer.Left - scrolled, myFlowLayoutPanel_Router.Top,
+                myFlowLayoutPanel_Mixer.Width + scrolled, myFlowLayoutPanel_Router.Height);
         }
 
 
@@ -270,7 +283,7 @@ namespace Ixdenex.app.UserControls.Component {
             this.myFlowLayoutPanel_Router.AllowDrop = true;
             this.myFlowLayoutPanel_Router.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.myFlowLayoutPanel_Router.AutoScroll = true;
+            this.myFlowLayoutPanel_Router.AutoScroll = false;
             this.myFlowLayoutPanel_Router.BackColor = System.Drawing.Color.Transparent;
             this.myFlowLayoutPanel_Router.BeginShowIndex = 0;
             this.myFlowLayoutPanel_Router.IsAllowScale = false;
