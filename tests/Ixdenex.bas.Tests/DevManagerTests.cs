@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using DspStandIn;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
@@ -95,6 +97,35 @@ namespace Ixdenex.bas.Tests
             for (int i = 0; i < 100 && !condition(); i++)
                 System.Threading.Thread.Sleep(50);
             Assert.True(condition());
+        }
+
+        /// <summary>Gives the link a window, as the app's main form, keeps its thread busy for ms after act, then
+        /// lets the queued events run a keep-alive later.</summary>
+        private static void BusyWindow(int ms, Action act)
+        {
+            Form form = null;
+            var shown = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                form = new Form();
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(20000));
+            DevManager.Instance.Start(form);
+            try
+            {
+                form.Invoke(new Action(() => { act(); Thread.Sleep(ms); }));
+                Thread.Sleep(1500);
+                form.Invoke(new Action(() => { }));
+            }
+            finally
+            {
+                DevManager.Instance.Start(null);
+                form.Invoke(new Action(form.Close));
+            }
         }
 
         [Fact]
@@ -259,13 +290,41 @@ namespace Ixdenex.bas.Tests
         }
 
         [Fact]
-        public void LostLinkReconnectsWhenTheProcessorReturns()
+        public void ABusyWindowKeepsTheSession()
+        {
+            LogIn();
+            SubDevice.MAX_KEEP_ALIVE_TIME = 4;
+            int lost = 0;
+            EventHandler<NetEventArgs> count = (s, e) => lost++;
+            DevManager.DeviceReconnect += count;
+            DevManager.DeviceLogoff += count;
+            try
+            {
+                // Longer than the keep-alive limit and than the 10 s after which the processor ends a silent session.
+                BusyWindow(12000, () => { });
+            }
+            finally
+            {
+                DevManager.DeviceReconnect -= count;
+                DevManager.DeviceLogoff -= count;
+            }
+            Assert.Equal(0, lost);
+            Assert.True(DevManager.ConnState);
+        }
+
+        [Fact]
+        public void LostLinkReconnectsOnceWhenTheProcessorReturns()
         {
             LogIn();
             SubDevice.MAX_KEEP_ALIVE_TIME = 1;
+            int raised = 0;
+            EventHandler<NetEventArgs> count = (s, e) => raised++;
+            DevManager.DeviceReconnect += count;
             try
             {
-                WaitFor(h => DevManager.DeviceReconnect += h, h => DevManager.DeviceReconnect -= h, _dsp.Dispose);
+                // The window is busy for several limits while the link is lost.
+                BusyWindow(5000, _dsp.Dispose);
+                Assert.Equal(1, raised);
                 Assert.False(DevManager.ConnState);
                 Assert.True(DevManager.IsReconnect);
                 WaitFor(h => DevManager.DeviceRecSucc += h, h => DevManager.DeviceRecSucc -= h, _fixture.PowerOn);
@@ -273,6 +332,7 @@ namespace Ixdenex.bas.Tests
             }
             finally
             {
+                DevManager.DeviceReconnect -= count;
                 SubDevice.MAX_KEEP_ALIVE_TIME = 4;
             }
         }

@@ -136,7 +136,7 @@ namespace Ixdenex.bas.Manager
             _running = true;
             _recvThread = new Thread(ReceiveLoop) { IsBackground = true, Name = "DevManager" };
             _recvThread.Start();
-            _timer = new System.Threading.Timer(_ => Post(Tick), null, 1000, 1000);
+            _timer = new System.Threading.Timer(_ => { KeepAlive(); Post(Tick); }, null, 1000, 1000);
             CurrentVertex.ParamValueChanged += OnParamValueChanged;
         }
 
@@ -337,6 +337,9 @@ namespace Ixdenex.bas.Manager
                     var ep = new IPEndPoint(IPAddress.Any, 0);
                     byte[] buf = _udp.Receive(ref ep);
                     TagNetMsg? msg = TagNetMsg.FromBytes(buf);
+                    // An answer to the keep-alive is counted here, not behind a busy window.
+                    if (msg != null && msg.Value.MsgType == (ushort)NetCmd.KeepAlive && ep.Address.Equals(CurrentDevice?.Ip))
+                        _missed = 0;
                     if (msg != null)
                         Post(() => Handle(ep.Address, msg.Value));
                 }
@@ -346,7 +349,19 @@ namespace Ixdenex.bas.Manager
             }
         }
 
-        /// <summary>Once a second: login timeout, keep-alive, and the retried login while reconnecting.</summary>
+        /// <summary>Once a second on the timer's thread: the keep-alive and the count of missed answers, so that a
+        /// busy window never loses the session; only the lost link goes to the window's thread.</summary>
+        private static void KeepAlive()
+        {
+            LogicDevice dev = CurrentDevice;
+            if (!ConnState || dev == null)
+                return;
+            Send(dev.Ip, NetCmd.KeepAlive, 0, null);
+            if (Interlocked.Increment(ref _missed) > SubDevice.MAX_KEEP_ALIVE_TIME)
+                Post(() => LinkLost(dev));
+        }
+
+        /// <summary>Once a second: login timeout and the retried login while reconnecting.</summary>
         private static void Tick()
         {
             if (_pendingLogin != null && (DateTime.Now - _pendingLogin.Time).TotalSeconds >= 3)
@@ -360,23 +375,22 @@ namespace Ixdenex.bas.Manager
                     Raise(DeviceLogining, new NetEventArgs(ip, StrCode.NETWORK_MSG_TIME_OUT));
                 }
             }
-            if (ConnState)
-            {
-                Send(CurrentDevice.Ip, NetCmd.KeepAlive, 0, null);
-                if (++_missed > SubDevice.MAX_KEEP_ALIVE_TIME)
-                {
-                    LogicDevice dev = CurrentDevice;
-                    ConnState = false;
-                    IsRecvMsg = false;
-                    IsReconnect = true;
-                    dev.IsConnect = false;
-                    _tx = null;
-                    _pendingLogin = new LoginRequest { Device = dev, Name = LastLoginUser.Name,
-                        Password = System.Text.Encoding.UTF8.GetString(LastLoginUser.Password) };
-                    SendLogin();
-                    Raise(DeviceReconnect, new NetEventArgs(dev.Ip, StrCode.NETWORK_MSG_TIME_OUT));
-                }
-            }
+        }
+
+        /// <summary>Starts the reconnect; DeviceReconnect once (the counts posted after the first find the link down).</summary>
+        private static void LinkLost(LogicDevice dev)
+        {
+            if (!ConnState || dev != CurrentDevice)
+                return;
+            ConnState = false;
+            IsRecvMsg = false;
+            IsReconnect = true;
+            dev.IsConnect = false;
+            _tx = null;
+            _pendingLogin = new LoginRequest { Device = dev, Name = LastLoginUser.Name,
+                Password = System.Text.Encoding.UTF8.GetString(LastLoginUser.Password) };
+            SendLogin();
+            Raise(DeviceReconnect, new NetEventArgs(dev.Ip, StrCode.NETWORK_MSG_TIME_OUT));
         }
 
         private static void Handle(IPAddress ip, TagNetMsg msg)
@@ -399,7 +413,6 @@ namespace Ixdenex.bas.Manager
                 case NetCmd.KeepAlive:
                     if (!fromCurrent || !ConnState)
                         break;
-                    _missed = 0;
                     IsRecvMsg = true;
                     if (result == StrCode.MSG_OCCUPIED_FAILED)
                         Disconnect(e);
