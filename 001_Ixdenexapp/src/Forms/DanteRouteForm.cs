@@ -37,6 +37,7 @@ namespace Ixdenex.app.Forms
             _grid.Columns.Add("TxChnName", "Tx");
             _grid.Columns.Add("TxDevName", Resources.DevForm);
             _grid.Columns[0].ReadOnly = true;
+            _grid.Columns[1].ReadOnly = true;
             _grid.Columns[0].FillWeight = 20;
             var refresh = new Button { Name = "button_Refresh", Text = Resources.DanteRouteForm_Refresh, Location = new Point(276, 382), Size = new Size(84, 26) };
             var apply = new Button { Name = "button_Apply", Text = Resources.DanteRouteForm_Apply, Location = new Point(370, 382), Size = new Size(84, 26) };
@@ -45,12 +46,12 @@ namespace Ixdenex.app.Forms
             apply.Click += Apply_Click;
             Controls.AddRange(new Control[] { _grid, refresh, apply, close });
             CancelButton = close;
-            DevManager.DanteEvent += DevManager_DanteEvent;
         }
 
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            DevManager.DanteEvent += DevManager_DanteEvent;
             ShowRoutes();
         }
 
