@@ -122,7 +122,7 @@ namespace Ixdenex.app.UserControls.Component
             var old = DantePresenters.DanteRxChn[RxIndex];
             var rx = new Protocal.DanteRxChannel
             {
-                Id = old.Id != 0 ? old.Id : (ushort)(RxIndex + 1),
+                Id = (ushort)RxIndex,
                 RxName = old.RxName,
                 TxChnName = DantePresenters.StringToBytes(32, _channel.Value),
                 TxDevName = DantePresenters.StringToBytes(32, _device.Value)
