@@ -358,7 +358,10 @@ namespace Ixdenex.app
             toolStrip_Panel.Enabled = Win32.IsAdmin && !Win32.LockControl;
             SceneBtn.Enabled = Win32.IsAdmin && !Win32.LockControl;
             if (ModuleInfo.IsHaveDante || ModuleInfo.IsDante64)
+            {
                 DantePresenters.DanteGetRxChn(0);
+                DantePresenters.DanteGetDinfo(0);
+            }
         }
 
         private void DevManager_DeviceLogining(object sender, NetEventArgs e)

@@ -364,11 +364,18 @@ namespace DspStandIn
             switch (code)
             {
                 case EMsgDante.dnfin:
-                    // One device (this one) in three pages of 1024 bytes.
+                    // One device (this one) in three pages of 1024 bytes; after the last page, its transmit
+                    // channels are announced as found on the network.
                     byte[] dev = new byte[3072];
-                    DataPack.ToBytes(new DanteDevice { DevName = StrBytes(_danteName, 32), TxChnNum = 16, RxChnNum = 128 }).CopyTo(dev, 0);
+                    var self = new DanteDevice { DevName = StrBytes(_danteName, 32), TxChnNum = 16, RxChnNum = 128 };
+                    DataPack.ToBytes(self).CopyTo(dev, 0);
                     int page = msg.MsgNum % 3;
                     reply(EMsgDante.DANTE_DEVICES, dev.Skip(page * 1024).Take(1024).ToArray(), msg.MsgNum, 3);
+                    for (ushort i = 0; page == 2 && i < self.TxChnNum; i++)
+                        reply(EMsgDante.DANTE_NETCHN, DataPack.ToBytes(new DanteNetChanged
+                        {
+                            NodeType = 1, NodeChange = 0, DeviceName = self.DevName, CanonicalName = StrBytes("TX" + (i + 1), 32), Id = i
+                        }), 0, 1);
                     break;
                 case EMsgDante.dchri:
                     byte[] chns = _rxChannels.Skip(msg.MsgNum * 8).Take(8).SelectMany(c => c.ToBytes()).ToArray();
