@@ -321,7 +321,7 @@ namespace Ixdenex.app
                             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
                             {
                                 MatrixMixerView view = ViewCollection.GetView<MatrixMixerView>("MatrixMixerView");
-                                view.ShowSelChnName(i);
+                                view.ShowSelChnName((int)index);
                             }
                         }
                         if (e.MsgNum + 1 < e.MsgTotalnum)
