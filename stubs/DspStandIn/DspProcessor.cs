@@ -2,6 +2,7 @@
 // It speaks Ixdenex.bas.Core.Protocal on UDP Port, keeps its own topology (a Vertex), users, scenes, GPIO
 // levels, USB player and Dante state, and answers from what it receives and stores. Its licence is
 // key-locked and it refuses every key. On Port+1 it answers PanelControl's processor search with its name.
+// A USB stick with a play list is in.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -78,6 +79,9 @@ namespace DspStandIn
         /// <summary>The last firmware image taken, or null.</summary>
         public byte[] Firmware { get; private set; }
 
+        /// <summary>The USB player's state: 1 play, 2 pause, 3 stop.</summary>
+        public byte PlayState { get { return _playState; } }
+
         public DspProcessor(int port, string name)
         {
             Port = port;
@@ -87,6 +91,9 @@ namespace DspStandIn
             SerialNo = "SN" + port.ToString("D6", CultureInfo.InvariantCulture);
             for (ushort i = 0; i < _rxChannels.Length; i++)
                 _rxChannels[i] = new Protocal.DanteRxChannel { Id = i, RxName = StrBytes("RX" + (i + 1), 32) };
+            var usb = (Outputter)Vertex.DspParamDic["Output"][Ixdenex.bas.Configuration.BasicConfig.ModuleInfo.IsDante1616 ? 32 : 16];
+            usb.UsbMountstatus[0].Value = true;
+            usb.IsPlayListEmpty.Value = false;
         }
 
         public IEnumerable<string> UserList()
@@ -325,6 +332,23 @@ namespace DspStandIn
                 : Convert.ChangeType(text, t, CultureInfo.InvariantCulture);
             Vertex.ApplyValue(key, index, infoIndex, value);
             Writes.Add(new ParamWrite { Key = key, Index = index, InfoIndex = infoIndex, StructFieldIndex = field, Value = value });
+            UsbPress(Vertex.DspParamDic[key][index].CompileFiledList[infoIndex], value);
+        }
+
+        /// <summary>
+        /// A press on the USB output's player or recorder (its values compiled beyond the struct, kept in
+        /// Vertex like every write): play/pause plays or pauses the player, stop stops it. The status
+        /// request (UsbPlay cmd 226) is answered from this state.
+        /// </summary>
+        private void UsbPress(NotifyValueInfo info, object value)
+        {
+            if (!(info.Param is Outputter) || info.StructFieldIndex < 128)
+                return;
+            if (info.Name == "playpu")
+                _playState = (bool)value ? (byte)1 : (byte)2;
+            else if (info.Name == "stop")
+                _playState = 3;
+            Console.WriteLine("USB {0} = {1}; player state {2} (1 play, 2 pause, 3 stop)", info.Name, value, _playState);
         }
 
         /// <summary>Takes the image packet by packet; a packet out of order fails the upgrade.</summary>

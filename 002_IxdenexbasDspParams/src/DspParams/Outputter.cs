@@ -76,20 +76,28 @@ namespace Ixdenex.bas.DspParams
         /// </summary>
         public NotifyValue<bool> ShowTip = new NotifyValue<bool>();
 
-        // USB recorder and player state, read from the device.
+        // USB recorder and player state, read from the device. The recorder's and the player's
+        // buttons are compiled beyond the struct (128 up, as ANC's triggers): a press goes to the device.
         public NotifyValue<bool>[] UsbMountstatus = NewFlags();
         public NotifyValue<bool> RecordValued = new NotifyValue<bool>();
         public NotifyValue<string> RecFilename = new NotifyValue<string>("");
         public NotifyValue<int> toltime = new NotifyValue<int>();
         public NotifyValue<int> RecordTime = new NotifyValue<int>();
         public NotifyValue<byte> RecStatus = new NotifyValue<byte>();
+        [Compile(StructFieldIndex = 128)]
         public NotifyValue<bool> recstop = new NotifyValue<bool>();
+        [Compile(StructFieldIndex = 129)]
         public NotifyValue<bool> IsRecStart = new NotifyValue<bool>();
+        [Compile(StructFieldIndex = 130)]
         public NotifyValue<bool> recstartpau = new NotifyValue<bool>();
         public NotifyValue<bool> IsPlayListEmpty = new NotifyValue<bool>(true);
+        [Compile(StructFieldIndex = 131)]
         public NotifyValue<bool> playpu = new NotifyValue<bool>();
+        [Compile(StructFieldIndex = 132)]
         public NotifyValue<bool> pre = new NotifyValue<bool>();
+        [Compile(StructFieldIndex = 133)]
         public NotifyValue<bool> next = new NotifyValue<bool>();
+        [Compile(StructFieldIndex = 134)]
         public NotifyValue<bool> stop = new NotifyValue<bool>();
 
         public Outputter()

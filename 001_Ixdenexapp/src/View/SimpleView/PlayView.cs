@@ -270,11 +270,13 @@ namespace Ixdenex.app.View.SimpleView
                 // never leaves duplicate subscriptions on the same values.
                 _playViewData.ChanGain.PropertyChanged -= ChanGain_PropertyChanged;
                 _playViewData.Stopbtn.PropertyChanged -= stopbtn_click;
+                _playViewData.Playpau.PropertyChanged -= stopbtn_click;
                 _playViewData.RecordEnabled[0].PropertyChanged -= IsUsbMount;
                 _playViewData.UsbMountstatus[0].PropertyChanged -= IsUsbMount2;
                 _playViewData.IsPlayListEmpty.PropertyChanged -= PlayListChanged;
                 _playViewData.ChanGain.PropertyChanged += ChanGain_PropertyChanged;
                 _playViewData.Stopbtn.PropertyChanged += stopbtn_click;
+                _playViewData.Playpau.PropertyChanged += stopbtn_click;
                 _playViewData.RecordEnabled[0].PropertyChanged += IsUsbMount;
                 _playViewData.UsbMountstatus[0].PropertyChanged += IsUsbMount2;
                 _playViewData.IsPlayListEmpty.PropertyChanged += PlayListChanged;
@@ -338,8 +340,13 @@ namespace Ixdenex.app.View.SimpleView
 
         }
 
+        /// <summary>
+        /// A play/pause or stop press has gone to the device (a compiled value): its play status is
+        /// asked again, and Stop follows the answer.
+        /// </summary>
         private void stopbtn_click(object sender, PropertyChangedEventArgs e)
         {
+            GetUsbStatus();
         }
         /// <summary>
         /// Hides the parent panel when the module reports no USB, then rebinds to the shared
