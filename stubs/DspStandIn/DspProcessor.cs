@@ -2,7 +2,7 @@
 // It speaks Ixdenex.bas.Core.Protocal on UDP Port, keeps its own topology (a Vertex), users, scenes, GPIO
 // levels, USB player and Dante state, and answers from what it receives and stores. Its licence is
 // key-locked and it refuses every key. On Port+1 it answers PanelControl's processor search with its name.
-// A USB stick with a play list is in.
+// A USB stick with a play list is in; it keeps the number dialled on its TEL line.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -81,6 +81,9 @@ namespace DspStandIn
 
         /// <summary>The USB player's state: 1 play, 2 pause, 3 stop.</summary>
         public byte PlayState { get { return _playState; } }
+
+        /// <summary>The number of the last call dialled on the TEL line, or null.</summary>
+        public string TelNumber { get; private set; }
 
         public DspProcessor(int port, string name)
         {
@@ -295,6 +298,9 @@ namespace DspStandIn
                 case NetCmd.Dante:
                     Dante(from, msg);
                     break;
+                case NetCmd.TelDial:
+                    TelDial(from, BytesStr(data, 0, data.Length));
+                    break;
             }
         }
 
@@ -349,6 +355,16 @@ namespace DspStandIn
             else if (info.Name == "stop")
                 _playState = 3;
             Console.WriteLine("USB {0} = {1}; player state {2} (1 play, 2 pause, 3 stop)", info.Name, value, _playState);
+        }
+
+        /// <summary>A call on the TEL line: the number is kept and answered; an empty number is refused.</summary>
+        private void TelDial(IPEndPoint from, string number)
+        {
+            bool ok = number.Trim().Length > 0;
+            if (ok)
+                TelNumber = number;
+            Console.WriteLine("TEL dial '{0}': {1}", number, ok ? "calling" : "refused");
+            Reply(from, NetCmd.TelDial, ok ? StrCode.Res_OK : StrCode.FAILURE_STR_CODE, StrBytes(number, 16));
         }
 
         /// <summary>Takes the image packet by packet; a packet out of order fails the upgrade.</summary>

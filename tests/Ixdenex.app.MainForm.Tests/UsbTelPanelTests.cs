@@ -49,5 +49,21 @@ namespace Ixdenex.app.Tests
             Click(stop);
             AppFixture.Until(() => _app.Dsp.PlayState == 3 && _app.Ui(() => !stop.Enabled));
         }
+
+        [Fact]
+        public void ADialledNumberReachesTheProcessorAndAnEmptyOneIsRefused()
+        {
+            LoggedIn();
+            var dial = _app.Ui(() => _app.Window.Controls.Find("TelViewData", true)[0].Controls[0].Controls.OfType<DialView>().Single());
+            var number = Field<Control>(dial, "myTextBox1");
+            _app.Ui(() => number.Text = "0123456789");
+            Click(Field<CheckedButton>(dial, "checkedButton13"));
+            AppFixture.Until(() => _app.Dsp.TelNumber == "0123456789");
+
+            _app.Ui(() => number.Text = "");
+            Click(Field<CheckedButton>(dial, "checkedButton13"));
+            Assert.Equal(Properties.Resources.TEL_DialFailed, _app.TakeMessage());
+            Assert.Equal("0123456789", _app.Dsp.TelNumber);
+        }
     }
 }

@@ -1773,6 +1773,15 @@ namespace Ixdenex.app.Properties {
         }
         
         /// <summary>
+        ///   查找类似 拨号失败 的本地化字符串。
+        /// </summary>
+        public static string TEL_DialFailed {
+            get {
+                return ResourceManager.GetString("TEL_DialFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   查找类似 号码 的本地化字符串。
         /// </summary>
         public static string TEL_Num {

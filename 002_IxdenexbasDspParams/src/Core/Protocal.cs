@@ -61,7 +61,8 @@ namespace Ixdenex.bas.Core
             UsbPlay,
             Dante,
             Alias,
-            CpuFull
+            CpuFull,
+            TelDial
         }
 
         /// <summary>Dante commands (sent with NetCmd.Dante) and the events the processor answers with.</summary>

@@ -112,6 +112,7 @@ namespace Ixdenex.bas.Manager
         public static event EventHandler<NetEventArgs> CpuFullEvent;
         public static event EventHandler<NetEventArgs> GpioLevelUpdated;
         public static event EventHandler<NetEventArgs> UsbPlayStatusGetted;
+        public static event EventHandler<NetEventArgs> TelDialed;
 
         private static int Port { get { return BasicConfig.ModuleInfo.Port; } }
 
@@ -229,6 +230,13 @@ namespace Ixdenex.bas.Manager
         {
             if (CurrentDevice != null)
                 Send(CurrentDevice.Ip, NetCmd.Alias, 0, StrBytes(alias, 32));
+        }
+
+        /// <summary>Dials a number on the TEL line; the answer comes as TelDialed (Res_OK, or a refusal), Obj the number.</summary>
+        public static void TelDial(string number)
+        {
+            if (CurrentDevice != null)
+                Send(CurrentDevice.Ip, NetCmd.TelDial, 0, StrBytes(number, 16));
         }
 
         /// <summary>Sends a firmware file in packets: UpdateImageing per packet, UpdateImaged, then UpdateDev with the result.</summary>
@@ -457,6 +465,11 @@ namespace Ixdenex.bas.Manager
                 case NetCmd.UsbPlay:
                     e.Obj = (UsbPlayItem2)DataPack.ToStruct(data, typeof(UsbPlayItem2));
                     Raise(UsbPlayStatusGetted, e);
+                    break;
+                case NetCmd.TelDial:
+                    e.Obj = BytesStr(data, 0, data.Length);
+                    if (fromCurrent)
+                        Raise(TelDialed, e);
                     break;
                 case NetCmd.Dante:
                     e.Obj = DanteObj((EMsgDante)msg.MsgSub, data);

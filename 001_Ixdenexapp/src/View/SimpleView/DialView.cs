@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Ixdenex.app.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.bas;
+using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui;
 using Ixdenex.gui.UserControls;
@@ -155,6 +156,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             DevManager.DeviceLogoff += DevManager_DeviceLogoff;
             DevManager.DeviceLogined += DevManager_DeviceLogined;
+            DevManager.TelDialed += DevManager_TelDialed;
             foreach (var item in _listButton)
             {
                 // Both Click and DoubleClick append a digit, so each press reported by the button
@@ -265,9 +267,10 @@ namespace Ixdenex.app.View.SimpleView
             TelDialEvent(dataGridView12.Rows[e.RowIndex].Cells[1].Value.ToString());
         }
 
+        /// <summary>The processor refused the dial (msgAck its result code).</summary>
         void TelDialFailed(uint msgAck)
         {
-
+            MessageBoxEx2.Show(Resources.TEL_DialFailed);
         }
 
 
@@ -319,6 +322,12 @@ namespace Ixdenex.app.View.SimpleView
 
         private void DevManager_DeviceLogoff(object sender, NetEventArgs e)
         {
+        }
+
+        private void DevManager_TelDialed(object sender, NetEventArgs e)
+        {
+            if (e.Result != Protocal.StrCode.Res_OK)
+                TelDialFailed((uint)e.Result);
         }
     }
 }

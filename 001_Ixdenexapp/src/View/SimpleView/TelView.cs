@@ -1,13 +1,14 @@
 using System.ComponentModel;
 using System.Drawing;
 using Ixdenex.app.Properties;
+using Ixdenex.bas.Manager;
 using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
 {
     /// <summary>
-    /// The telephone page of the main view: the dialler and the contact list. A number dialled is
-    /// shown after the title and reported as a call through ViewChangedEvent.
+    /// The telephone page of the main view: the dialler and the contact list. A number dialled goes
+    /// to the logged-in processor, is shown after the title and reported as a call through ViewChangedEvent.
     /// </summary>
     [ToolboxItem(false)]
     public class TelView : BaseView
@@ -47,6 +48,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private void DialView_TelDialEvent(string num)
         {
+            DevManager.TelDial(num);
             SubTitle = num;
             ViewChangedEvent?.Invoke(true, 1);
         }
