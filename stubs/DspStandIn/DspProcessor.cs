@@ -2,7 +2,7 @@
 // It speaks Ixdenex.bas.Core.Protocal on UDP Port, keeps its own topology (a Vertex), users, scenes, GPIO
 // levels, USB player and Dante state, and answers from what it receives and stores. Its licence is
 // key-locked and it refuses every key. On Port+1 it answers PanelControl's processor search with its name.
-// A USB stick with a play list is in; it keeps the number dialled on its TEL line.
+// A USB stick with a play list is in; it keeps the number dialled on its TEL line and the wall panels' config.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -84,6 +84,9 @@ namespace DspStandIn
 
         /// <summary>The number of the last call dialled on the TEL line, or null.</summary>
         public string TelNumber { get; private set; }
+
+        /// <summary>The wall panels' config as the app sent it: the inputs' and the outputs' masks (u32 each).</summary>
+        public byte[] PanelConfig { get; private set; } = new byte[8];
 
         public DspProcessor(int port, string name)
         {
@@ -300,6 +303,12 @@ namespace DspStandIn
                     break;
                 case NetCmd.TelDial:
                     TelDial(from, BytesStr(data, 0, data.Length));
+                    break;
+                case NetCmd.PanelConfig:
+                    // A config is stored; with or without one, the stored config is answered.
+                    if (data.Length > 0)
+                        PanelConfig = data;
+                    Reply(from, cmd, StrCode.Res_OK, PanelConfig);
                     break;
             }
         }

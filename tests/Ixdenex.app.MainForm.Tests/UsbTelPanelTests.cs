@@ -65,5 +65,49 @@ namespace Ixdenex.app.Tests
             Assert.Equal(Properties.Resources.TEL_DialFailed, _app.TakeMessage());
             Assert.Equal("0123456789", _app.Dsp.TelNumber);
         }
+
+        /// <summary>Settings > panel config, as the menu opens it, once the processor's answer has ticked it.</summary>
+        private Ixdenex.app.Forms.PanelForm OpenPanelForm()
+        {
+            int answers = 0;
+            EventHandler<NetEventArgs> answered = (s, e) => answers++;
+            DevManager.PanelConfigGetted += answered;
+            try
+            {
+                _app.Window.BeginInvoke(new Action(() => _app.Field<ToolStripMenuItem>("toolStrip_Panel").PerformClick()));
+                AppFixture.Until(() => answers > 0);
+            }
+            finally
+            {
+                DevManager.PanelConfigGetted -= answered;
+            }
+            return _app.Ui(() => Application.OpenForms.OfType<Ixdenex.app.Forms.PanelForm>().Single());
+        }
+
+        private static int[] Ticks(Form form, string list) =>
+            ((CheckedListBox)form.Controls.Find(list, false)[0]).CheckedIndices.Cast<int>().ToArray();
+
+        [Fact]
+        public void APanelConfigSavedIsReadBackFromTheProcessorByANewForm()
+        {
+            LoggedIn();
+            var form = OpenPanelForm();
+            _app.Ui(() =>
+            {
+                var inputs = (CheckedListBox)form.Controls.Find("checkedListBox_Inputs", false)[0];
+                var outputs = (CheckedListBox)form.Controls.Find("checkedListBox_Outputs", false)[0];
+                for (int i = 0; i < inputs.Items.Count; i++)
+                    inputs.SetItemChecked(i, i == 2 || i == 15);
+                for (int i = 0; i < outputs.Items.Count; i++)
+                    outputs.SetItemChecked(i, i == 4);
+                ((Button)form.Controls.Find("button_OK", false)[0]).PerformClick();
+            });
+            AppFixture.Until(() => _app.Ui(() => !form.Visible));
+
+            form = OpenPanelForm();
+            Assert.Equal(new[] { 2, 15 }, _app.Ui(() => Ticks(form, "checkedListBox_Inputs")));
+            Assert.Equal(new[] { 4 }, _app.Ui(() => Ticks(form, "checkedListBox_Outputs")));
+            _app.Ui(() => form.Close());
+        }
     }
 }

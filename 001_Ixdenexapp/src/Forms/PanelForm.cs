@@ -1,22 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using Ixdenex.app.Properties;
+using Ixdenex.bas.Extensions;
+using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.Forms
 {
     /// <summary>
-    /// Panel config: which of the inputs and outputs the wall panels control, kept in
-    /// Config\PanelConfig.xml beside the program.
+    /// Panel config: which of the inputs and outputs the wall panels control, a setting of the
+    /// processor logged in to: read from it when the form opens, sent to it on OK.
     /// </summary>
     public class PanelForm : Form
     {
-        public static readonly string ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "PanelConfig.xml");
-
         private readonly CheckedListBox _inputs;
         private readonly CheckedListBox _outputs;
 
@@ -43,41 +40,35 @@ namespace Ixdenex.app.Forms
             Controls.AddRange(new Control[] { inLabel, outLabel, _inputs, _outputs, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
-            Check(_inputs, LoadConfig().Inputs);
-            Check(_outputs, LoadConfig().Outputs);
+            DevManager.PanelConfigGetted += DevManager_PanelConfigGetted;
+            FormClosed += (s, e) => DevManager.PanelConfigGetted -= DevManager_PanelConfigGetted;
+            DevManager.PanelConfig(null);
         }
 
-        /// <summary>The panel channels (numbered from 1).</summary>
-        public class PanelConfig
+        /// <summary>The processor's config: the inputs' and the outputs' masks (u32 each, bit 0 is channel 1).</summary>
+        private void DevManager_PanelConfigGetted(object sender, NetEventArgs e)
         {
-            public List<int> Inputs { get; set; } = new List<int>();
-            public List<int> Outputs { get; set; } = new List<int>();
+            var config = (byte[])e.Obj;
+            if (config.Length < 8)
+                return;
+            Check(_inputs, BitConverter.ToUInt32(config, 0));
+            Check(_outputs, BitConverter.ToUInt32(config, 4));
         }
 
-        public static PanelConfig LoadConfig()
+        private static void Check(CheckedListBox list, uint mask)
         {
-            if (!File.Exists(ConfigPath))
-                return new PanelConfig();
-            using (var stream = File.OpenRead(ConfigPath))
-                return (PanelConfig)new XmlSerializer(typeof(PanelConfig)).Deserialize(stream);
+            for (int i = 0; i < list.Items.Count; i++)
+                list.SetItemChecked(i, mask.UintGetBitValue(i));
         }
 
-        private static void Check(CheckedListBox list, List<int> numbers)
+        private static byte[] Mask(CheckedListBox list)
         {
-            foreach (int n in numbers.Where(n => n >= 1 && n <= list.Items.Count))
-                list.SetItemChecked(n - 1, true);
+            return BitConverter.GetBytes(Enumerable.Range(0, list.Items.Count).Select(list.GetItemChecked).ToArray().BoolArrayToUInt());
         }
 
         private void Ok_Click(object sender, EventArgs e)
         {
-            var config = new PanelConfig
-            {
-                Inputs = _inputs.CheckedIndices.Cast<int>().Select(i => i + 1).ToList(),
-                Outputs = _outputs.CheckedIndices.Cast<int>().Select(i => i + 1).ToList()
-            };
-            Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
-            using (var stream = File.Create(ConfigPath))
-                new XmlSerializer(typeof(PanelConfig)).Serialize(stream, config);
+            DevManager.PanelConfig(Mask(_inputs).Concat(Mask(_outputs)).ToArray());
             DialogResult = DialogResult.OK;
         }
     }

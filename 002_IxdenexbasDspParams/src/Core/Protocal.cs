@@ -62,7 +62,8 @@ namespace Ixdenex.bas.Core
             Dante,
             Alias,
             CpuFull,
-            TelDial
+            TelDial,
+            PanelConfig
         }
 
         /// <summary>Dante commands (sent with NetCmd.Dante) and the events the processor answers with.</summary>

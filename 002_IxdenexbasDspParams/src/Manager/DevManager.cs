@@ -113,6 +113,7 @@ namespace Ixdenex.bas.Manager
         public static event EventHandler<NetEventArgs> GpioLevelUpdated;
         public static event EventHandler<NetEventArgs> UsbPlayStatusGetted;
         public static event EventHandler<NetEventArgs> TelDialed;
+        public static event EventHandler<NetEventArgs> PanelConfigGetted;
 
         private static int Port { get { return BasicConfig.ModuleInfo.Port; } }
 
@@ -237,6 +238,13 @@ namespace Ixdenex.bas.Manager
         {
             if (CurrentDevice != null)
                 Send(CurrentDevice.Ip, NetCmd.TelDial, 0, StrBytes(number, 16));
+        }
+
+        /// <summary>Sends the wall panels' config (null asks for it); the answer comes as PanelConfigGetted, Obj the config kept.</summary>
+        public static void PanelConfig(byte[] config)
+        {
+            if (CurrentDevice != null)
+                Send(CurrentDevice.Ip, NetCmd.PanelConfig, 0, config);
         }
 
         /// <summary>Sends a firmware file in packets: UpdateImageing per packet, UpdateImaged, then UpdateDev with the result.</summary>
@@ -470,6 +478,11 @@ namespace Ixdenex.bas.Manager
                     e.Obj = BytesStr(data, 0, data.Length);
                     if (fromCurrent)
                         Raise(TelDialed, e);
+                    break;
+                case NetCmd.PanelConfig:
+                    e.Obj = data;
+                    if (fromCurrent)
+                        Raise(PanelConfigGetted, e);
                     break;
                 case NetCmd.Dante:
                     e.Obj = DanteObj((EMsgDante)msg.MsgSub, data);
