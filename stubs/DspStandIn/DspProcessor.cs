@@ -79,6 +79,9 @@ namespace DspStandIn
         /// <summary>The last firmware image taken, or null.</summary>
         public byte[] Firmware { get; private set; }
 
+        /// <summary>Where each USB press and dial is told (Program: the console).</summary>
+        public TextWriter Log { get; set; } = TextWriter.Null;
+
         /// <summary>The USB player's state: 1 play, 2 pause, 3 stop.</summary>
         public byte PlayState { get { return _playState; } }
 
@@ -363,7 +366,7 @@ namespace DspStandIn
                 _playState = (bool)value ? (byte)1 : (byte)2;
             else if (info.Name == "stop")
                 _playState = 3;
-            Console.WriteLine("USB {0} = {1}; player state {2} (1 play, 2 pause, 3 stop)", info.Name, value, _playState);
+            Log.WriteLine("USB {0} = {1}; player state {2} (1 play, 2 pause, 3 stop)", info.Name, value, _playState);
         }
 
         /// <summary>A call on the TEL line: the number is kept and answered; an empty number is refused.</summary>
@@ -372,7 +375,7 @@ namespace DspStandIn
             bool ok = number.Trim().Length > 0;
             if (ok)
                 TelNumber = number;
-            Console.WriteLine("TEL dial '{0}': {1}", number, ok ? "calling" : "refused");
+            Log.WriteLine("TEL dial '{0}': {1}", number, ok ? "calling" : "refused");
             Reply(from, NetCmd.TelDial, ok ? StrCode.Res_OK : StrCode.FAILURE_STR_CODE, StrBytes(number, 16));
         }
 

@@ -12,6 +12,7 @@ namespace DspStandIn
         {
             using (var dsp = new DspProcessor(BasicConfig.ModuleInfo.Port, args.Length > 0 ? args[0] : "DSP-StandIn"))
             {
+                dsp.Log = Console.Out;
                 dsp.Start();
                 Console.WriteLine("DSP stand-in '{0}' on UDP {1} and {2}; users: {3}", dsp.Name, dsp.Port, dsp.Port + 1,
                     string.Join(", ", dsp.UserList()));

@@ -108,6 +108,8 @@ namespace Ixdenex.app.Tests
             Assert.Equal(new[] { 2, 15 }, _app.Ui(() => Ticks(form, "checkedListBox_Inputs")));
             Assert.Equal(new[] { 4 }, _app.Ui(() => Ticks(form, "checkedListBox_Outputs")));
             _app.Ui(() => form.Close());
+            // The window is enabled again once the dialog is gone (Mono disables it behind one).
+            AppFixture.Until(() => _app.Ui(() => !form.Visible && _app.Window.Enabled));
         }
     }
 }
