@@ -24,19 +24,20 @@ namespace Ixdenex.app.Tests
     {
         public DspProcessor Dsp { get; } = new DspProcessor(BasicConfig.ModuleInfo.Port, "DSP-Window");
         public MainForm Window { get; private set; }
+        private readonly Thread _ui;
 
         public AppFixture()
         {
             Dsp.Start();
             DeviceConfig.SysConfig.Language = "zh-CN";
             Type program = typeof(MainForm).Assembly.GetType("Ixdenex.app.Program");
-            var ui = new Thread(() =>
+            _ui = new Thread(() =>
             {
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(DeviceConfig.SysConfig.Language);
                 program.GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
             Until(() => (Window = (MainForm)program.GetField("MainForm").GetValue(null)) != null && Window.IsHandleCreated && Window.Visible);
             Until(() => Ui(() => Field<object>("_panelDetail") != null));
         }
@@ -111,7 +112,14 @@ namespace Ixdenex.app.Tests
 
         public void Dispose()
         {
-            // The window's FormClosed ends the process, so it stays open until the test host ends.
+            // The window's FormClosed ends the process: it is unhooked and the window closed, so that Run returns
+            // and its thread ends here; left to the test domain's unload, aborting it can hang in Mono's message loop.
+            Ui(() =>
+            {
+                Window.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), Window, "MainForm_FormClosed");
+                Window.Close();
+            });
+            _ui.Join(10000);
             Dsp.Dispose();
         }
     }
