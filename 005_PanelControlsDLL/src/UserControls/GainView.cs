@@ -305,7 +305,7 @@ namespace PanelControlsDLL.UserControls
             // selection, and a value above 96 throws ArgumentOutOfRangeException.
             cobox_para.SelectedIndex = GainCmdData.ChnIndex - 1;
             cobox_para2.SelectedIndex = GainCmdData.ChnIndex - 1;
-            // The index change above rewrites tbox_menu; the stored name (ThirdArea) is put back.
+            // The index changes above rewrite tbox_menu; the stored name (ThirdArea) is put back.
             tbox_menu.Text = Encoding.Default.GetString(GainCmdData.ThirdArea).TrimEnd('\0');
             // This reverses the ×10 encoding, e.g. a stored -720 is shown as -72.
             tbox_max.Text = (GainCmdData.Max / 10d).ToString();
