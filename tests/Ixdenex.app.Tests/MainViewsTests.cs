@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Containers;
 using Ixdenex.app.Service;
@@ -6,6 +7,7 @@ using Ixdenex.app.View.SimpleView;
 using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
+using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
 using Xunit;
 using static Ixdenex.app.Tests.ViewTests;
@@ -120,6 +122,30 @@ namespace Ixdenex.app.Tests
             Assert.True(Input(4).Mute.Value);
             Assert.Equal(-1500, Input(4).ChanGain.Value);
             Assert.Equal("IN5", Input(4).Alias.Value);
+        }
+
+        private static int Handlers(INotifyValue value) =>
+            ((System.Delegate)value.GetType().GetField("PropertyChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(value))?.GetInvocationList().Length ?? 0;
+
+        /// <summary>
+        /// Each layout pass (a page switch) hands the AutoMixer and AFC stages new view data: their
+        /// values keep the handlers they had after the first pass, none piling up.
+        /// </summary>
+        [Fact]
+        public void LayingTheMainViewOutAgainAddsNoHandlers()
+        {
+            var main = ViewCollection.GetView<MainView>();
+            Open("AutoMixerViewData");
+            Open("InAfcMixerViewData");
+            main.AutoLayout();
+            var autoMixer = (AutoMixerViewData)ViewCollection.BaseMainViewDic["AutoMixerViewData"].ViewData;
+            var afc = (InAfcMixerViewData)ViewCollection.BaseMainViewDic["InAfcMixerViewData"].ViewData;
+            var values = new INotifyValue[] { autoMixer.OutputMixerValues[0], autoMixer.AutoMixerParam.ChanList[0].Mode, afc.AfcType, afc.InAncMixerValues[0], afc.EQFilter[0].QValue };
+            var before = values.Select(Handlers).ToArray();
+
+            for (int i = 0; i < 3; i++)
+                main.AutoLayout();
+            Assert.Equal(before, values.Select(Handlers).ToArray());
         }
     }
 }

@@ -26,6 +26,13 @@ namespace Ixdenex.gui.UserControls
             set { _binder.Value = value; }
         }
 
+        /// <summary>Lets go of the bound value, so a disposed control is no longer held by it.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            _binder.Release();
+            base.Dispose(disposing);
+        }
+
         protected virtual void OnBoundValueChanged()
         {
             Invalidate();

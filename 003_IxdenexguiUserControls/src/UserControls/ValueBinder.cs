@@ -43,6 +43,14 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
+        /// <summary>Unbinds the value without calling the control back.</summary>
+        public void Release()
+        {
+            if (_value != null)
+                _value.PropertyChanged -= Value_PropertyChanged;
+            _value = null;
+        }
+
         private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (!_owner.InvokeRequired)

@@ -156,6 +156,7 @@ namespace Ixdenex.app.UserControls.Component
                 comboFormBoxMode.Value = _camParam.Mode;
                 // Syncs the mode selector to the current mode before later changes are followed.
                 Mode_PropertyChanged(null, null);
+                _camParam.Mode.PropertyChanged -= Mode_PropertyChanged;
                 _camParam.Mode.PropertyChanged += Mode_PropertyChanged;
                 checkedButton_AutoMix.Value = _camParam.AutoMix;
                 // Detach before attaching, so assigning CamParam again with the same meter does

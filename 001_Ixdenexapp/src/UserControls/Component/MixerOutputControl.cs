@@ -17,6 +17,8 @@ namespace Ixdenex.app.UserControls.Component
     {
         private readonly Label label_Output;
         private readonly List<CheckedButton> _buttons = new List<CheckedButton>();
+        // Each read of a resource picture builds a new Bitmap: the buttons share one of each.
+        private static readonly Image Concave = Resources.concave, Convex = Resources.convex;
 
         public MixerOutputControl()
         {
@@ -31,18 +33,29 @@ namespace Ixdenex.app.UserControls.Component
         /// </summary>
         public void UpdateParam(NotifyValue<bool>[] outs, int outChn, bool usb, bool tel)
         {
+            var shown = new List<KeyValuePair<string, NotifyValue<bool>>>();
+            for (var i = 0; i < outChn && i < outs.Length; i++)
+                shown.Add(new KeyValuePair<string, NotifyValue<bool>>((i + 1).ToString(), outs[i]));
+            if (usb && outs.Length > 16)
+                shown.Add(new KeyValuePair<string, NotifyValue<bool>>("USB", outs[16]));
+            if (tel && outs.Length > 17)
+                shown.Add(new KeyValuePair<string, NotifyValue<bool>>("TEL", outs[17]));
+            shown.RemoveAll(p => p.Value == null);
+            // The same outputs as the buttons there are (a layout pass hands new view data): rebind them.
+            if (shown.Count == _buttons.Count && shown.TrueForAll(p => _buttons[shown.IndexOf(p)].MyText == p.Key))
+            {
+                for (var i = 0; i < shown.Count; i++)
+                    _buttons[i].Value = shown[i].Value;
+                return;
+            }
             foreach (var button in _buttons)
             {
                 Controls.Remove(button);
                 button.Dispose();
             }
             _buttons.Clear();
-            for (var i = 0; i < outChn && i < outs.Length; i++)
-                AddButton((i + 1).ToString(), outs[i]);
-            if (usb && outs.Length > 16)
-                AddButton("USB", outs[16]);
-            if (tel && outs.Length > 17)
-                AddButton("TEL", outs[17]);
+            foreach (var p in shown)
+                AddButton(p.Key, p.Value);
             LayOut();
         }
 
@@ -53,14 +66,12 @@ namespace Ixdenex.app.UserControls.Component
 
         private void AddButton(string text, NotifyValue<bool> value)
         {
-            if (value == null)
-                return;
             var button = new CheckedButton
             {
                 Name = "checkedButton_Out" + text,
                 MyText = text,
-                CheckedBackPic = Resources.concave,
-                UnCheckedBackPic = Resources.convex,
+                CheckedBackPic = Concave,
+                UnCheckedBackPic = Convex,
                 ForeColor = ForeColor,
                 Value = value
             };

@@ -121,10 +121,12 @@ namespace Ixdenex.app.View.SimpleView
                 _comboBoxLevel.Value = _afcMixerData.AfcLevel;
                 AfcTypeBox.Value = _afcMixerData.AfcType;
                 // The handler is attached and then called once right away, so the drop-down shows
-                // the current value and not only later changes. This attach has no matching -=
-                // first, so every call to UpdateParam adds another subscription.
+                // the current value and not only later changes. Detaching first keeps it to a
+                // single subscription when UpdateParam runs more than once.
+                _afcMixerData.AfcLevel.PropertyChanged -= ANSLevel_PropertyChanged;
                 _afcMixerData.AfcLevel.PropertyChanged += ANSLevel_PropertyChanged;
                 ANSLevel_PropertyChanged( null, null );
+                _afcMixerData.AfcType.PropertyChanged -= AfcType_PropertyChanged;
                 _afcMixerData.AfcType.PropertyChanged += AfcType_PropertyChanged;
                 AfcType_PropertyChanged( null, null );
                 for ( int i = 0; i < _afcMixerData.EQFilter.Count; i++ )
@@ -433,16 +435,6 @@ namespace Ixdenex.app.View.SimpleView
                 }
                 for ( int i = 0; i < _mixButtonList.Count; i++ ) _afcMixerData.InputChanName[i].PropertyChanged += afcMixerView_PropertyChanged;
 
-                // This repeats the subscriptions made just above, so each of these handlers fires
-                // twice per change. UnBindValue removes them only once.
-                for ( int i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++ )
-                {
-                    _afcMixerData.InAncMixerValues[i].PropertyChanged += InANCMixerView_PropertyChanged;
-                    _afcMixerData.InDuckerMixerValues[i].PropertyChanged += InDuckerMixerView_PropertyChanged;
-                    _afcMixerData.InAutoMixerValues[i].PropertyChanged += InAutoMixerView_PropertyChanged;
-                }
-                for ( int i = 0; i < _mixButtonList.Count; i++ ) _afcMixerData.InputChanName[i].PropertyChanged += afcMixerView_PropertyChanged;
-
                 for ( int i = 0; i < _afcMixerData.EQFilter.Count; i++ )
                 {
                     _afcMixerData.EQFilter[i].Gain.PropertyChanged += EQ_PropertyChanged;
@@ -533,11 +525,11 @@ namespace Ixdenex.app.View.SimpleView
                 }
                 for ( int i = 0; i < _mixButtonList.Count; i++ ) _afcMixerData.InputChanName[i].PropertyChanged -= afcMixerView_PropertyChanged;
 
-                // QValue handlers and the other hooks from UpdateParam are not removed here.
                 for ( int i = 0; i < _afcMixerData.EQFilter.Count; i++ )
                 {
                     _afcMixerData.EQFilter[i].Gain.PropertyChanged -= EQ_PropertyChanged;
                     _afcMixerData.EQFilter[i].Freq.PropertyChanged -= EQ_PropertyChanged;
+                    _afcMixerData.EQFilter[i].QValue.PropertyChanged -= EQ_PropertyChanged;
                 }
 
 

@@ -25,6 +25,8 @@ namespace Ixdenex.app.View.SimpleView
         /// Hover fill opacity out of 255.
         /// </summary>
         private const int alpha = 120;
+        // Each read of a resource picture builds a new Bitmap, so the mixer buttons' pictures are read once.
+        private static readonly Image mixUp = Resources.mixUp, mixUp2 = Resources.mixUp2, mixDown = Resources.mixDown;
 
         private bool isign = false;
 
@@ -1335,22 +1337,22 @@ namespace Ixdenex.app.View.SimpleView
                 {
                     if (mbt.IsChecked==false)
                     {
-                        drawingContext.DrawImage(Resources.mixUp, mbt.MixRect);
+                        drawingContext.DrawImage(mixUp, mbt.MixRect);
                     }
                     else
                     {
-                        drawingContext.DrawImage(Resources.mixDown, mbt.MixRect);
+                        drawingContext.DrawImage(mixDown, mbt.MixRect);
                     }
                 }
                 else
                 {
                     if (mbt.IsChecked == false)
                     {
-                        drawingContext.DrawImage(Resources.mixUp, mbt.MixRect);
+                        drawingContext.DrawImage(mixUp, mbt.MixRect);
                     }
                     else
                     {
-                        drawingContext.DrawImage(Resources.mixDown, mbt.MixRect);
+                        drawingContext.DrawImage(mixDown, mbt.MixRect);
                     }
                 }
 
@@ -1474,22 +1476,22 @@ namespace Ixdenex.app.View.SimpleView
                             {
                                 if (_listMixerButtons[i][j].IsChecked==false)
                                 {
-                                    drawingContext.DrawImage(Resources.mixUp2, _listMixerButtons[i][j].MixRect);
+                                    drawingContext.DrawImage(mixUp2, _listMixerButtons[i][j].MixRect);
                                 }
                                 else
                                 {
-                                    drawingContext.DrawImage(Resources.mixDown, _listMixerButtons[i][j].MixRect);
+                                    drawingContext.DrawImage(mixDown, _listMixerButtons[i][j].MixRect);
                                 }
                             }
                             else
                             {
                                 if (_listMixerButtons[i][j].IsChecked == false)
                                 {
-                                    drawingContext.DrawImage(Resources.mixUp, _listMixerButtons[i][j].MixRect);
+                                    drawingContext.DrawImage(mixUp, _listMixerButtons[i][j].MixRect);
                                 }
                                 else
                                 {
-                                    drawingContext.DrawImage(Resources.mixDown, _listMixerButtons[i][j].MixRect);
+                                    drawingContext.DrawImage(mixDown, _listMixerButtons[i][j].MixRect);
                                 }
                             }
 
