@@ -318,6 +318,7 @@ namespace Ixdenex.app
                             if (index < 0 || index >= DantePresenters.DanteRxChn.Count)
                                 break;
                             DantePresenters.DanteRxChn[(int)index] = chns[i];
+                            ViewCollection.GetView<InputSourceView>("InputSourceView").ShowSelChnName((int)index);
                             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
                             {
                                 MatrixMixerView view = ViewCollection.GetView<MatrixMixerView>("MatrixMixerView");

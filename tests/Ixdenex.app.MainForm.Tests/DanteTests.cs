@@ -82,7 +82,7 @@ namespace Ixdenex.app.Tests
         }
 
         [Fact]
-        public void DanteInput1IsRoutedToReceiveChannel0()
+        public void DanteInputsAreRoutedToTheirReceiveChannelsAndShowTheStoredRoute()
         {
             BasicConfig.ModuleInfo.IsHaveDante = true;
             try
@@ -97,17 +97,23 @@ namespace Ixdenex.app.Tests
                 var source = (DanteSourceControl)Field(ViewCollection.GetView<InputSourceView>(), "_danteSource");
                 var devices = (ComboFormBox)Field(source, "_deviceBox");
                 var channels = (ComboFormBox)Field(source, "_channelBox");
-                // A click on input 9, the first Dante input.
-                _app.Ui(() =>
+                var route = (Label)Field(source, "_route");
+                // A click on input 9, the first Dante input (receive channel 0), then on input 10: the
+                // same choice routes each, and the label shows what the processor stored.
+                for (int rx = 0; rx < 2; rx++)
                 {
-                    var strip = ViewCollection.GetView<InputView>("InputView8");
-                    strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                    Choose(devices, _app.Dsp.Name);
-                });
-                AppFixture.Until(() => _app.Ui(() => ((IList)channels.DataSource).Count == 16));
-                _app.Ui(() => Choose(channels, "TX3"));
+                    _app.Ui(() =>
+                    {
+                        var strip = ViewCollection.GetView<InputView>("InputView" + (8 + rx));
+                        strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        Choose(devices, _app.Dsp.Name);
+                    });
+                    AppFixture.Until(() => _app.Ui(() => ((IList)channels.DataSource).Count == 16));
+                    _app.Ui(() => Choose(channels, "TX3"));
 
-                AppFixture.Until(() => _app.Ui(() => Text32(DantePresenters.DanteRxChn[0].TxChnName)) == "TX3", 5000);
+                    AppFixture.Until(() => _app.Ui(() => Text32(DantePresenters.DanteRxChn[rx].TxChnName)) == "TX3", 5000);
+                    AppFixture.Until(() => _app.Ui(() => route.Text) == "TX3@" + _app.Dsp.Name, 5000);
+                }
             }
             finally
             {

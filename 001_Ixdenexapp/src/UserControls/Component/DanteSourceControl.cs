@@ -43,6 +43,13 @@ namespace Ixdenex.app.UserControls.Component
 
         public void SetRxIndex(int rxIndex)
         {
+            // Another receive channel starts with no choice (sending nothing), so any choice routes it.
+            if (rxIndex != RxIndex)
+            {
+                _channel.Value = null;
+                _device.Value = null;
+                _deviceBox.DorpDownSelectItem = null;
+            }
             RxIndex = rxIndex;
             ShowSelChnName(rxIndex);
         }

@@ -146,6 +146,9 @@ namespace Ixdenex.app.View.SimpleView
         public void RemoveDanteChn(string devName, string label, string canonicalName, int id) => _danteSource.RemoveDanteChn(devName, label, canonicalName, id);
         public void RemoveDanteDev(string devName) => _danteSource.RemoveDanteDev(devName);
 
+        /// <summary>Receive channel rxIndex has a new route: shown if it is the chosen one.</summary>
+        public void ShowSelChnName(int rxIndex) => _danteSource.ShowSelChnName(rxIndex);
+
         private void Reset_Click(object sender, EventArgs e)
         {
             if (new MsgForm(Resources.MainForm_ParamReset, DevManager.GlobalFont).ShowDialog() == DialogResult.OK)
