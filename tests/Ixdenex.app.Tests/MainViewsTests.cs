@@ -128,11 +128,12 @@ namespace Ixdenex.app.Tests
             ((System.Delegate)value.GetType().GetField("PropertyChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(value))?.GetInvocationList().Length ?? 0;
 
         /// <summary>
-        /// Each layout pass (a page switch) hands the AutoMixer and AFC stages new view data: their
-        /// values keep the handlers they had after the first pass, none piling up.
+        /// Each layout pass (a page switch) and each Windows > open all / hide all hands the stages
+        /// new view data: the AutoMixer and AFC values keep the handlers they had after the first
+        /// pass, none piling up.
         /// </summary>
         [Fact]
-        public void LayingTheMainViewOutAgainAddsNoHandlers()
+        public void LayingOutAndOpeningAllStagesAgainAddsNoHandlers()
         {
             var main = ViewCollection.GetView<MainView>();
             Open("AutoMixerViewData");
@@ -140,11 +141,15 @@ namespace Ixdenex.app.Tests
             main.AutoLayout();
             var autoMixer = (AutoMixerViewData)ViewCollection.BaseMainViewDic["AutoMixerViewData"].ViewData;
             var afc = (InAfcMixerViewData)ViewCollection.BaseMainViewDic["InAfcMixerViewData"].ViewData;
-            var values = new INotifyValue[] { autoMixer.OutputMixerValues[0], autoMixer.AutoMixerParam.ChanList[0].Mode, afc.AfcType, afc.InAncMixerValues[0], afc.EQFilter[0].QValue };
+            var values = new INotifyValue[] { autoMixer.OutputMixerValues[0], autoMixer.AutoMixerParam.ChanList[0].Mode, afc.AfcType, afc.InAncMixerValues[0], afc.EQFilter[0].QValue, afc.MixerValues[0] };
             var before = values.Select(Handlers).ToArray();
 
             for (int i = 0; i < 3; i++)
+            {
                 main.AutoLayout();
+                main.OpenAllForm();
+                main.CloseAllForm();
+            }
             Assert.Equal(before, values.Select(Handlers).ToArray());
         }
     }

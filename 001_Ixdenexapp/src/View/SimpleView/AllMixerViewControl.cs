@@ -145,7 +145,11 @@ namespace Ixdenex.app.View.SimpleView
                     foreach (var notifyValue in _allMixerData.ExtBypass)
                         {
                             if (notifyValue != null)
+                            {
+                                // Removed first, so data taken in again does not attach it twice.
+                                notifyValue.PropertyChanged -= Ext_PropertyChanged;
                                 notifyValue.PropertyChanged += Ext_PropertyChanged;
+                            }
                         }
 
                         foreach (var bools in _allMixerData.ExtMixer)
@@ -153,7 +157,10 @@ namespace Ixdenex.app.View.SimpleView
                             foreach (var notifyValue in bools)
                             {
                                 if (notifyValue != null)
+                                {
+                                    notifyValue.PropertyChanged -= Ext_PropertyChanged;
                                     notifyValue.PropertyChanged += Ext_PropertyChanged;
+                                }
 
                             }
                         }
