@@ -78,7 +78,7 @@ namespace Ixdenex.app.View.SimpleView
                 // and am rows. This loop assumes they are consecutive.
                 for (int i = 0; i < 4; i++)
                 {
-                    for (int j = 0; j < _outNum; j++)
+                    for (int j = 0; j < _allMixerData.MixMatrixValues.GetLength(1); j++)
                         if (_allMixerData.MixMatrixValues[afcIndex + i, j] != null)
                             _allMixerData.MixMatrixValues[afcIndex + i, j].PropertyChanged -= Mixer_PropertyChanged;
                 }

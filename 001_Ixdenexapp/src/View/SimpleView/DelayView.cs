@@ -88,6 +88,7 @@ namespace Ixdenex.app.View.SimpleView {
                 checkedButton1.Value = DelayViewData.DelayParam.ByPass;
 
                 SubTitleValue = DelayViewData.ChannelName;
+                DelayViewData.DelayParam.TotalUSec.PropertyChanged -= TotalUSec_Change;
                 DelayViewData.DelayParam.TotalUSec.PropertyChanged += TotalUSec_Change;
             }
         }
