@@ -62,6 +62,8 @@ namespace Ixdenex.app.Tests
         {
             CurrentIoView.CurrentInNumber = 3;
             var view = Assert.IsType<InputSourceView>(Open("InputSourceViewData"));
+            // Built before (open all) for another channel: moved to input 3 as a click on its strip does.
+            ViewCollection.UpdateViewData(typeof(InputSourceView), 3, Ixdenex.gui.EViewType.Input, 0);
             var input = (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][3];
             var mute = input.Mute.Value;
 
