@@ -125,7 +125,7 @@ namespace Ixdenex.app.Tests
         }
 
         private static int Handlers(INotifyValue value) =>
-            ((System.Delegate)value.GetType().GetField("PropertyChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(value))?.GetInvocationList().Length ?? 0;
+            ((System.Delegate)Field(value, "PropertyChanged"))?.GetInvocationList().Length ?? 0;
 
         /// <summary>
         /// Each layout pass (a page switch) and each Windows > open all / hide all hands the stages

@@ -32,8 +32,7 @@ namespace Ixdenex.gui.UserControls
             get { return _value; }
             set
             {
-                if (_value != null)
-                    _value.PropertyChanged -= Value_PropertyChanged;
+                Release();
                 _value = value;
                 _min = value?.GetType().GetProperty("Min");
                 _max = value?.GetType().GetProperty("Max");

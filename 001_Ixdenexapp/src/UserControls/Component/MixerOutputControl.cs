@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.NetData;
@@ -42,7 +43,7 @@ namespace Ixdenex.app.UserControls.Component
                 shown.Add(new KeyValuePair<string, NotifyValue<bool>>("TEL", outs[17]));
             shown.RemoveAll(p => p.Value == null);
             // The same outputs as the buttons there are (a layout pass hands new view data): rebind them.
-            if (shown.Count == _buttons.Count && shown.TrueForAll(p => _buttons[shown.IndexOf(p)].MyText == p.Key))
+            if (_buttons.Select(b => b.MyText).SequenceEqual(shown.Select(p => p.Key)))
             {
                 for (var i = 0; i < shown.Count; i++)
                     _buttons[i].Value = shown[i].Value;
