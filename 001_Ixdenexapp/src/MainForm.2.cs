@@ -77,7 +77,8 @@ namespace Ixdenex.app
         {
             if (DevManager.CurrentDevice != null)
             {
-                _devListView.LogoutSelf = true;
+                if (_devListView != null)
+                    _devListView.LogoutSelf = true;
                 DevManager.LoginOff();
             }
             else
