@@ -62,7 +62,10 @@ namespace Ixdenex.app
                     bool flag;                                               
                     using (var m = new Mutex(true, Application.ProductName, out flag))
                     {
-                        Run();
+                        if (flag)
+                        {
+                            Run();
+                        }
                     }
             }
         }
