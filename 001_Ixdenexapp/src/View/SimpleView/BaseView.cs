@@ -366,7 +366,7 @@ namespace Ixdenex.app.View.SimpleView
             DrawTitle(e.Graphics);
             DrawBorder(e.Graphics);
             DrawSelectedStatus(e.Graphics);
-            e.Dispose();
+            base.OnPaint(e);
         }
 
         private void DrawTitle(Graphics g)
@@ -390,22 +390,22 @@ namespace Ixdenex.app.View.SimpleView
                 // 40 pixels are kept free for the close box and margins before the title is
                 // shortened with "...".
                 int width = this.Width - 40;
+                string shownTitle = _viewtitle;
                 if (size1.Width > width)
                 {
                     // Searches from the longest prefix down for the first one that fits with "..."
-                    // added; the shortened text is stored back into _viewtitle, so it stays short
-                    // until Title or SubTitle is set again.
+                    // added; only the drawn text is shortened, _viewtitle keeps the full title.
                     for (int i = _viewtitle.Length; i > 0; i--)
                     {
                         int tempwidth = (int)Math.Ceiling(g.MeasureString(_viewtitle.Remove(i - 1) + "...", this.Font).Width);
                         if (tempwidth <= width)
                         {
-                            _viewtitle = _viewtitle.Substring(0, i) + "...";
+                            shownTitle = _viewtitle.Remove(i - 1) + "...";
                             break;
                         }
                     }
                 }
-                g.DrawString(_viewtitle, this.Font, new SolidBrush(this.ForeColor), new Rectangle(new Point(0, 1), new Size(this.Width, _titleHeight)), _titleFormat);
+                g.DrawString(shownTitle, this.Font, new SolidBrush(this.ForeColor), new Rectangle(new Point(0, 1), new Size(this.Width, _titleHeight)), _titleFormat);
                 if (Colsebox)
                 {
                     if (_isOnCloseBox)
