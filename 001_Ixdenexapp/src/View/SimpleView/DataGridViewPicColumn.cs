@@ -46,6 +46,13 @@ namespace Ixdenex.app.View.SimpleView
 
         public Image[] DisImages { get; set; }
 
+        public override object Clone()
+        {
+            DataGridViewPicCell cell = (DataGridViewPicCell)base.Clone();
+            cell.DisImages = DisImages;
+            return cell;
+        }
+
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             // Only the background, image and border are painted; the button look of the base cell
