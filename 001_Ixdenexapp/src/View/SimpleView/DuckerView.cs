@@ -292,6 +292,7 @@ namespace Ixdenex.app.View.SimpleView
             base.ViewDispose();
             // This unbinds before disposing, so the data no longer calls into a disposed view.
             UnBindValue();
+            DevManager.DeviceLogoff -= Dev_logoff;
             ancMixerView.Dispose();
             this.Dispose();
         }
