@@ -88,7 +88,11 @@ namespace Ixdenex.app.View.SimpleView
                 // Detached before the swap and reattached only after every band control is filled,
                 // so the diagram handler stays subscribed exactly once.
                 if (_eqViewData != null)
+                {
                     peqDiagram.CurrentEqIndexChanged -= peqDiagram_CurrentEQIndexChanged;
+                    foreach (var filter in _eqViewData.EqParam.EQFilter)
+                        filter.SubType.PropertyChanged -= SubType_PropertyChanged;
+                }
                 _eqViewData = value as EqView2Data;
                 if (_eqViewData != null)
                 {
