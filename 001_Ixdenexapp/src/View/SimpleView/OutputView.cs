@@ -679,6 +679,12 @@ namespace Ixdenex.app.View.SimpleView
             }
             set
             {
+                if (this._outpViewData != null)
+                {
+                    this._outpViewData.ShowTip.PropertyChanged -= new PropertyChangedEventHandler(this.ShowTip_PropertyChanged);
+                    this._outpViewData.ChanGain.PropertyChanged -= new PropertyChangedEventHandler(this.ChanGain_PropertyChanged);
+                    this.UnRegistEvent();
+                }
                 this._outpViewData = value;
                 this.UpdateParam();
             }
