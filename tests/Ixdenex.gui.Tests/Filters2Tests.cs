@@ -35,6 +35,22 @@ namespace Ixdenex.gui.Tests
         }
 
         [Fact]
+        public void PeakingEqLiftsItsCentreByItsGainOnce()
+        {
+            var peq = Response(Filters2.FilterType.BqEqPeakingEq, Filters2.TbqType.BqLowPass, 1, 6, 1000, 20);
+            Assert.Equal(6, peq[0], 1);
+            Assert.Equal(0, peq[1], 1);
+        }
+
+        [Fact]
+        public void TenthOrderLinkwitzRileyIsDrawnFromFiveSections()
+        {
+            var f = new double[] { 100 };
+            var filter = new Filters2.FilterT { filter_type = Filters2.FilterType.BqLinkwitzRiley, bandType = Filters2.TbqType.BqLowPass, q = 10, freq = 1000, fs = 48000, smpl = 1 };
+            Assert.Equal(5, Filters2.Filters_freqz(ref filter, f, new double[1]));
+        }
+
+        [Fact]
         public void OddOrderLinkwitzRileyIsRefusedAndLeavesTheCurve()
         {
             var f = new double[] { 1000 };

@@ -66,10 +66,10 @@ namespace Ixdenex.gui.UserControls.Diagram {
         /// is positive; otherwise it is left untouched.
         /// </summary>
         public static int Filters_freqz(ref FilterT filter, double[] f, double[] gain) {
-            // Four rows are enough only up to order 8 for Bessel and Butterworth, and up to order
-            // 8 for Linkwitz-Riley (10 gives 5 sections). Higher orders overflow the array, and
+            // Five rows are enough up to order 8 for Bessel and Butterworth, and up to order
+            // 10 for Linkwitz-Riley (10 gives 5 sections). Higher orders overflow the array, and
             // orders above 8 also overflow the internal 8-entry pole arrays.
-            double[,] sos = new double[4, 6];
+            double[,] sos = new double[5, 6];
             int section;
             // Q is truncated to an integer and used as the order for the crossover types. The EQ
             // types get the unrounded filter.q instead.
@@ -103,12 +103,14 @@ namespace Ixdenex.gui.UserControls.Diagram {
             // Freqz if OK
             if (section > 0) {
                 // Shelves already carry their gain inside the coefficients. They go through freqz,
-                // with its -48..+24 dB clamp and no added offset. All other types get filter.gain
-                // added afterwards and are clamped to ±18 dB.
+                // with its -48..+24 dB clamp and no added offset. Peaking EQ also carries its gain
+                // and gets no offset; all other types get filter.gain added afterwards. Both are
+                // clamped to ±18 dB.
                 if (filter.filter_type == FilterType.BqEqLowshelf || filter.filter_type == FilterType.BqEqHighshelf) {
                     freqz(sos, section, filter.smpl, filter.fs, f, gain);
                 } else {
-                    Freqz(sos, section, filter.smpl, filter.fs, f, gain, filter.gain);
+                    Freqz(sos, section, filter.smpl, filter.fs, f, gain,
+                          filter.filter_type == FilterType.BqEqPeakingEq ? 0 : filter.gain);
                 }
             }
             
