@@ -101,15 +101,17 @@ namespace Ixdenex.gui.UserControls
         #region Public Methods
         /// <summary>
         /// Returns null unless all four boxes parse as integers. A non-null result also needs each
-        /// box within 0–255, because byte.Parse is used.
+        /// box within 0–255, because byte.TryParse is used.
         /// </summary>
         [Browsable(false)]
         public byte[] Value
         {
             get
             {
-                if (this.IsValueValid)
-                    return new byte[] { byte.Parse(this._box1.Text), byte.Parse(this._box2.Text), byte.Parse(this._box3.Text), byte.Parse(this._box4.Text) };
+                byte b1, b2, b3, b4;
+                if (this.IsValueValid && byte.TryParse(this._box1.Text, out b1) && byte.TryParse(this._box2.Text, out b2) &&
+                    byte.TryParse(this._box3.Text, out b3) && byte.TryParse(this._box4.Text, out b4))
+                    return new byte[] { b1, b2, b3, b4 };
                 return null;
             }
 
@@ -469,7 +471,7 @@ namespace Ixdenex.gui.UserControls
                                 textBox.Text.Remove(textBox.Text.Length - 1, 1);
 
                             }
-                            else if (!IsValid(textBox.Text + e.KeyChar))
+                            else if (!IsValid(textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString())))
                             {
                                 textBox.SelectAll();
                                 e.Handled = true;
