@@ -24,7 +24,7 @@ namespace PanelControl.Core
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(T));
-                    using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                    using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         return serializer.Deserialize(fs) as T;
                     }
