@@ -273,8 +273,8 @@ namespace PanelControlsDLL.CustomClass
         /// </summary>
         private static bool IsLastedLogFileExit()
         {
-            // Only the first write after startup creates the date-named file, and File.Create
-            // truncates an existing file of that name from earlier in the day.
+            // Only the first write after startup opens or creates the date-named file; an existing
+            // file of that name from earlier in the day is kept.
             if (fileList.Count == 0)
             {
                 string fileName = DateTime.Now.ToShortDateString() + pattern;
@@ -282,7 +282,7 @@ namespace PanelControlsDLL.CustomClass
                 string filePath = dicPath + PathSymbol + fileName;
                 try
                 {
-                    FileStream fs = File.Create(filePath, fileSize);
+                    FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
                     if (fs != null)
                     {
                         fs.Close();
