@@ -233,16 +233,18 @@ namespace PanelControlsDLL.CustomClass
         {
             // Closing a socket completes its pending receive, and that callback then finds nothing
             // to remove because the collections are cleared here.
-            foreach (UdpClient m in UnicastClientDic.Values) 
+            List<UdpClient> unicastClients = UnicastClientDic.Values.ToList();
+            UnicastClientDic.Clear();
+            foreach (UdpClient m in unicastClients) 
             {
                 m.Close();
             }
-            UnicastClientDic.Clear();
-            foreach (MulticastClient m in MulticastClientList)
+            List<MulticastClient> multicastClients = MulticastClientList.ToList();
+            MulticastClientList.Clear();
+            foreach (MulticastClient m in multicastClients)
             {
                 m.udp.Close();
             }
-            MulticastClientList.Clear();
             return true;
         }
         //初始化设备端口信息
