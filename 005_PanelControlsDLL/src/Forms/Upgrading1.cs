@@ -77,9 +77,17 @@ namespace PanelControlsDLL.Forms
             DevManager2.UpgradingResEvent += DevManager_UpgradingResEvent;
             DevManager2.IsRespResEvent += DevManager_IsRespResEvent;
             InterfaceFunc.EventHandler_ChangeLanguage += EventHandler_ChangeLanguage;
+            this.Disposed += Upgrading1_Disposed;
             this.btn_upgrade.Click += Btn_upgrade_Click;
             this.btn_upgrade.MouseEnter += Btn_upgrade_MouseEnter;
             this.btn_upgrade.MouseLeave += Btn_upgrade_MouseLeave;
+        }
+
+        private void Upgrading1_Disposed(object sender, EventArgs e)
+        {
+            DevManager2.UpgradingResEvent -= DevManager_UpgradingResEvent;
+            DevManager2.IsRespResEvent -= DevManager_IsRespResEvent;
+            InterfaceFunc.EventHandler_ChangeLanguage -= EventHandler_ChangeLanguage;
         }
 
         private void Btn_upgrade_MouseLeave(object sender, EventArgs e)
