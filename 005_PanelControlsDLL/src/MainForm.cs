@@ -382,6 +382,7 @@ namespace PanelControlsDLL
         {
             System.IO.Stream stream = null;
             System.IO.BinaryReader br = null;
+            var menuBackup = _panelSettingInfo.keyValuePairs_MenuList.ToList();
             try
             {
                 if (IsHaveCheckedPanelDev())
@@ -395,7 +396,7 @@ namespace PanelControlsDLL
                         if (ofd.FileName.EndsWith(".ini"))
                         {
                             // The menu list is cleared before the file is opened. After a failed
-                            // read it is left empty or only partly filled.
+                            // read the previous entries are put back.
                             _panelSettingInfo.keyValuePairs_MenuList.Clear();
                             stream = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open);
                             // The encoding only affects character reads. ReadBytes returns the
@@ -436,8 +437,8 @@ namespace PanelControlsDLL
                                     string indexMd5 = CtrlBase.GetDataIndexMD5(index_data);
                                     // Records are keyed by the MD5 of their index data. If a
                                     // second record has the same index data, Add throws. The catch
-                                    // below logs it, the records read so far stay in the list, and
-                                    // no success box is shown.
+                                    // below logs it, restores the previous list, and shows a
+                                    // failure box instead of the success box.
                                     _panelSettingInfo.keyValuePairs_MenuList.Add(indexMd5, msg);
                                     begin_index = (j + 4);
                                 }
@@ -454,6 +455,10 @@ namespace PanelControlsDLL
             catch(Exception ex)
             {
                 Console.WriteLine("ex======="+ex.ToString());
+                _panelSettingInfo.keyValuePairs_MenuList.Clear();
+                foreach (var kv in menuBackup)
+                    _panelSettingInfo.keyValuePairs_MenuList.Add(kv.Key, kv.Value);
+                CtrlBase.MsgBoxShow(LanguageConfig.import[InterfaceFunc.type], LanguageConfig.SetFaild[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
             }
             finally
             {

@@ -304,6 +304,18 @@ namespace PanelControl.Tests
         }
 
         [Fact]
+        public void AnUnreadableMenuFileKeepsTheMenuAndSaysSo()
+        {
+            var model = app.Fresh(MuteRecord("Mic 1", 1));
+            var file = Path.Combine(Path.GetTempPath(), "panel-short-menu.ini");
+            File.WriteAllBytes(file, new byte[] { 1, 0, 13, 10, 13, 10 });
+            app.AnswerFileDialog(file);
+            app.Ui(() => Call(app.Main, "Btn_import_Click", null, EventArgs.Empty));
+            Assert.Contains(En(LanguageConfig.SetFaild), app.TakeMessages());
+            Assert.Single(model._panelSettingInfo.keyValuePairs_MenuList);
+        }
+
+        [Fact]
         public void LanguageChangeRelabelsAndTellsTheConnectedPanel()
         {
             app.Fresh();
