@@ -82,8 +82,8 @@ namespace PanelControlsDLL.UserControls
             this.cobox_type.SelectedIndex = 0;
             this.tbox_ipaddr.Text = GetIP(multdata.addrIp);
             this.tbox_port.Text = multdata.port.ToString();
-            this.tbox_cmd.Text = Encoding.Default.GetString(multdata.cmd);
-            this.tbox_name.Text = Encoding.Default.GetString(multdata.FirstArea);
+            this.tbox_cmd.Text = Encoding.Default.GetString(multdata.cmd).TrimEnd('\0');
+            this.tbox_name.Text = Encoding.Default.GetString(multdata.FirstArea).TrimEnd('\0');
 
             byte[] returnBytes = new byte[128];
             byte[] typeBytes = new byte[128];
@@ -115,8 +115,8 @@ namespace PanelControlsDLL.UserControls
             this.cobox_type.SelectedIndex = CommandCmdData.type;
             this.tbox_ipaddr.Text = GetIP(CommandCmdData.addrIp);
             this.tbox_port.Text = CommandCmdData.port.ToString();
-            this.tbox_cmd.Text = Encoding.Default.GetString(CommandCmdData.cmd);
-            this.tbox_name.Text = Encoding.Default.GetString(CommandCmdData.ThirdArea);
+            this.tbox_cmd.Text = Encoding.Default.GetString(CommandCmdData.cmd).TrimEnd('\0');
+            this.tbox_name.Text = Encoding.Default.GetString(CommandCmdData.ThirdArea).TrimEnd('\0');
 
             byte[] returnBytes = new byte[128];
             byte[] typeBytes = new byte[128];
