@@ -54,6 +54,7 @@ namespace PanelControlsDLL.UserControls
             CheckForIllegalCrossThreadCalls = false;
             InitializeComponent();
             EventHandler_initData += initData_handel;
+            this.Disposed += (s, e) => EventHandler_initData -= initData_handel;
 
         }
         private void initData_handel(object sender, EventArgs e)
