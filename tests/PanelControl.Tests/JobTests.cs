@@ -29,6 +29,8 @@ namespace PanelControl.Tests
 
         void Ok(object view) => Call(view, "Btn_OK_Click", null, EventArgs.Empty);
 
+        void Channel(object view, int index) { ((ComboBox)Get(view, "cobox_para")).SelectedIndex = index; ((ComboBox)Get(view, "cobox_para2")).SelectedIndex = index; }
+
         void Save() => app.Ui(() => Call(Setting, "Label_ConnState_MouseDown", Get(Setting, "label_saveSeting"), EventArgs.Empty));
 
         Upgrading1 SaveWindow() => app.Ui(() => Application.OpenForms.OfType<Upgrading1>().LastOrDefault());
@@ -114,10 +116,10 @@ namespace PanelControl.Tests
             app.Ui(() =>
             {
                 var mute = Get(menu, "muteView");
-                Set(mute, "tbox_menu", "Mute A"); Set(mute, "tbox_mute", "On"); Set(mute, "tbox_unmute", "Off");
+                Channel(mute, 0); Set(mute, "tbox_menu", "Mute A"); Set(mute, "tbox_mute", "On"); Set(mute, "tbox_unmute", "Off");
                 Ok(mute);
                 var gain = Get(menu, "gainView");
-                Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_max", "6"); Set(gain, "tbox_min", "-60"); Set(gain, "tbox_step", "1");
+                Channel(gain, 0); Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_max", "6"); Set(gain, "tbox_min", "-60"); Set(gain, "tbox_step", "1");
                 Ok(gain);
                 var cmd = Get(menu, "commandView");
                 Set(cmd, "tbox_name", "Cmd A"); Set(cmd, "tbox_type", "Go"); Set(cmd, "tbox_return", "Back");
@@ -207,7 +209,7 @@ namespace PanelControl.Tests
             app.Ui(() =>
             {
                 var gain = Get(MenuSetting, "gainView");
-                Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_max", "6"); Set(gain, "tbox_min", "-60"); Set(gain, "tbox_step", "1");
+                Channel(gain, 0); Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_max", "6"); Set(gain, "tbox_min", "-60"); Set(gain, "tbox_step", "1");
                 Ok(gain);
             });
             Save();

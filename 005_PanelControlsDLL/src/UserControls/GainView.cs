@@ -241,7 +241,7 @@ namespace PanelControlsDLL.UserControls
 
                 try
                 {
-                    string tmp = ((Int16)((Convert.ToDouble(tbox_min.Text)) * 10)).ToString();
+                    string tmp = ((Convert.ToDouble(tbox_min.Text)) * 10).ToString();
                     if (!Int16.TryParse(tmp, out macID))
                     {
                         flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Min_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
@@ -263,8 +263,8 @@ namespace PanelControlsDLL.UserControls
                     flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Step_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                 }
                 // Every failed check shows its own message, so several boxes can appear for one
-                // click. Here the end channel may equal the start but not precede it.
-                if (cobox_para2.SelectedIndex < cobox_para.SelectedIndex)
+                // click. A start channel is needed; the end may equal it but not precede it.
+                if (cobox_para.SelectedIndex < 0 || cobox_para2.SelectedIndex < cobox_para.SelectedIndex)
                 {
                     flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.EndChnn_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                 }
