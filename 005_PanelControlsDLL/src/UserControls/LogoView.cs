@@ -18,6 +18,7 @@ namespace PanelControlsDLL.UserControls
         public LogoView()
         {
             InitializeComponent();
+            InitEventHandle();
             // Apply the current language at construction so the buttons show the right text before
             // any change event arrives.
             ChangeLanguage(InterfaceFunc.type);
