@@ -141,6 +141,26 @@ namespace PanelControl.Tests
         }
 
         [Fact]
+        public void GainAndMuteEntriesNeedAChannelAndAMinimumThatFits()
+        {
+            app.Fresh();
+            var menu = MenuSetting;
+            app.Ui(() =>
+            {
+                var mute = Get(menu, "muteView");
+                Set(mute, "tbox_menu", "Mute A"); Set(mute, "tbox_mute", "On"); Set(mute, "tbox_unmute", "Off");
+                Ok(mute);
+                var gain = Get(menu, "gainView");
+                Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_max", "6"); Set(gain, "tbox_min", "-60"); Set(gain, "tbox_step", "1");
+                Ok(gain);
+                Channel(gain, 0); Set(gain, "tbox_menu", "Gain A"); Set(gain, "tbox_min", "-4000");
+                Ok(gain);
+            });
+            Assert.Equal(new[] { En(LanguageConfig.EndChnn_error), En(LanguageConfig.EndChnn_error), En(LanguageConfig.Min_error) }, app.TakeMessages());
+            Assert.Empty(app.MenuRows());
+        }
+
+        [Fact]
         public void EditingAnEntryRenamesItsRow()
         {
             app.Fresh(MuteRecord("Mic 1", 1), MuteRecord("Mic 2", 2));

@@ -229,8 +229,8 @@ namespace PanelControlsDLL.UserControls
             }
 
             // This runs even when a text check above has failed, so two messages can appear in a
-            // row. If both lists have no selection (-1), this check passes.
-            if (this.cobox_para2.SelectedIndex < this.cobox_para.SelectedIndex)
+            // row. A first list with no selection (-1) also fails this check.
+            if (this.cobox_para.SelectedIndex < 0 || this.cobox_para2.SelectedIndex < this.cobox_para.SelectedIndex)
             {
                 result = false;
                 MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.EndChnn_error[InterfaceFunc.type],
