@@ -30,6 +30,11 @@ namespace PanelControlsDLL.UserControls
         Queue<SendDataMsg> queueSendMsg = new Queue<SendDataMsg>();
 
         /// <summary>
+        /// 发送消息队列同步对象
+        /// </summary>
+        readonly object queueLock = new object();
+
+        /// <summary>
         /// 重发发送数据对象
         /// </summary>
         SendDataMsg Repeatsendmsg;
@@ -37,7 +42,7 @@ namespace PanelControlsDLL.UserControls
         /// <summary>
         /// 选中标志
         /// </summary>
-        public bool isChecked = false;
+        public volatile bool isChecked = false;
 
         /// <summary>
         /// 面板配置信息
@@ -57,7 +62,7 @@ namespace PanelControlsDLL.UserControls
         /// <summary>
         /// 发送标志
         /// </summary>
-        bool SendFlag = false;
+        volatile bool SendFlag = false;
 
         /// <summary>
         /// 更新窗口
@@ -77,7 +82,7 @@ namespace PanelControlsDLL.UserControls
         /// <summary>
         /// 销毁所有
         /// </summary>
-        public bool isKillAll = false;
+        public volatile bool isKillAll = false;
 
         /// <summary>
         /// 重复发送计数
@@ -87,7 +92,7 @@ namespace PanelControlsDLL.UserControls
         /// <summary>
         /// 请求消息
         /// </summary>
-        bool isrequestMsg = false;
+        volatile bool isrequestMsg = false;
 
         /// <summary>
         /// 是否升级成功
@@ -97,7 +102,7 @@ namespace PanelControlsDLL.UserControls
         /// <summary>
         /// 是否是最后包消息数据
         /// </summary>
-        bool isLastData = false;
+        volatile bool isLastData = false;
 
         /// <summary>
         /// 消息总数
@@ -190,7 +195,8 @@ namespace PanelControlsDLL.UserControls
                 // before sending the next one.
                 SendFlag = false;
                 RepeatSendCount = 0;
-                SendDataMsg senddata = queueSendMsg.Dequeue();
+                SendDataMsg senddata;
+                lock (queueLock) senddata = queueSendMsg.Dequeue();
                 // Kept so Timer_Heart_Tick can resend it if no reply arrives.
                 Repeatsendmsg = senddata;
                 if (isrepeat)
@@ -229,7 +235,7 @@ namespace PanelControlsDLL.UserControls
                 }
                 else
                 {
-                    queueSendMsg.Clear();
+                    lock (queueLock) queueSendMsg.Clear();
                     SendFlag = false;
                     RepeatSendCount = 0;
                     isLastData = false;
@@ -274,7 +280,7 @@ namespace PanelControlsDLL.UserControls
                 HeartCount = 0;
                 RepeatSendCount = 0;
                 SendFlag = false;
-                queueSendMsg.Clear();
+                lock (queueLock) queueSendMsg.Clear();
                 ChangeState(1, _panelSettingInfo.processor_ip, _panelSettingInfo.panel_mask, _panelSettingInfo.panel_gateway, _panelSettingInfo.panel_ip);
 
             }
@@ -502,7 +508,7 @@ namespace PanelControlsDLL.UserControls
                     isSuccessfully = true;
                     IsStartHeartTimer(false);//是文件连接成功则关闭心跳，成功后重启心跳
                 }
-                queueSendMsg.Clear();
+                lock (queueLock) queueSendMsg.Clear();
                 SendFlag = false;
                 isLastData = false;
             }
@@ -518,7 +524,7 @@ namespace PanelControlsDLL.UserControls
             isrequestMsg = false;
             SendFlag = false;
             isLastData = false;
-            queueSendMsg.Clear();
+            lock (queueLock) queueSendMsg.Clear();
         }
 
         /// <summary>
@@ -610,7 +616,7 @@ namespace PanelControlsDLL.UserControls
 
                     SendDataMsg model_upgrade = new SendDataMsg();
                     model_upgrade.init((byte)MsgType.UpgradeFile, upbyte, (byte)upgrade.flag);
-                    queueSendMsg.Enqueue(model_upgrade);
+                    lock (queueLock) queueSendMsg.Enqueue(model_upgrade);
                 }
 
                 // At this point the count includes the start frame, so it is the number of packets
@@ -683,7 +689,7 @@ namespace PanelControlsDLL.UserControls
                 if (upgrade.rateType == Upgrading1.RateType.saveConfig && upgrade.devIP == _panelSettingInfo.panel_ip)
                 {
                     SendFlag = false;
-                    queueSendMsg.Clear();
+                    lock (queueLock) queueSendMsg.Clear();
                     DisposeUpgradeForm();
                     if (isSuccessfully)
                         if (MsgBoxShow(LanguageConfig.SaveConfig[InterfaceFunc.type], LanguageConfig.saveConfig_tip[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], false, true) == DialogResult.No)
@@ -768,7 +774,7 @@ namespace PanelControlsDLL.UserControls
                             if (isResp.state == 0)
                                 isSuccessfully = false;
                             else isSuccessfully = true;
-                            queueSendMsg.Clear();
+                            lock (queueLock) queueSendMsg.Clear();
                             SendFlag = false;
                             isLastData = false;
                         }
@@ -801,7 +807,7 @@ namespace PanelControlsDLL.UserControls
             if (e.ip.ToString().Equals(_panelSettingInfo.panel_ip))//与新分配IP的面板通信
             {
                 // Whatever was pending for this panel is dropped when it reports in.
-                queueSendMsg.Clear();
+                lock (queueLock) queueSendMsg.Clear();
                 ConnectCmdData cd = (ConnectCmdData)sender;
                 viewCount = cd.ViewCount;
                 if (cd.flag == 0)
@@ -818,7 +824,7 @@ namespace PanelControlsDLL.UserControls
                         byte[] date = ToBytes(Encry);
                         SendDataMsg model = new SendDataMsg();
                         model.init((byte)MsgType.Encryption, date, Encry.flag);
-                        queueSendMsg.Enqueue(model);
+                        lock (queueLock) queueSendMsg.Enqueue(model);
                     }
                 }
                 else if (cd.flag == 2)
@@ -1020,10 +1026,13 @@ namespace PanelControlsDLL.UserControls
                             model1.init(model.MsgType, data1, model.msg_index);
                             model2.init(model.MsgType, data2, model.msg_index);
 
-                            queueSendMsg.Enqueue(model1);
-                            queueSendMsg.Enqueue(model2);
+                            lock (queueLock)
+                            {
+                                queueSendMsg.Enqueue(model1);
+                                queueSendMsg.Enqueue(model2);
+                            }
                         }
-                        else queueSendMsg.Enqueue(model);
+                        else lock (queueLock) queueSendMsg.Enqueue(model);
                     }
 
                     AddSendStartAndEndFlag((ushort)MsgType.UpgradeReatedFile, 1, 0, (byte)MsgType.UpgradeReatedFile);
@@ -1048,7 +1057,7 @@ namespace PanelControlsDLL.UserControls
             Start.msgtype = _responseType;
             SendDataMsg model_start = new SendDataMsg();
             model_start.init(_msgtype, ToBytes(Start), 0);
-            queueSendMsg.Enqueue(model_start);
+            lock (queueLock) queueSendMsg.Enqueue(model_start);
         }
 
         private void ClearMenu()
