@@ -250,6 +250,8 @@ namespace Ixdenex.app.View.SimpleView
         {
             base.ViewDispose();
             UnBindValue();
+            DevManager.DeviceLogined -= DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogined;
             base.Dispose();
         }
 
