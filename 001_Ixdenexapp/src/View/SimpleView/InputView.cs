@@ -620,6 +620,11 @@ namespace Ixdenex.app.View.SimpleView {
 		public override IViewData ViewData {
 			get { return InpViewData; }
 			set {
+				if (InpViewData != null) {
+					InpViewData.ShowTip.PropertyChanged -= ShowTip_PropertyChanged;
+					InpViewData.ChanGain.PropertyChanged -= ChanGain_PropertyChanged;
+					UnRegistEvent();
+				}
 				InpViewData = (InputViewData)value;
 				UpdateParam();
 			}
