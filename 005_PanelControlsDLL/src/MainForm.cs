@@ -398,7 +398,7 @@ namespace PanelControlsDLL
                             // The menu list is cleared before the file is opened. After a failed
                             // read the previous entries are put back.
                             _panelSettingInfo.keyValuePairs_MenuList.Clear();
-                            stream = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open);
+                            stream = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                             // The encoding only affects character reads. ReadBytes returns the
                             // file's raw bytes unchanged.
                             br = new System.IO.BinaryReader(stream, System.Text.Encoding.Unicode);
