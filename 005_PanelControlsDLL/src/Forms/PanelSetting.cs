@@ -379,12 +379,12 @@ namespace PanelControlsDLL.Forms
         private void panel_devlist_MouseWheel(object sender, MouseEventArgs e)//滑动滚动条
         {
             // Scrolling is ignored at the top when the wheel turns up, and at the last reached
-            // value when it turns down. Each accepted turn moves the view by 10.
+            // value when it turns down. Each accepted turn moves the view 10 the wheel's way.
             if (panel_devlist.VerticalScroll.Visible)
                 if (panel_devlist.VerticalScroll.Value != 0 || e.Delta <= 0)
                     if (panel_devlist.VerticalScroll.Value != lastRightPanelVerticalScrollValue || e.Delta >= 0)
                     {
-                        panel_devlist.VerticalScroll.Value += 10;
+                        panel_devlist.VerticalScroll.Value = Math.Max(panel_devlist.VerticalScroll.Minimum, Math.Min(panel_devlist.VerticalScroll.Maximum, panel_devlist.VerticalScroll.Value + (e.Delta > 0 ? -10 : 10)));
                         lastRightPanelVerticalScrollValue = panel_devlist.VerticalScroll.Value;
                         panel_devlist.Refresh();
                         panel_devlist.Invalidate();
