@@ -1,6 +1,0 @@
-namespace Ixdenex.app.View.SimpleView
-{
-    public partial class AfcNewMixerView : BaseView
-    {
-    }
-}
