@@ -271,7 +271,7 @@ namespace PanelControl.Tests
         public void UpgradingSendsTheFirmwareAndARetryFollowsAFailure()
         {
             var model = app.Fresh();
-            var bin = Path.Combine(Path.GetTempPath(), "panel-h1-test.bin");
+            var bin = Path.Combine(Path.GetTempPath(), "panel-upgrade-test.bin");
             var image = Enumerable.Range(0, 2500).Select(i => (byte)i).ToArray();
             File.WriteAllBytes(bin, image);
             var upgradeForm = (UpgradeForm)Get(app.Main, "upgradeForm");
@@ -311,7 +311,7 @@ namespace PanelControl.Tests
         public void ExportedMenuFileImportsBackIntoTheCheckedPanel()
         {
             var model = app.Fresh(MuteRecord("Mic 1", 1), MuteRecord("Mic 2", 2));
-            var file = Path.Combine(Path.GetTempPath(), "panel-h1-menu.ini");
+            var file = Path.Combine(Path.GetTempPath(), "panel-menu-test.ini");
             File.Delete(file);
             app.AnswerFileDialog(file);
             app.Ui(() => Call(app.Main, "Btn_save_Click", null, EventArgs.Empty));

@@ -11,7 +11,7 @@ namespace Ixdenex.bas.Tests
     /// The rules the parameter classes keep beyond their struct: bypass clearing, the automixer's
     /// channels, the conversions on a load, and the meter's channel list.
     /// </summary>
-    public class Part002RuleTests
+    public class ParamRuleTests
     {
         [Theory]
         [InlineData(typeof(Compress), "Bypass", "CAttack", true)]
