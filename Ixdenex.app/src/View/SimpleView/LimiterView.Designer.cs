@@ -1,5 +1,7 @@
 using Ixdenex.bas.NetData;
-using Ixdenex.gui.UserControls;namespace Ixdenex.app.View.SimpleView
+using Ixdenex.gui.UserControls;
+
+namespace Ixdenex.app.View.SimpleView
 {
     partial class LimiterView
     {
