@@ -346,13 +346,11 @@ namespace Ixdenex.app.View.SimpleView
             ToolStripItem[] items = new ToolStripItem[4];
             for (int i = 0; i < 4; i++)
             {
-                int num2 = i + 1;
-                items[i] = new UToolStripMenuItem(num2.ToString(), null, new EventHandler(this.DcaInadd_Click))
+                items[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
                 {
                     Tag = i + 0x25
                 };
-                int num3 = i + 0x25;
-                items[i].Name = num3.ToString();
+                items[i].Name = (i + 0x25).ToString();
             }
             UToolStripMenuItem item = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, items)
             {
@@ -401,13 +399,11 @@ namespace Ixdenex.app.View.SimpleView
             // 0x25 to get the DcaViewList index, so Text, Tag and Name must stay in step.
             for (int i = 0; i < 8; i++)
             {
-                int num2 = i + 1;
-                items[i] = new UToolStripMenuItem(num2.ToString(), null, new EventHandler(this.DcaInadd_Click))
+                items[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
                 {
                     Tag = i + 0x25
                 };
-                int num3 = i + 0x25;
-                items[i].Name = num3.ToString();
+                items[i].Name = (i + 0x25).ToString();
             }
             this.additem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, items)
             {
@@ -422,13 +418,11 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int j = 0; j < 8; j++)
             {
-                int num5 = j + 1;
-                itemArray2[j] = new UToolStripMenuItem(num5.ToString(), null, new EventHandler(this.GroupInadd_Click))
+                itemArray2[j] = new UToolStripMenuItem((j + 1).ToString(), null, new EventHandler(this.GroupInadd_Click))
                 {
                     Tag = j + 0x25
                 };
-                int num6 = j + 0x25;
-                itemArray2[j].Name = num6.ToString();
+                itemArray2[j].Name = (j + 0x25).ToString();
             }
             this.additem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupSet, null, itemArray2)
             {
@@ -441,13 +435,11 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int k = 0; k < 8; k++)
             {
-                int num8 = k + 1;
-                itemArray3[k] = new UToolStripMenuItem(num8.ToString(), null, new EventHandler(this.DcaIndel_Click))
+                itemArray3[k] = new UToolStripMenuItem((k + 1).ToString(), null, new EventHandler(this.DcaIndel_Click))
                 {
                     Tag = k + 0x25
                 };
-                int num9 = k + 0x25;
-                itemArray3[k].Name = num9.ToString();
+                itemArray3[k].Name = (k + 0x25).ToString();
             }
             this.delitem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaCancel, null, itemArray3)
             {
@@ -460,13 +452,11 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int m = 0; m < 8; m++)
             {
-                int num11 = m + 1;
-                itemArray4[m] = new UToolStripMenuItem(num11.ToString(), null, new EventHandler(this.GroupIndel_Click))
+                itemArray4[m] = new UToolStripMenuItem((m + 1).ToString(), null, new EventHandler(this.GroupIndel_Click))
                 {
                     Tag = m + 0x25
                 };
-                int num12 = m + 0x25;
-                itemArray4[m].Name = num12.ToString();
+                itemArray4[m].Name = (m + 0x25).ToString();
             }
             this.delitem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupCancel, null, itemArray4)
             {
@@ -613,21 +603,17 @@ namespace Ixdenex.app.View.SimpleView
                 bool enabled = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value || (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 1)) || !ViewCollection.DcaViewList[i].IsDcaUse();
                 bool visible = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 1);
                 ToolStripDropDownItem item = base.RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem;
-                int num3 = i + 0x25;
                 // Entries are looked up by Name, the string of i + 0x25 ("37".."44"), as built in
                 // RightMenuInit.
-                item.DropDownItems[num3.ToString()].Visible = enabled;
+                item.DropDownItems[(i + 0x25).ToString()].Visible = enabled;
                 ToolStripDropDownItem item2 = base.RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem;
-                int num4 = i + 0x25;
-                item2.DropDownItems[num4.ToString()].Visible = visible;
+                item2.DropDownItems[(i + 0x25).ToString()].Visible = visible;
                 enabled = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value || (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 3)) || !ViewCollection.DcaViewList[i].IsDcaUse();
                 visible = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 3);
                 ToolStripDropDownItem item3 = base.RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem;
-                int num5 = i + 0x25;
-                item3.DropDownItems[num5.ToString()].Visible = enabled;
+                item3.DropDownItems[(i + 0x25).ToString()].Visible = enabled;
                 ToolStripDropDownItem item4 = base.RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem;
-                int num6 = i + 0x25;
-                item4.DropDownItems[num6.ToString()].Visible = visible;
+                item4.DropDownItems[(i + 0x25).ToString()].Visible = visible;
             }
         }
 
