@@ -348,9 +348,9 @@ namespace Ixdenex.app.View.SimpleView
             {
                 items[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
                 {
-                    Tag = i + 0x25
+                    Tag = i + gpId
                 };
-                items[i].Name = (i + 0x25).ToString();
+                items[i].Name = (i + gpId).ToString();
             }
             UToolStripMenuItem item = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, items)
             {
@@ -401,9 +401,9 @@ namespace Ixdenex.app.View.SimpleView
             {
                 items[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
                 {
-                    Tag = i + 0x25
+                    Tag = i + gpId
                 };
-                items[i].Name = (i + 0x25).ToString();
+                items[i].Name = (i + gpId).ToString();
             }
             this.additem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, items)
             {
@@ -420,9 +420,9 @@ namespace Ixdenex.app.View.SimpleView
             {
                 itemArray2[j] = new UToolStripMenuItem((j + 1).ToString(), null, new EventHandler(this.GroupInadd_Click))
                 {
-                    Tag = j + 0x25
+                    Tag = j + gpId
                 };
-                itemArray2[j].Name = (j + 0x25).ToString();
+                itemArray2[j].Name = (j + gpId).ToString();
             }
             this.additem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupSet, null, itemArray2)
             {
@@ -437,9 +437,9 @@ namespace Ixdenex.app.View.SimpleView
             {
                 itemArray3[k] = new UToolStripMenuItem((k + 1).ToString(), null, new EventHandler(this.DcaIndel_Click))
                 {
-                    Tag = k + 0x25
+                    Tag = k + gpId
                 };
-                itemArray3[k].Name = (k + 0x25).ToString();
+                itemArray3[k].Name = (k + gpId).ToString();
             }
             this.delitem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaCancel, null, itemArray3)
             {
@@ -454,9 +454,9 @@ namespace Ixdenex.app.View.SimpleView
             {
                 itemArray4[m] = new UToolStripMenuItem((m + 1).ToString(), null, new EventHandler(this.GroupIndel_Click))
                 {
-                    Tag = m + 0x25
+                    Tag = m + gpId
                 };
-                itemArray4[m].Name = (m + 0x25).ToString();
+                itemArray4[m].Name = (m + gpId).ToString();
             }
             this.delitem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupCancel, null, itemArray4)
             {
@@ -530,7 +530,7 @@ namespace Ixdenex.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
             {
-                ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
+                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
             }
         }
 
@@ -540,7 +540,7 @@ namespace Ixdenex.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
             {
-                ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
+                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
             }
         }
 
@@ -550,10 +550,10 @@ namespace Ixdenex.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             OutputCollectionView view2 = ViewCollection.GetView<OutputCollectionView>();
             // Same as the DCA add, but sets ChanType to 3 (group).
-            ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanType.Value = 3;
+            ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanType.Value = 3;
             foreach (BaseView view3 in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
             {
-                ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanValueList[view3.GroupId].Value = true;
+                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view3.GroupId].Value = true;
             }
         }
 
@@ -565,11 +565,11 @@ namespace Ixdenex.app.View.SimpleView
         {
             UToolStripMenuItem item = sender as UToolStripMenuItem;
             int index = (int)(sender as UToolStripMenuItem).Tag;
-            ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanType.Value = 1;
+            ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanType.Value = 1;
             // The loop runs over a copy of the selection taken before any value is set.
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
             {
-                ViewCollection.DcaViewList[index - 0x25].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = true;
+                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = true;
             }
         }
 
@@ -605,15 +605,15 @@ namespace Ixdenex.app.View.SimpleView
                 ToolStripDropDownItem item = base.RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem;
                 // Entries are looked up by Name, the string of i + 0x25 ("37".."44"), as built in
                 // RightMenuInit.
-                item.DropDownItems[(i + 0x25).ToString()].Visible = enabled;
+                item.DropDownItems[(i + gpId).ToString()].Visible = enabled;
                 ToolStripDropDownItem item2 = base.RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem;
-                item2.DropDownItems[(i + 0x25).ToString()].Visible = visible;
+                item2.DropDownItems[(i + gpId).ToString()].Visible = visible;
                 enabled = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value || (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 3)) || !ViewCollection.DcaViewList[i].IsDcaUse();
                 visible = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 3);
                 ToolStripDropDownItem item3 = base.RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem;
-                item3.DropDownItems[(i + 0x25).ToString()].Visible = enabled;
+                item3.DropDownItems[(i + gpId).ToString()].Visible = enabled;
                 ToolStripDropDownItem item4 = base.RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem;
-                item4.DropDownItems[(i + 0x25).ToString()].Visible = visible;
+                item4.DropDownItems[(i + gpId).ToString()].Visible = visible;
             }
         }
 
