@@ -232,12 +232,12 @@ namespace Ixdenex.app.View.SimpleView
                             ViewCollection.UpdateViewData(view.GetType(), OutpViewData.ChanNumber, EViewType.Output, 0);
                         }
                     }
-                    MainView view2 = ViewCollection.GetView<MainView>();
-                    view2.SetBtnPanel("Output", true);
-                    view2.CloseViews();
+                    MainView mainView = ViewCollection.GetView<MainView>();
+                    mainView.SetBtnPanel("Output", true);
+                    mainView.CloseViews();
                     RightMenuDis();
-                    OutputCollectionView view3 = ViewCollection.GetView<OutputCollectionView>();
-                    view3.SetAllViewColor();
+                    OutputCollectionView collectionView = ViewCollection.GetView<OutputCollectionView>();
+                    collectionView.SetAllViewColor();
                     base.OnControlAndChild_MouseDown(sender, e);
                 }
             }
@@ -287,7 +287,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             // Masking the sign bit keeps the tick count non-negative after Environment.TickCount
             // wraps.
-            int num = (Environment.TickCount & 0x7fffffff) - this._tickCount;
+            int elapsed = (Environment.TickCount & 0x7fffffff) - this._tickCount;
             this._tickCount = Environment.TickCount & 0x7fffffff;
             // BeginInvoke posts the label update to the control's thread and needs the handle to
             // exist. UpdateParam calls this method with null arguments to refresh the label once.
@@ -391,21 +391,21 @@ namespace Ixdenex.app.View.SimpleView
 
         private void RightMenuInit()
         {
-            ToolStripItem[] items = new ToolStripItem[8];
-            ToolStripItem[] itemArray2 = new ToolStripItem[8];
-            ToolStripItem[] itemArray3 = new ToolStripItem[8];
-            ToolStripItem[] itemArray4 = new ToolStripItem[8];
+            ToolStripItem[] dcaAddItems = new ToolStripItem[8];
+            ToolStripItem[] groupAddItems = new ToolStripItem[8];
+            ToolStripItem[] dcaDelItems = new ToolStripItem[8];
+            ToolStripItem[] groupDelItems = new ToolStripItem[8];
             // Each entry shows 1..8 but carries Tag and Name i + 0x25. The click handlers subtract
             // 0x25 to get the DcaViewList index, so Text, Tag and Name must stay in step.
             for (int i = 0; i < 8; i++)
             {
-                items[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
+                dcaAddItems[i] = new UToolStripMenuItem((i + 1).ToString(), null, new EventHandler(this.DcaInadd_Click))
                 {
                     Tag = i + gpId
                 };
-                items[i].Name = (i + gpId).ToString();
+                dcaAddItems[i].Name = (i + gpId).ToString();
             }
-            this.additem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, items)
+            this.additem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaSet, null, dcaAddItems)
             {
                 Name = "AddToDcaInput",
                 Visible = false
@@ -418,13 +418,13 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int j = 0; j < 8; j++)
             {
-                itemArray2[j] = new UToolStripMenuItem((j + 1).ToString(), null, new EventHandler(this.GroupInadd_Click))
+                groupAddItems[j] = new UToolStripMenuItem((j + 1).ToString(), null, new EventHandler(this.GroupInadd_Click))
                 {
                     Tag = j + gpId
                 };
-                itemArray2[j].Name = (j + gpId).ToString();
+                groupAddItems[j].Name = (j + gpId).ToString();
             }
-            this.additem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupSet, null, itemArray2)
+            this.additem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupSet, null, groupAddItems)
             {
                 Name = "AddToGroupInput",
                 Visible = false
@@ -435,13 +435,13 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int k = 0; k < 8; k++)
             {
-                itemArray3[k] = new UToolStripMenuItem((k + 1).ToString(), null, new EventHandler(this.DcaIndel_Click))
+                dcaDelItems[k] = new UToolStripMenuItem((k + 1).ToString(), null, new EventHandler(this.DcaIndel_Click))
                 {
                     Tag = k + gpId
                 };
-                itemArray3[k].Name = (k + gpId).ToString();
+                dcaDelItems[k].Name = (k + gpId).ToString();
             }
-            this.delitem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaCancel, null, itemArray3)
+            this.delitem1 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_DcaCancel, null, dcaDelItems)
             {
                 Name = "DelFromDcaInput",
                 Visible = false
@@ -452,13 +452,13 @@ namespace Ixdenex.app.View.SimpleView
             }
             for (int m = 0; m < 8; m++)
             {
-                itemArray4[m] = new UToolStripMenuItem((m + 1).ToString(), null, new EventHandler(this.GroupIndel_Click))
+                groupDelItems[m] = new UToolStripMenuItem((m + 1).ToString(), null, new EventHandler(this.GroupIndel_Click))
                 {
                     Tag = m + gpId
                 };
-                itemArray4[m].Name = (m + gpId).ToString();
+                groupDelItems[m].Name = (m + gpId).ToString();
             }
-            this.delitem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupCancel, null, itemArray4)
+            this.delitem2 = new UToolStripMenuItem(Ixdenex.app.Properties.Resources.MouseMeun_GroupCancel, null, groupDelItems)
             {
                 Name = "DelFromGroupInput",
                 Visible = false
@@ -548,12 +548,12 @@ namespace Ixdenex.app.View.SimpleView
         {
             UToolStripMenuItem item = sender as UToolStripMenuItem;
             int index = (int)(sender as UToolStripMenuItem).Tag;
-            OutputCollectionView view2 = ViewCollection.GetView<OutputCollectionView>();
+            OutputCollectionView collectionView = ViewCollection.GetView<OutputCollectionView>();
             // Same as the DCA add, but sets ChanType to 3 (group).
             ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanType.Value = 3;
-            foreach (BaseView view3 in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
+            foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList<BaseView>())
             {
-                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view3.GroupId].Value = true;
+                ViewCollection.DcaViewList[index - gpId].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = true;
             }
         }
 
@@ -602,18 +602,18 @@ namespace Ixdenex.app.View.SimpleView
                 // only when the channel is assigned and the type matches.
                 bool enabled = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value || (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 1)) || !ViewCollection.DcaViewList[i].IsDcaUse();
                 bool visible = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 1);
-                ToolStripDropDownItem item = base.RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem;
+                ToolStripDropDownItem dcaAddItem = base.RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem;
                 // Entries are looked up by Name, the string of i + 0x25 ("37".."44"), as built in
                 // RightMenuInit.
-                item.DropDownItems[(i + gpId).ToString()].Visible = enabled;
-                ToolStripDropDownItem item2 = base.RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem;
-                item2.DropDownItems[(i + gpId).ToString()].Visible = visible;
+                dcaAddItem.DropDownItems[(i + gpId).ToString()].Visible = enabled;
+                ToolStripDropDownItem dcaDelItem = base.RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem;
+                dcaDelItem.DropDownItems[(i + gpId).ToString()].Visible = visible;
                 enabled = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value || (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 3)) || !ViewCollection.DcaViewList[i].IsDcaUse();
                 visible = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[base.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 3);
-                ToolStripDropDownItem item3 = base.RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem;
-                item3.DropDownItems[(i + gpId).ToString()].Visible = enabled;
-                ToolStripDropDownItem item4 = base.RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem;
-                item4.DropDownItems[(i + gpId).ToString()].Visible = visible;
+                ToolStripDropDownItem groupAddItem = base.RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem;
+                groupAddItem.DropDownItems[(i + gpId).ToString()].Visible = enabled;
+                ToolStripDropDownItem groupDelItem = base.RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem;
+                groupDelItem.DropDownItems[(i + gpId).ToString()].Visible = visible;
             }
         }
 
@@ -621,36 +621,37 @@ namespace Ixdenex.app.View.SimpleView
         /// Works out the effective gain shown on the fader from this channel's gain and every bound
         /// controller. Controllers with ChanType above 1 add their Gain. The rest multiply a
         /// percentage that starts at 100, and that percentage scales the distance above Min.
-        /// Example: Min -7200, chanGain 0, one group at +400 and one DCA at 50 give num 400, num2
-        /// 50, num3 7200, num4 3800 and a result of -3400. With no controllers the result equals
-        /// chanGain. The event arguments are ignored, and _outpViewData must already be set.
+        /// Example: Min -7200, chanGain 0, one group at +400 and one DCA at 50 give linearGroupSum
+        /// 400, linearDcaRate 50, aboveMin 7200, dcaCut 3800 and a result of -3400. With no
+        /// controllers the result equals chanGain. The event arguments are ignored, and
+        /// _outpViewData must already be set.
         /// </summary>
         private void ChanGain_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            int num = 0;
-            int num2 = 100;
+            int linearGroupSum = 0;
+            int linearDcaRate = 100;
             for (int i = 0; i < OutputDcaViewList.Count; i++)
             {
                 if (this._outputDcaViewList[i].DViewData.DcAerParam.ChanType.Value > 1)
                 {
-                    num += this._outputDcaViewList[i].DViewData.DcAerParam.Gain.Value;
+                    linearGroupSum += this._outputDcaViewList[i].DViewData.DcAerParam.Gain.Value;
                 }
                 else
                 {
                     // Integer division truncates at each step, so chained DCAs round down. Two at
                     // 33 give 100*33/100 = 33, then 33*33/100 = 10.
-                    num2 = (num2 * this._outputDcaViewList[i].DViewData.DcAerParam.Gain.Value) / 100;
+                    linearDcaRate = (linearDcaRate * this._outputDcaViewList[i].DViewData.DcAerParam.Gain.Value) / 100;
                 }
             }
-            int num3 = this._outpViewData.chanGain.Value - ((int)this._outpViewData.chanGain.Min);
-            int num4 = 0;
+            int aboveMin = this._outpViewData.chanGain.Value - ((int)this._outpViewData.chanGain.Min);
+            int dcaCut = 0;
             // When the summed offset is at or below zero, the result is pinned to Min rather than
             // going lower.
-            if ((num3 + num) > 0)
+            if ((aboveMin + linearGroupSum) > 0)
             {
-                num4 = num3 + num;
-                num4 = (num4 * (100 - num2)) / 100;
-                this.levelTrackBar_Gain.CurrentValidValue = (this._outpViewData.chanGain.Value + num) - num4;
+                dcaCut = aboveMin + linearGroupSum;
+                dcaCut = (dcaCut * (100 - linearDcaRate)) / 100;
+                this.levelTrackBar_Gain.CurrentValidValue = (this._outpViewData.chanGain.Value + linearGroupSum) - dcaCut;
             }
             else
             {
@@ -742,8 +743,8 @@ namespace Ixdenex.app.View.SimpleView
         /// </summary>
         private void ShowTip_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            NotifyValue<bool> value2 = sender as NotifyValue<bool>;
-            this.panel_levelTipBg.Visible = value2.Value;
+            NotifyValue<bool> showTip = sender as NotifyValue<bool>;
+            this.panel_levelTipBg.Visible = showTip.Value;
         }
 
         /// <summary>
