@@ -1020,7 +1020,7 @@ namespace Ixdenex.app.View.SimpleView
 									// Height follows the strip and width comes from the view's
 									// Ratio. For example, with a strip 559 px high, the height is
 									// 555 and Ratio 0.5 gives a width of 277 after truncation.
-									c.Size = new System.Drawing.Size((int)(((BaseView)c).Ratio * (pnlFlow.Height - 4)), pnlFlow.Height - 4);
+									c.Size = new System.Drawing.Size((int)(c.Ratio * (pnlFlow.Height - 4)), pnlFlow.Height - 4);
 									totalWidth += c.Width;
 									c.Invalidate();
 								}
