@@ -24,11 +24,11 @@ namespace Ixdenex.app.View.SimpleView {
             // Scale factor against the designed height of 365. At Height 730 it is 2, so
             // checkedButton1 moves to (160, 76). Only these anchor positions scale; the other
             // controls keep fixed pixel offsets from them.
-            var tmp = Height / (float)365;
-            checkedButton1.Top = (int)(38 * tmp);
-            checkedButton1.Left = (int)(80 * tmp);
-            label_Usec.Top = (int)(134 * tmp);
-            label_Usec.Left = (int)(34 * tmp);
+            var ratio = Height / (float)365;
+            checkedButton1.Top = (int)(38 * ratio);
+            checkedButton1.Left = (int)(80 * ratio);
+            label_Usec.Top = (int)(134 * ratio);
+            label_Usec.Left = (int)(34 * ratio);
             label1.Top = label_Usec.Top + 26;
             label1.Left = label_Usec.Left + 16;
             turnKnob_USec.Top = label_Usec.Top + 52;
@@ -38,8 +38,8 @@ namespace Ixdenex.app.View.SimpleView {
             // Bypass and reset stay 68 px above the bottom edge whatever the height.
             checkedButton_ByPass.Top = Height - 68;
             checkedButton_ByPass.Left = label_Usec.Left - 2;
-            label_Meter.Top = (int)(134 * tmp);
-            label_Meter.Left = (int)(111 * tmp);
+            label_Meter.Top = (int)(134 * ratio);
+            label_Meter.Left = (int)(111 * ratio);
             normalButton_ResetAll.Top = Height - 68;
             normalButton_ResetAll.Left = label_Meter.Left + 4;
             label3.Left = label_Meter.Left + 19;
