@@ -420,9 +420,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             if (_allMixerData != null)
             {
-                var t = _allMixerData.InputName;
-
-                int index1 = Array.IndexOf(t, sender);
+                int index1 = Array.IndexOf(_allMixerData.InputName, sender);
 
                 if (index1 >= 0)
                 {
