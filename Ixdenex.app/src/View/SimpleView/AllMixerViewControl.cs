@@ -420,13 +420,13 @@ namespace Ixdenex.app.View.SimpleView
         {
             if (_allMixerData != null)
             {
-                int index1 = Array.IndexOf(_allMixerData.InputName, sender);
+                int index = Array.IndexOf(_allMixerData.InputName, sender);
 
-                if (index1 >= 0)
+                if (index >= 0)
                 {
-                    if (index1 < _listInTitle.Count && index1 < _allMixerData.InputName.Length)
+                    if (index < _listInTitle.Count && index < _allMixerData.InputName.Length)
                     {
-                        _listInTitle[index1].Content = _allMixerData.InputName[index1].Value;
+                        _listInTitle[index].Content = _allMixerData.InputName[index].Value;
                         Invalidate();
                     }
                 }
