@@ -98,7 +98,7 @@ namespace Ixdenex.app
             this.MenuUiInit();
             this.Resize += Form_Resize;
             Microsoft.Win32.SystemEvents.DisplaySettingsChanged += SystemEvents_DisplaySettingsChanged;
-            ((ToolStripItem)progressBarInfo).DoubleClick += ConStatusLable_DClick;
+            progressBarInfo.DoubleClick += ConStatusLable_DClick;
             mainMenu.Paint += Menu_paint;
             panelInput.SlideEvent += PanelSlideHandle;
             panelOutput.SlideEvent += PanelSlideHandle;
@@ -242,7 +242,7 @@ namespace Ixdenex.app
             // yields null instead of an exception.
             Type viewDataType = Assembly.GetExecutingAssembly().GetType("Ixdenex.app.View.SimpleView.MatrixMixerViewData", false);
             _mixerView.ViewData = ViewDataService.GetViewData(viewDataType, parm, list);
-            pnlMixer.Controls.Add((Control)_mixerView);
+            pnlMixer.Controls.Add(_mixerView);
         }
 
         private void PnlMixer_SizeChanged(object sender, EventArgs e)
