@@ -146,10 +146,8 @@ namespace Ixdenex.app
             ChangeFontSize(this.Controls);
             if (_panelDetail != null)
                 _panelDetail.ChangeViewsFontSize();
-            var odView = ViewCollection.GetView<OutputCollectionView>();
-            odView.ChangeFontSize();
-            var idView = ViewCollection.GetView<InputCollectionView>();
-            idView.ChangeFontSize();
+            ViewCollection.GetView<OutputCollectionView>().ChangeFontSize();
+            ViewCollection.GetView<InputCollectionView>().ChangeFontSize();
             if (_devListViewOem != null)
                 _devListViewOem.ChangeFontSize();
         }
