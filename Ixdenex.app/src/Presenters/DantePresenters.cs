@@ -75,8 +75,7 @@ namespace Ixdenex.app.Presenters
                 byte[] toPtr = System.Text.Encoding.UTF8.GetBytes(devName);
 
                 Array.Copy(toPtr, name, toPtr.Length > 32 ? 32 : toPtr.Length);
-                object dat = name;
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dn);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, name, Protocal.EMsgDante.dn);
             }
         }
 
@@ -85,8 +84,7 @@ namespace Ixdenex.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                object dat = danteLocalAddr.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dia);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, danteLocalAddr.ToBytes(), Protocal.EMsgDante.dia);
             }
         }
         /// <summary>
@@ -97,8 +95,7 @@ namespace Ixdenex.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                object dat = danteRxChn.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dchr);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, danteRxChn.ToBytes(), Protocal.EMsgDante.dchr);
             }
 
         }
@@ -106,16 +103,14 @@ namespace Ixdenex.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                object dat = danteTxChn.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dct);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, danteTxChn.ToBytes(), Protocal.EMsgDante.dct);
             }
         }
         public static void DanteSetRxName(Protocal.DanteRxChannel danteRxChn)//dcr
         {
             if (DevManager.CurrentDevice != null)
             {
-                object dat = danteRxChn.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dcr);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, danteRxChn.ToBytes(), Protocal.EMsgDante.dcr);
             }
         }
 
@@ -149,8 +144,7 @@ namespace Ixdenex.app.Presenters
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = dSrate.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dsrr);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dSrate.ToBytes(), Protocal.EMsgDante.dsrr);
             }
         }
 
@@ -171,8 +165,7 @@ namespace Ixdenex.app.Presenters
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = dEnc.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.denc);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dEnc.ToBytes(), Protocal.EMsgDante.denc);
             }
         }
         public static void DanteGetLatency()//dlatr
@@ -187,18 +180,14 @@ namespace Ixdenex.app.Presenters
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = dLatency.ToBytes();
-
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dlats);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dLatency.ToBytes(), Protocal.EMsgDante.dlats);
             }
         }
         public static void DanteSetDevRedu(int mode)// dmd
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = mode.ToBytes();
-
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dmd);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, mode.ToBytes(), Protocal.EMsgDante.dmd);
             }
         }
 
@@ -214,8 +203,7 @@ namespace Ixdenex.app.Presenters
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = dReset.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dsysr);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dReset.ToBytes(), Protocal.EMsgDante.dsysr);
             }
         }
 
@@ -223,8 +211,7 @@ namespace Ixdenex.app.Presenters
         {
             if (null != DevManager.CurrentDevice)
             {
-                object dat = dClear.ToBytes();
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dat, Protocal.EMsgDante.dcconf);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, dClear.ToBytes(), Protocal.EMsgDante.dcconf);
             }
         }
         public static void DanteGetVersions()//dswv
