@@ -302,15 +302,15 @@ namespace Ixdenex.app.Presenters
                 return new byte[4];
             }
 
-            byte[] mac = new byte[4];
+            byte[] address = new byte[4];
             // Only the first four parts are used. Convert.ToByte throws on a non-numeric part or a
             // value above 255.
             for (int ix = 0; ix < 4; ix++)
             {
-                mac[ix] = Convert.ToByte(parms[ix]);
+                address[ix] = Convert.ToByte(parms[ix]);
             }
 
-            return mac;
+            return address;
         }
 
         /// <summary>
@@ -331,21 +331,21 @@ namespace Ixdenex.app.Presenters
         {
 
             // If no zero byte is found, the whole array is kept.
-            int i = inBytes.Length;
+            int length = inBytes.Length;
             for (int j= 0; j <inBytes.Length;j++)
             {
                 if (inBytes[j] == 0)
                 {
                     // Stops at the first zero, so a leading zero gives an empty array and anything
                     // after the first zero is dropped.
-                    i = j;
+                    length = j;
                     break;
                 }
             }
-            byte[]  legalBytes = new byte[i];
+            byte[]  legalBytes = new byte[length];
 
 
-            Buffer.BlockCopy(inBytes, 0, legalBytes, 0, i);
+            Buffer.BlockCopy(inBytes, 0, legalBytes, 0, length);
             return legalBytes;
         }
 
