@@ -59,10 +59,10 @@ namespace Ixdenex.app
                     AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(FormCommons.CurrentDomain_UnhandledException);
                     //添加两个代理 
                     Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(DeviceConfig.SysConfig.Language);  
-                    bool flag;                                               
-                    using (var m = new Mutex(true, Application.ProductName, out flag))
+                    bool createdNew;                                               
+                    using (var m = new Mutex(true, Application.ProductName, out createdNew))
                     {
-                        if (flag)
+                        if (createdNew)
                         {
                             Run();
                         }
@@ -75,10 +75,10 @@ namespace Ixdenex.app
             // The wait screen runs on its own background thread so it shows while the main form is
             // built, and cannot keep the process alive. Only on Windows: under Mono two threads
             // drawing text at once crash its native text layout.
-            Thread newThead = new Thread(WaitForm.ShowWaitForm);
-            newThead.IsBackground = true;
+            Thread waitThread = new Thread(WaitForm.ShowWaitForm);
+            waitThread.IsBackground = true;
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                newThead.Start();
+                waitThread.Start();
             var wnd = new DanteUi.WpfWindow();
             MainForm = new MainForm();
             MsgBoxEx.MainWnd = MainForm;
