@@ -276,17 +276,17 @@ namespace Ixdenex.app
         {
             if (DevManager.CurrentDevice != null && !SysConfig.IsDefName)
             {
-                var m_TempBuff = Encoding.UTF8.GetBytes(DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias);
+                var aliasBytes = Encoding.UTF8.GetBytes(DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias);
                 // Each LF byte becomes a space. A byte-wise swap keeps UTF-8 valid because bytes
                 // of multi-byte sequences are always 0x80 or above.
-                for (var i = 0; i < m_TempBuff.Length; i++)
+                for (var i = 0; i < aliasBytes.Length; i++)
                 {
-                    if (m_TempBuff[i] == 0x0A)
+                    if (aliasBytes[i] == 0x0A)
                     {
-                        m_TempBuff[i] = 0x20;
+                        aliasBytes[i] = 0x20;
                     }
                 }
-                var tempDevAlias = Encoding.UTF8.GetString(m_TempBuff);
+                var tempDevAlias = Encoding.UTF8.GetString(aliasBytes);
             }
         }
         #region Gpio状态

@@ -448,10 +448,10 @@ namespace Ixdenex.app
                 XmlNode Lcode = xmlDocPlus.SelectSingleNode("/SysConfig/LangCode");
                 XmlNode Adress = xmlDocPlus.SelectSingleNode("/SysConfig/MultIp");
                 XmlNode Port = xmlDocPlus.SelectSingleNode("/SysConfig/Port");
-                string Az = DeviceConfig.SysConfig.Language;
+                string language = DeviceConfig.SysConfig.Language;
                 Adress.InnerText = "230.0.0.11";
                 Port.InnerText = (BasicConfig.ModuleConfig.ModuleInfo.Port+1).ToString();
-                Lcode.InnerText = Az;
+                Lcode.InnerText = language;
                 xmlDocPlus.Save(p1pluspath);
             }
         }
