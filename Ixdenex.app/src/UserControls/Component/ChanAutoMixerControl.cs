@@ -173,9 +173,9 @@ namespace Ixdenex.app.UserControls.Component
             {
                 // The cast relies on the list built in the constructor, whose values are boxed
                 // bytes. If no item matches the mode, the selection stays as it was.
-                var tt = ((List<DorpDownPair<string, object>>)this.comboFormBoxMode.DataSource).Find(d => (byte)d.Value == _camParam.Mode.Value);
-                if (tt != null)
-                    this.comboFormBoxMode.DorpDownSelectItem = tt;
+                var modeItem = ((List<DorpDownPair<string, object>>)this.comboFormBoxMode.DataSource).Find(d => (byte)d.Value == _camParam.Mode.Value);
+                if (modeItem != null)
+                    this.comboFormBoxMode.DorpDownSelectItem = modeItem;
                 UpdateView();
             }
         }
