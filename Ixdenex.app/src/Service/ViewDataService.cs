@@ -673,10 +673,10 @@ namespace Ixdenex.app.Service
                 ((inOrOut == EViewType.EVIEW_INPUT && dspParamDic["InputSource"].Count > chanNumber )||
                 (inOrOut == EViewType.EVIEW_OUTPUT && dspParamDic["Output"].Count > chanNumber)))
             {
-                Expander egr = (Expander)dspParamDic["Expander"][chanNumber];
+                Expander exp = (Expander)dspParamDic["Expander"][chanNumber];
                 ExpanderViewData expViewData = new ExpanderViewData()
                 {
-                    ExpParam = egr,
+                    ExpParam = exp,
                     ChanNumber = chanNumber,
                     ChannelName = inOrOut == EViewType.EVIEW_INPUT ? ((Inputter)dspParamDic["InputSource"][chanNumber]).Alias : ((Outputter)dspParamDic["Output"][chanNumber]).Alias,
                 };
@@ -698,10 +698,10 @@ namespace Ixdenex.app.Service
                 ((inOrOut == EViewType.EVIEW_INPUT && dspParamDic["InputSource"].Count > chanNumber )||
                 (inOrOut == EViewType.EVIEW_OUTPUT && dspParamDic["Output"].Count > chanNumber)))
             {
-                Compress egr = (Compress)dspParamDic["Compress"][chanNumber];
+                Compress com = (Compress)dspParamDic["Compress"][chanNumber];
                 CompressViewData comViewData = new CompressViewData()
                 {
-                    ComParam = egr,
+                    ComParam = com,
                     ChanNumber = chanNumber,
                     ChannelName = inOrOut == EViewType.EVIEW_INPUT ? ((Inputter)dspParamDic["InputSource"][chanNumber]).Alias : ((Outputter)dspParamDic["Output"][chanNumber]).Alias,
                 };
@@ -723,10 +723,10 @@ namespace Ixdenex.app.Service
                 ((inOrOut == EViewType.EVIEW_INPUT && dspParamDic["InputSource"].Count > chanNumber )||
                 (inOrOut == EViewType.EVIEW_OUTPUT && dspParamDic["Output"].Count > chanNumber)))
             {
-                AGC egr = (AGC)dspParamDic["AGC"][chanNumber];
+                AGC agc = (AGC)dspParamDic["AGC"][chanNumber];
                 AgcViewData agcViewData = new AgcViewData()
                 {
-                    AgcParam = egr,
+                    AgcParam = agc,
                     ChanNumber = chanNumber,
                     ChannelName = inOrOut == EViewType.EVIEW_INPUT ? ((Inputter)dspParamDic["InputSource"][chanNumber]).Alias : ((Outputter)dspParamDic["Output"][chanNumber]).Alias,
                 };
@@ -1566,7 +1566,7 @@ namespace Ixdenex.app.Service
 
         private static AutoMixerViewData GetAutoMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            AutoMixer agc = (AutoMixer)dspParamDic["AutoMixer"][0];
+            AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             Mixer inAFCMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             Mixer allMixer;
 
@@ -1583,35 +1583,35 @@ namespace Ixdenex.app.Service
             // instead of reaching the caller.
             try
             {
-                // Row agc.InMixerIndex is the auto-mixer return in the main mixer. It is read
+                // Row autoMixer.InMixerIndex is the auto-mixer return in the main mixer. It is read
                 // across outputs 0..MaxChannelCount-1.
                 NotifyValue<bool>[] out_mixers = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
                 for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
-                    out_mixers[i] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, i];
+                    out_mixers[i] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
 
 
                 NotifyValue<bool> usbout_mixers2;
                 if (allMixer.OutputNum.Value >= 34)
                 {
-                    out_mixers[16] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 32];
+                    out_mixers[16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 32];
                     // On the 34-output layout slots 16 and 17 are USB outputs 32 and 33; the
                     // second USB output 33 is also held on its own.
-                    out_mixers[17] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 33];
-                    usbout_mixers2 = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 33];
+                    out_mixers[17] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 33];
+                    usbout_mixers2 = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 33];
                 }
                 else
                 {
                     // On the smaller layout slots 16 and 17 are outputs 16 and 18.
-                    out_mixers[16] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 16];
-                    out_mixers[17] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 18];
-                    usbout_mixers2 = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, 17];
+                    out_mixers[16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 16];
+                    out_mixers[17] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 18];
+                    usbout_mixers2 = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 17];
                 }
 
 
 
                 AutoMixerViewData autoMixerViewData = new AutoMixerViewData
                 {
-                    AutoMixerParam = agc,
+                    AutoMixerParam = autoMixer,
                     AfcValue = inAFCMixer.MixMatrix[16, 0],
                     AnsValue = inAFCMixer.MixMatrix[16, 1],
                     AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
@@ -1627,7 +1627,7 @@ namespace Ixdenex.app.Service
                 if (allMixer.OutputNum.Value >= 34)
                 {
                     for (int i = 16; i < 32; i++)
-                        autoMixerViewData.DanteOutMixerValues[i - 16] = allMixer.MixMatrix[(int)agc.InMixerIndex.Value, i];
+                        autoMixerViewData.DanteOutMixerValues[i - 16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
                 }
 
 
