@@ -1012,7 +1012,7 @@ namespace Ixdenex.app.Service
             m.DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
             m.DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
             m.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 m.MixerValues[i] = inAFCMixer.MixMatrix[i, 0];
 
             // When the mixer has at least 34 inputs, inputs 16..31 are the Dante inputs. Mixer
@@ -1031,7 +1031,7 @@ namespace Ixdenex.app.Service
                     m.DanteOutMixerValues[i - 16] = allMixer.MixMatrix[(int)afc_module.InMixerIndex.Value, i];
             }
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 m.LocalOutMixerValues[i] = allMixer.MixMatrix[(int)afc_module.InMixerIndex.Value, i];
 
             // Input 17 of the external mixer is the SPL source. Column 0 is the AFC path.
@@ -1131,10 +1131,10 @@ namespace Ixdenex.app.Service
                 m.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             m.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             // The ANS path is column 1 of the AFC mixer. The AFC page reads column 0.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 m.MixerValues[i] = inAFCMixer.MixMatrix[i, 1];
             m.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 m.LocalOutMixerValues[i] = allMixer.MixMatrix[(int)ans.InMixerIndex.Value, i];
 
             if (inAFCMixer.InputNum.Value >= 34)
@@ -1254,7 +1254,7 @@ namespace Ixdenex.app.Service
                     m.DanteRemoteMixerValues[i - 16] = inAFCMixer.MixMatrix[i, 3];
             }
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 m.LocalOutMixerValues[i] = allMixer.MixMatrix[(int)aec.InMixerIndex.Value, i];
 
             if (allMixer.OutputNum.Value >= 34)
