@@ -161,7 +161,7 @@ namespace Ixdenex.gui.UserControls
 
         protected virtual void UpdateLinePoints()
         {
-            var left = new Point((int)GetX(20), (int)GetY(0)); // 左边界0
+            var left = new Point((int)GetX(MinFre), (int)GetY(0)); // 左边界0
             var rect = GridValueRect;
             var list = new List<Point>(rect.Right - rect.Left);
             for (var i = rect.Left; i <= rect.Right; i++)
@@ -185,7 +185,7 @@ namespace Ixdenex.gui.UserControls
                     var igain = TransferValueToRealValue(f.Gain.Value, LevelDecimalOffset);
                     var iqval = TransferValueToRealValue(f.QValue.Value, QValueDecimalOffset);
 
-                    var left = new Point((int)GetX(20), (int)GetY(0)); // 左边界0
+                    var left = new Point((int)GetX(MinFre), (int)GetY(0)); // 左边界0
                     var center = new Point((int)GetX(ifreq), (int)GetY(igain));
                     var coy = left.Y - (left.Y - center.Y) / 2;
                     var lll = new Point(center.X - (int)(iqval * 10), coy);
@@ -268,7 +268,7 @@ namespace Ixdenex.gui.UserControls
         /// </summary>
         private Point[] GetCtrlPoints(Filter filterParam)
         {
-            var left = new Point((int)GetX(20), (int)GetY(0)); // 左边界0
+            var left = new Point((int)GetX(MinFre), (int)GetY(0)); // 左边界0
             var rect = GridValueRect;
             var point = new Point[3];
             var ifreq = filterParam.Freq.Value;
@@ -368,7 +368,7 @@ namespace Ixdenex.gui.UserControls
         /// </summary>
         private Point[] GetCtrlPoints(Filter filterParam, int index)
         {
-            var left = new Point((int)GetX(20), (int)GetY(0)); // 左边界0
+            var left = new Point((int)GetX(MinFre), (int)GetY(0)); // 左边界0
             var rect = GridValueRect;
             var point = new Point[3];
             var ifreq = filterParam.Freq.Value;
