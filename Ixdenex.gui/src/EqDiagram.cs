@@ -971,7 +971,7 @@ namespace Ixdenex.gui.UserControls
             {
                 var tmp = 0L;
                 for (var j = 0; j < _listSegment.Count; j++)
-                    if (i < _listSegment[j].Count) tmp += (long)(onePoint - ((EqLinePoint)_listSegment[j][i]).Y);
+                    if (i < _listSegment[j].Count) tmp += onePoint - ((EqLinePoint)_listSegment[j][i]).Y;
                 _pointsCur.Add(new EqLinePoint(((EqLinePoint)_listSegment[0][i]).X, onePoint - tmp));
             }
             MergeEqLines();
