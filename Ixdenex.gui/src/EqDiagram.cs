@@ -1201,9 +1201,8 @@ namespace Ixdenex.gui.UserControls
             if (e.Button == MouseButtons.Left)
             {
                 _mouseIsDown = true;
-                var currentPoint = new Point(e.Location.X, e.Location.Y);
                 //根据当前点击的位置鉴别当前的调节范围
-                UpdateCurrentMidEqAndMouseEq(currentPoint, false);
+                UpdateCurrentMidEqAndMouseEq(new Point(e.Location.X, e.Location.Y), false);
             }
             base.OnMouseDown(e);
  

@@ -517,8 +517,7 @@ namespace Ixdenex.gui.UserControls
         /// </summary>
         private void Box_Enter(object sender, EventArgs e)
         {
-            TextBox curBox = (TextBox)sender;
-            curBox.SelectAll();
+            ((TextBox)sender).SelectAll();
         }
 
         #endregion Enter Event Handlers

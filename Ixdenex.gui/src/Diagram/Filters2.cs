@@ -126,9 +126,8 @@ namespace Ixdenex.gui.UserControls.Diagram {
             int i;
             double y;
             int section = (n + 1) / 2;
-            double pi = PI;
             // Bilinear prewarp u = tan(pi*fc/fs). Example: fc=1000, fs=48000 gives about 0.0655.
-            double u = Math.Tan(2 * pi * fc / fs / 2);
+            double u = Math.Tan(2 * PI * fc / fs / 2);
             double[] p = new double[8];
             double[] q = new double[8];
             /* normalized frequencies according to 3dB passband level at low frequencies */
@@ -711,9 +710,8 @@ namespace Ixdenex.gui.UserControls.Diagram {
             int i = 0;
             double u;
             double[] a = new double[5];
-            double w = PI;
             // Bilinear prewarp d = tan(pi*fc/fs), the same as u in the other designs.
-            double d = Math.Tan(2 * w * fc / fs / 2);
+            double d = Math.Tan(2 * PI * fc / fs / 2);
             int section = n / 2;
             switch (n) {
                 case 2:
