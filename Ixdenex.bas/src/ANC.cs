@@ -286,7 +286,7 @@ namespace Ixdenex.bas.DspParams
         {
             // Only the fields that carry a StructFieldIndex go into the device struct. ByPass is
             // stored as a byte, 1 for true and 0 for false.
-            ANC_t _Aud_struct = new ANC_t(0)
+            return new ANC_t(0)
             {
                 Threshold = this.Threshold.Value,
                 Gain_Max = this.Gain_Max.Value,
@@ -298,7 +298,6 @@ namespace Ixdenex.bas.DspParams
                 Gap_Interval=this.Gap_Interval.Value,
                 ByPass=Convert.ToByte(this.ByPass.Value)
             };
-            return _Aud_struct;
         }
 
         /// <summary>

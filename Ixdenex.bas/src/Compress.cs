@@ -176,7 +176,7 @@ namespace Ixdenex.bas.DspParams
         public override object FillAudioStruct()
         {
             // GR and OutputMeter are readings and are not part of the device struct.
-            Compressor_t _Aud_struct = new Compressor_t(0)
+            return new Compressor_t(0)
             {
                 CAttack=this.CAttack.Value,
                 CDecay=this.CDecay.Value,
@@ -185,7 +185,6 @@ namespace Ixdenex.bas.DspParams
                 CRatio=this.CRatio.Value,
                 ByPass=Convert.ToByte(this.Bypass.Value)
             };
-            return _Aud_struct;
         }
 
         /// <summary>

@@ -86,14 +86,12 @@ namespace Ixdenex.bas.DspParams
         {
             // Only InputNum and ShowValue are sent. An InputNum above 255 throws OverflowException
             // in Convert.ToByte.
-            Meter_t _Aud_struct = new Meter_t()
+            return new Meter_t()
             {
                 InputNum = Convert.ToByte(InputNum.Value)
             ,
                 HoldEnable=Convert.ToByte(ShowValue.Value)
             };
-
-            return _Aud_struct;
         }
 
         public override void FillParams(object Aud_struct)
