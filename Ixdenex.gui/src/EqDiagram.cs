@@ -188,8 +188,8 @@ namespace Ixdenex.gui.UserControls
                     var left = new Point((int)GetX(MinFre), (int)GetY(0)); // 左边界0
                     var center = new Point((int)GetX(ifreq), (int)GetY(igain));
                     var coy = left.Y - (left.Y - center.Y) / 2;
-                    var lll = new Point(center.X - (int)(iqval * 10), coy);
-                    var rrr = new Point(center.X + (int)(iqval * 10), coy);
+                    var leftSide = new Point(center.X - (int)(iqval * 10), coy);
+                    var rightSide = new Point(center.X + (int)(iqval * 10), coy);
                     //计算半径
                     var r = Math.Abs(left.Y - center.Y);
                     //计算点X轴显示距离最大值
@@ -201,21 +201,21 @@ namespace Ixdenex.gui.UserControls
                     var disX = realQ * 3.414;
                     var maxDis = (int)(disX + 1);
                     var baesCa = r / disX / disX;
-                    var yMinNow = center.X - maxDis - 2;
-                    var yMaxNow = center.X + maxDis + 2;
+                    var xMinNow = center.X - maxDis - 2;
+                    var xMaxNow = center.X + maxDis + 2;
 
                     for (var i = 0; i < pointList.Count; i++)
                     {
                         var nowPs = new Point(pointList[i].X, pointList[i].Y);
                         var needNowY = 0; //高度值
-                        if (nowPs.X >= yMinNow && nowPs.X <= yMaxNow)
+                        if (nowPs.X >= xMinNow && nowPs.X <= xMaxNow)
                         {
                             if (nowPs.X == center.X)
                             {
                                 //Y轴直接填r
                                 needNowY = r;
                             }
-                            else if (nowPs.X == lll.X || nowPs.X == rrr.X)
+                            else if (nowPs.X == leftSide.X || nowPs.X == rightSide.X)
                             {
                                 //两边高度低R/2
                                 needNowY = r / 2;
@@ -338,11 +338,11 @@ namespace Ixdenex.gui.UserControls
         {
             var gp = new GraphicsPath();
             gp.AddEllipse(con.Location.X, con.Location.Y, con.Diameter + 2, con.Diameter + 2);
-            var myPanGrad = new SolidBrush(con.Ismidnumber == 0 ? con.MainCtrlColor : con.SubCtrlColor);
+            var brush = new SolidBrush(con.Ismidnumber == 0 ? con.MainCtrlColor : con.SubCtrlColor);
             // Clips to the grid, so handles outside it are hidden; the clip is left in place for
             // later drawing.
             g.Clip = new Region(GridValueRect);
-            g.DrawPath(new Pen(myPanGrad, 1), gp);
+            g.DrawPath(new Pen(brush, 1), gp);
         }
 
         /// <summary>
@@ -964,15 +964,15 @@ namespace Ixdenex.gui.UserControls
             BypassAll = false;
 
             //取Y轴0值坐标
-            var onePoint = (long)GetY(0);
+            var zeroY = (long)GetY(0);
             // Adds each band's offset from the zero row point by point. Bands are paired by index,
             // not by X, and the band 0 list sets both the length and the X values.
             for (var i = 0; i < _listSegment[0].Count; i++)
             {
                 var tmp = 0L;
                 for (var j = 0; j < _listSegment.Count; j++)
-                    if (i < _listSegment[j].Count) tmp += onePoint - ((EqLinePoint)_listSegment[j][i]).Y;
-                _pointsCur.Add(new EqLinePoint(((EqLinePoint)_listSegment[0][i]).X, onePoint - tmp));
+                    if (i < _listSegment[j].Count) tmp += zeroY - ((EqLinePoint)_listSegment[j][i]).Y;
+                _pointsCur.Add(new EqLinePoint(((EqLinePoint)_listSegment[0][i]).X, zeroY - tmp));
             }
             MergeEqLines();
             g.Clip = new Region(new Rectangle(BgMargin.Left, BgMargin.Top, Width, Height - BgMargin.Top - BgMargin.Bottom));
@@ -1053,18 +1053,18 @@ namespace Ixdenex.gui.UserControls
             var cPoint = new EqLinePoint((long)GetX(initFre), (long)GetY(initGain));
 
             var ptsNew = new List<EqLinePoint>();
-            var flag = false;
+            var centerFound = false;
             foreach (EqLinePoint item1 in pts)
             {
                 if (item1.X == cPoint.X)
                 {
-                    flag = true;
+                    centerFound = true;
                     continue;
                 }
                 // Reflects the point across the center: X' = 2 * cX - X.
                 ptsNew.Add(new EqLinePoint(item1.X - (item1.X - cPoint.X) * 2, item1.Y));
             }
-            if (!flag)
+            if (!centerFound)
                 pts.Insert(0, cPoint);
             foreach (var item in ptsNew)
                 pts.Insert(0, item);
@@ -1107,7 +1107,7 @@ namespace Ixdenex.gui.UserControls
             // With no baseline computed yet there is nothing to add, so the curve is left as it
             // is.
             if (LinePoints == null || LinePoints.Length == 0) return;
-            var onePoint = (int)GetY(0);
+            var zeroY = (int)GetY(0);
             var index = 0;
             // Finds the first curve point whose X equals the baseline's left edge. If none
             // matches, index stays 0 and the two lists are paired from their first elements.
@@ -1123,7 +1123,7 @@ namespace Ixdenex.gui.UserControls
             // curve point i with baseline point i - index. The loop stops at the shorter of the
             // two lists, so extra curve points keep their Y unchanged.
             for (var i = index; i < max; i++)
-                ((EqLinePoint)_pointsCur[i]).Y = ((EqLinePoint)_pointsCur[i]).Y + LinePoints[i - index].Y - onePoint;
+                ((EqLinePoint)_pointsCur[i]).Y = ((EqLinePoint)_pointsCur[i]).Y + LinePoints[i - index].Y - zeroY;
         }
 
 
@@ -1175,8 +1175,8 @@ namespace Ixdenex.gui.UserControls
             {
                 // Masks off the sign bit so TickCount keeps working after Environment.TickCount
                 // wraps negative. Drag updates closer than 20 ms apart are dropped.
-                var currentTime = (Environment.TickCount & int.MaxValue) - TickCount;
-                if (currentTime < 20) //20 millisecond response
+                var elapsed = (Environment.TickCount & int.MaxValue) - TickCount;
+                if (elapsed < 20) //20 millisecond response
                     return;
                 TickCount = Environment.TickCount & int.MaxValue;
 
