@@ -275,16 +275,16 @@ namespace Ixdenex.bas.DspParams
             //Slope
             //Response
             //GainOut
-            bool flag = false;
+            bool anyAutoMix = false;
             // ByPass is true only when no channel has AutoMix set. If every channel has AutoMix
             // false, editing Slope still leaves the block bypassed.
             foreach (ChanAutoMixer_t chan in this.ChanList)
             {
                 if (chan.AutoMix.Value == true)
-                    flag = true;
+                    anyAutoMix = true;
 
             }
-            this.ByPass.Value = !flag;
+            this.ByPass.Value = !anyAutoMix;
 
         }
         #endregion
