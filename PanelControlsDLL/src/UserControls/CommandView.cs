@@ -57,12 +57,12 @@ namespace PanelControlsDLL.UserControls
             if (textBox.Name.Equals(this.tbox_name.Name))
             {
                 if (!IsVaildPress(textBox.Text, 256))
-                    textBox.Text = textBox.Text.ToString().Substring(0, textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Substring(0, textBox.Text.Length - 1);
             }
             else
             {
                 if (!IsVaildPress(textBox.Text, 128))
-                    textBox.Text = textBox.Text.ToString().Substring(0, textBox.Text.Length - 1);
+                    textBox.Text = textBox.Text.Substring(0, textBox.Text.Length - 1);
             }
         }
 

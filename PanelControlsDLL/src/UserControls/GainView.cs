@@ -83,7 +83,7 @@ namespace PanelControlsDLL.UserControls
             // removed. That assignment re-enters this handler until the text passes.
             if (!IsVaildPress(tbox_menu.Text, 256))
             {
-                tbox_menu.Text = tbox_menu.Text.ToString().Substring(0, tbox_menu.Text.Length - 1); 
+                tbox_menu.Text = tbox_menu.Text.Substring(0, tbox_menu.Text.Length - 1); 
             }
         }
 

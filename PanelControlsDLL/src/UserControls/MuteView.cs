@@ -99,7 +99,7 @@ namespace PanelControlsDLL.UserControls
                     // When the check fails, only the last character is removed. The menu text is
                     // checked against 256 and the button texts against 128, the same sizes as the
                     // glyph areas and halves filled in Btn_OK_Click.
-                    curtbox.Text = curtbox.Text.ToString().Substring(0, curtbox.Text.Length - 1);
+                    curtbox.Text = curtbox.Text.Substring(0, curtbox.Text.Length - 1);
                 }
             }
             else
@@ -107,7 +107,7 @@ namespace PanelControlsDLL.UserControls
                 //验证合法性
                 if (!IsVaildPress(curtbox.Text, 128))
                 {
-                    curtbox.Text = curtbox.Text.ToString().Substring(0, curtbox.Text.Length - 1);
+                    curtbox.Text = curtbox.Text.Substring(0, curtbox.Text.Length - 1);
                 }
             }
         }
