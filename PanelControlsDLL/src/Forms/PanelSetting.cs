@@ -654,7 +654,7 @@ namespace PanelControlsDLL.Forms
                 // loaded.
                 if (fd.FileName.EndsWith(".bin"))
                 {
-                    string filename = fd.FileName.ToString();
+                    string filename = fd.FileName;
 
                     FileInfo file = new FileInfo(filename);
                     // The buffer is sized to the whole file, and the full image goes to the

@@ -132,7 +132,7 @@ namespace PanelControlsDLL.Forms
                     isUpgradeAgain = false;
                     panel_devlist.Controls.Clear();
                     LocationY = 0;
-                    string fileName = dialog.FileName.ToString();
+                    string fileName = dialog.FileName;
                     this.txt_filename.Text = fileName;
                     System.IO.FileInfo temp = new System.IO.FileInfo(fileName);
                      UpGradeByte = new byte[temp.Length];
