@@ -283,7 +283,7 @@ namespace PanelControlsDLL.UserControls
             // item's text. Either assignment passes through Tbox_menu_TextChanged.
             if (cobox_para2.SelectedIndex > cobox_para.SelectedIndex)
             {
-              tbox_menu.Text = (rbtn_input.Checked ? LanguageConfig.Input[InterfaceFunc.type] : LanguageConfig.Output[InterfaceFunc.type]) + (Convert.ToInt32(cobox_para.SelectedIndex) + 1).ToString()+"-"+(Convert.ToInt32(cobox_para2.SelectedIndex) + 1).ToString()+ " " + LanguageConfig.Gain[InterfaceFunc.type];
+              tbox_menu.Text = (rbtn_input.Checked ? LanguageConfig.Input[InterfaceFunc.type] : LanguageConfig.Output[InterfaceFunc.type]) + (cobox_para.SelectedIndex + 1).ToString()+"-"+(cobox_para2.SelectedIndex + 1).ToString()+ " " + LanguageConfig.Gain[InterfaceFunc.type];
             }
             else
             {
