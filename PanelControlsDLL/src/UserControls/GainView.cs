@@ -167,7 +167,7 @@ namespace PanelControlsDLL.UserControls
                SendDataMsg _SendMsg = new SendDataMsg();//发送数据
                // The range command and the single command at 176 are sent with different first
                // arguments (20 and 4). The third argument is the same for both.
-               _SendMsg.init(20, sndBuf, (byte)(PanelSetting.MaxViewIndex + 1));
+               _SendMsg.init((ushort)DevManager2.MsgType.MultGain, sndBuf, (byte)(PanelSetting.MaxViewIndex + 1));
                 // The static handler must have a subscriber before OK is clicked, or Invoke throws
                 // NullReferenceException.
                 EventHandler_GainEvent.Invoke(_SendMsg, null);
@@ -193,7 +193,7 @@ namespace PanelControlsDLL.UserControls
             Array.ConstrainedCopy(menu_name, 0, cmdData.ThirdArea, 0, menu_name.Length);//填充结构体
             byte[] sndBuf = DevManager2.ToBytes(cmdData);//填充数据为发送做准备
             SendDataMsg _SendMsg = new SendDataMsg();//发送数据
-            _SendMsg.init(4, sndBuf, (byte)(PanelSetting.MaxViewIndex+1));
+            _SendMsg.init((ushort)DevManager2.MsgType.Gain, sndBuf, (byte)(PanelSetting.MaxViewIndex+1));
               EventHandler_GainEvent.Invoke(_SendMsg, null);
             }
 

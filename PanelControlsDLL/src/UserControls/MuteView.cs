@@ -298,7 +298,7 @@ namespace PanelControlsDLL.UserControls
                 //支持多观众
                 SendDataMsg sdm = new SendDataMsg();
                 // In MaxViewIndex + 1 the cast to byte wraps when the sum is above 255.
-                sdm.init(3, muteCmd, (byte)(PanelSetting.MaxViewIndex + 1));
+                sdm.init((ushort)DevManager2.MsgType.PanelMute, muteCmd, (byte)(PanelSetting.MaxViewIndex + 1));
                 // The static handler is invoked without a null check, so a subscriber must be
                 // attached before OK is clicked.
                 MuteView.EventHandler_MuteEvent(sdm, null);
@@ -339,7 +339,7 @@ namespace PanelControlsDLL.UserControls
                 SendDataMsg sdm = new SendDataMsg();
                 // The payload layout is the same as in the single-channel branch. Only the From/To
                 // channel fields and the code passed to init differ.
-                sdm.init(19, muteCmd, (byte)(PanelSetting.MaxViewIndex + 1));
+                sdm.init((ushort)DevManager2.MsgType.MultPanelMute, muteCmd, (byte)(PanelSetting.MaxViewIndex + 1));
                 MuteView.EventHandler_MuteEvent(sdm, null);
             }
         }
