@@ -243,7 +243,7 @@ namespace PanelControlsDLL.Forms
                 byte[] buff=CustomClass.DevManager2.ToBytes(connect);
                 // The packet goes to the address stored on the current panel, not to the newly
                 // entered panel IP. Parse throws if that stored address is not a valid address.
-                if(CtrlBase.CurrPanelMode._panelSettingInfo.isConnectPC) CustomClass.DevManager2.SendByteData(IPAddress.Parse(CtrlBase.CurrPanelMode._panelSettingInfo.panel_ip), 9, buff);
+                if(CtrlBase.CurrPanelMode._panelSettingInfo.isConnectPC) CustomClass.DevManager2.SendByteData(IPAddress.Parse(CtrlBase.CurrPanelMode._panelSettingInfo.panel_ip), (byte)DevManager2.MsgType.ModifyIP, buff);
             }          
         }
 

@@ -201,7 +201,7 @@ namespace PanelControlsDLL.Forms
                 DevManager2.IsRespCmdData cmdData = (DevManager2.IsRespCmdData)sender;
                 // When ViewCount is 0, state 0 means the save failed and any other value means it
                 // succeeded. Either way the row can then be closed.
-                if (cmdData.flag == 1 && cmdData.msgtype == 12)
+                if (cmdData.flag == 1 && cmdData.msgtype == (byte)DevManager2.MsgType.UpgradeReatedFile)
                 {
                     _disTimer.Enabled = false;
                     _disTimer.Stop();
@@ -221,7 +221,7 @@ namespace PanelControlsDLL.Forms
                     }
                 }
                 else
-                if (cmdData.flag == 1 && cmdData.msgtype == 8)
+                if (cmdData.flag == 1 && cmdData.msgtype == (byte)DevManager2.MsgType.UpgradeFile)
                 {
                     if (cmdData.ViewCount != 0)
                         pictureBox_Close.Visible = true;
