@@ -150,7 +150,7 @@ namespace PanelControlsDLL.UserControls
         /// </summary>
         private void SearchDevice()
         {
-            if(listType == ListType.Panel) DevManager2.SearchDevInfo(new IPEndPoint(IPAddress.Parse("235.0.0.50"), 10001));
+            if(listType == ListType.Panel) DevManager2.SearchDevInfo(new IPEndPoint(IPAddress.Parse(UDP2.MultIp), UDP2.PortU));
             else DevManager2.SearchProDevInfo(new IPEndPoint(IPAddress.Parse(UDP2.Pro_MultIp), UDP2.Pro_Port));
         }
 
