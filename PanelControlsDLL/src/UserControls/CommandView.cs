@@ -312,9 +312,8 @@ namespace PanelControlsDLL.UserControls
         /// <returns></returns>
         private string StrToHex(String txt)
         {
-            String input = txt;
             //将字符串转换为字节数组   
-            byte[] b = Encoding.GetEncoding("GBK").GetBytes(input);
+            byte[] b = Encoding.GetEncoding("GBK").GetBytes(txt);
             //字节数组转换为十六进制字符串   
             string result = String.Empty;
             for (int i = 0; i < b.Length; i++)   //逐字节变为16进制字符   

@@ -90,8 +90,7 @@ namespace PanelControlsDLL.UserControls
         private void EventHandler_ChangeLanguage(object sender, EventArgs e)
         {
             // The language event carries the language index boxed as an int in sender.
-            int tmp = (int)sender;           
-            ChangeLanguage(tmp);
+            ChangeLanguage((int)sender);
             if (rbtn_input.Checked)
             {
                 // Items are overwritten in place rather than cleared, so both selected indexes
@@ -241,8 +240,7 @@ namespace PanelControlsDLL.UserControls
 
                 try
                 {
-                    string tmp = ((Convert.ToDouble(tbox_min.Text)) * 10).ToString();
-                    if (!Int16.TryParse(tmp, out macID))
+                    if (!Int16.TryParse(((Convert.ToDouble(tbox_min.Text)) * 10).ToString(), out macID))
                     {
                         flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Min_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                     }

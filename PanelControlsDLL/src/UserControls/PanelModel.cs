@@ -562,8 +562,7 @@ namespace PanelControlsDLL.UserControls
                     ClearMenu();
                     Thread.Sleep(20);
                 }
-                byte[] UpGradeByte = sender as byte[];
-                upgradeinfo(UpGradeByte);
+                upgradeinfo(sender as byte[]);
             }
         }
 
@@ -658,8 +657,7 @@ namespace PanelControlsDLL.UserControls
         {
             if (isChecked)
             {
-                PanelSettingInfo psi = (PanelSettingInfo)sender;
-                UpMenuList(psi);
+                UpMenuList((PanelSettingInfo)sender);
             }
         }
 
