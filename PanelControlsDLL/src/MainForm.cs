@@ -573,13 +573,11 @@ namespace PanelControlsDLL
                 {
                     if (o != null)
                     {
-                        byte[] head = StringToFont.ChangeObjectToByte(o);
-                        bw.Write(head);
+                        bw.Write(StringToFont.ChangeObjectToByte(o));
                         // Each record is followed by the same CR LF CR LF that the importer splits
                         // on. If a record's own bytes contain that sequence, the importer splits
                         // the record at that point.
-                        byte[] end = Encoding.Default.GetBytes("\r\n\r\n");
-                        bw.Write(end);
+                        bw.Write(Encoding.Default.GetBytes("\r\n\r\n"));
                     }
                 }
                 bw.Close();

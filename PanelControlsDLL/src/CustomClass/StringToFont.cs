@@ -30,8 +30,7 @@ namespace PanelControlsDLL.CustomClass
         {
             // Total bitmap width is one fixed cell per character, for example 4 characters at
             // width 16 gives 64 pixels.
-            int k = str.Length * width;
-            Bitmap bmp = new Bitmap(k, height);
+            Bitmap bmp = new Bitmap(str.Length * width, height);
             Graphics g = Graphics.FromImage(bmp);
             for (int i = 0; i < str.Length; i++)
             {
@@ -74,8 +73,7 @@ namespace PanelControlsDLL.CustomClass
             Graphics g2 = Graphics.FromImage(bmp2);
             Brush b2;
 
-            Brush bb = Brushes.Black;
-            g2.FillRectangle(bb, new Rectangle(0, 0, bmp2.Width, bmp2.Height));
+            g2.FillRectangle(Brushes.Black, new Rectangle(0, 0, bmp2.Width, bmp2.Height));
 
             for (int i = 0; i < bmp.Width; i++)
             {
@@ -195,8 +193,7 @@ namespace PanelControlsDLL.CustomClass
         {
             try
             {
-                object obj = DevManager2.ToStruct(buffer, typeof(SendDataMsg));
-                return obj;
+                return DevManager2.ToStruct(buffer, typeof(SendDataMsg));
             }
             catch (Exception e)
             {
