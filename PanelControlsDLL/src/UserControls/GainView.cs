@@ -152,11 +152,11 @@ namespace PanelControlsDLL.UserControls
                cmdData.ThirdArea = new byte[256];
                cmdData.FourthArea = new byte[256];
 
-               StringToFont sperator = new StringToFont();//生成字符集
-               sperator.CreateCharSet(tbox_menu.Text);
+               StringToFont stringToFont = new StringToFont();//生成字符集
+               stringToFont.CreateCharSet(tbox_menu.Text);
                // ConstrainedCopy throws ArgumentException, leaving FirstArea untouched, if the
                // generated content is longer than 256 bytes.
-               Array.ConstrainedCopy(sperator.content, 0, cmdData.FirstArea, 0, sperator.content.Length);
+               Array.ConstrainedCopy(stringToFont.content, 0, cmdData.FirstArea, 0, stringToFont.content.Length);
 
                // Encoding.Default is the system ANSI code page, so the name bytes depend on the
                // machine's locale. With MaxLength 16 they stay far below the 256-byte area.
@@ -184,9 +184,9 @@ namespace PanelControlsDLL.UserControls
             cmdData.ThirdArea = new byte[256];
             cmdData.FourthArea = new byte[256];
 
-            StringToFont sperator = new StringToFont();//生成字符集
-            sperator.CreateCharSet(tbox_menu.Text);
-            Array.ConstrainedCopy(sperator.content, 0, cmdData.FirstArea, 0, sperator.content.Length);
+            StringToFont stringToFont = new StringToFont();//生成字符集
+            stringToFont.CreateCharSet(tbox_menu.Text);
+            Array.ConstrainedCopy(stringToFont.content, 0, cmdData.FirstArea, 0, stringToFont.content.Length);
 
             byte[] menu_name = Encoding.Default.GetBytes(tbox_menu.Text);//编码转换
             Array.ConstrainedCopy(menu_name, 0, cmdData.ThirdArea, 0, menu_name.Length);//填充结构体
@@ -222,13 +222,13 @@ namespace PanelControlsDLL.UserControls
             }
             if (flag)
             {
-                short macID;
+                short tenths;
                 try
                 {
                     // A value ×10 must parse as Int16, which limits it to -3276.8..3276.7 dB.
                     // Because the product's text is parsed, a value with a fractional tenth such
                     // as 1.25 (12.5) is also rejected.
-                    if (!Int16.TryParse((Convert.ToDouble(tbox_max.Text) * 10).ToString(), out macID))
+                    if (!Int16.TryParse((Convert.ToDouble(tbox_max.Text) * 10).ToString(), out tenths))
                     {
                         flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Max_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                     }
@@ -240,7 +240,7 @@ namespace PanelControlsDLL.UserControls
 
                 try
                 {
-                    if (!Int16.TryParse(((Convert.ToDouble(tbox_min.Text)) * 10).ToString(), out macID))
+                    if (!Int16.TryParse(((Convert.ToDouble(tbox_min.Text)) * 10).ToString(), out tenths))
                     {
                         flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Min_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                     }
@@ -251,7 +251,7 @@ namespace PanelControlsDLL.UserControls
                 }
                 try
                 {
-                    if (!Int16.TryParse((Convert.ToDouble(tbox_step.Text)*10).ToString(), out macID))
+                    if (!Int16.TryParse((Convert.ToDouble(tbox_step.Text)*10).ToString(), out tenths))
                     {
                         flag = false; MsgBoxShow(LanguageConfig.Gain[InterfaceFunc.type], LanguageConfig.Step_error[InterfaceFunc.type], LanguageConfig.OK[InterfaceFunc.type], LanguageConfig.Cancel[InterfaceFunc.type], true, false);
                     }

@@ -819,9 +819,9 @@ namespace PanelControlsDLL.UserControls
                         Encry.flag = (byte)(i + 1);
                         Encry.ViewCount = cd.ViewCount;
                         Encry.state = 1;
-                        byte[] date = ToBytes(Encry);
+                        byte[] data = ToBytes(Encry);
                         SendDataMsg model = new SendDataMsg();
-                        model.init((byte)MsgType.Encryption, date, Encry.flag);
+                        model.init((byte)MsgType.Encryption, data, Encry.flag);
                         lock (queueLock) queueSendMsg.Enqueue(model);
                     }
                 }
