@@ -188,12 +188,12 @@ namespace PanelControlsDLL
                 if (!ProList.Contains(netData.Ip.Address.ToString()))
                 {
                     ProList.Add(netData.Ip.Address.ToString());
-                    byte[] neme_arry = new byte[16];
-                    Array.ConstrainedCopy(msg.msg_data, 204, neme_arry, 0, 16);
+                    byte[] name_arry = new byte[16];
+                    Array.ConstrainedCopy(msg.msg_data, 204, name_arry, 0, 16);
                     string ips = netData.Ip.Address.ToString();
                     // The name is decoded as UTF-8, and the NUL padding at the end of the 16-byte
                     // field is trimmed.
-                    string name =System.Text.Encoding.UTF8.GetString(neme_arry).Trim('\0');
+                    string name =System.Text.Encoding.UTF8.GetString(name_arry).Trim('\0');
                         devList_Processor.BeginInvoke(new MethodInvoker(() =>
                         {
                             devList_Processor.AddModel(name, ips, false,false);
@@ -425,13 +425,13 @@ namespace PanelControlsDLL
                                     // frame number and 7 bytes of index data. A record shorter
                                     // than 3 bytes makes the index array size negative, so the
                                     // constructor throws.
-                                    byte[] tmpobj = new byte[(j - begin_index)];
-                                    Array.ConstrainedCopy(cmd_arry, begin_index, tmpobj, 0, tmpobj.Length);
+                                    byte[] record_arry = new byte[(j - begin_index)];
+                                    Array.ConstrainedCopy(cmd_arry, begin_index, record_arry, 0, record_arry.Length);
                                     byte[] cmd_data = new byte[2];
-                                    byte[] index_data = new byte[tmpobj.Length - 3];
-                                    byte framnumber = tmpobj[2];
-                                    Array.ConstrainedCopy(tmpobj, 0, cmd_data, 0, cmd_data.Length);
-                                    Array.ConstrainedCopy(tmpobj, 3, index_data, 0, index_data.Length);
+                                    byte[] index_data = new byte[record_arry.Length - 3];
+                                    byte framnumber = record_arry[2];
+                                    Array.ConstrainedCopy(record_arry, 0, cmd_data, 0, cmd_data.Length);
+                                    Array.ConstrainedCopy(record_arry, 3, index_data, 0, index_data.Length);
                                     SendDataMsg msg = new SendDataMsg();
                                     msg.init((ushort)BitConverter.ToInt16(cmd_data, 0), index_data, framnumber);
                                     string indexMd5 = CtrlBase.GetDataIndexMD5(index_data);

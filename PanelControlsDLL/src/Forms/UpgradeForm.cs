@@ -134,9 +134,9 @@ namespace PanelControlsDLL.Forms
                     LocationY = 0;
                     string fileName = dialog.FileName;
                     this.txt_filename.Text = fileName;
-                    System.IO.FileInfo temp = new System.IO.FileInfo(fileName);
-                     UpGradeByte = new byte[temp.Length];
-                    System.IO.FileStream fs = temp.OpenRead();
+                    System.IO.FileInfo file = new System.IO.FileInfo(fileName);
+                     UpGradeByte = new byte[file.Length];
+                    System.IO.FileStream fs = file.OpenRead();
                     fs.Read(UpGradeByte, 0, Convert.ToInt32(fs.Length));
                     fs.Close();
                     // Subscribers receive the file bytes as sender, with null EventArgs.

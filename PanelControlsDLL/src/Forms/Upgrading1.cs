@@ -44,8 +44,8 @@ namespace PanelControlsDLL.Forms
         public void init(byte[] UpGradeByte,string _devIP,RateType _rateType,int maxLen)
         {
             //进度条初始化
-            int temp = UpGradeByte.Length % maxLen;
-            if (temp > 0)
+            int remainder = UpGradeByte.Length % maxLen;
+            if (remainder > 0)
                 this.MaxValue = UpGradeByte.Length / maxLen + 1;
             else
                 this.MaxValue = UpGradeByte.Length / maxLen;
