@@ -384,7 +384,7 @@ namespace PanelControlsDLL.Forms
                 if (panel_devlist.VerticalScroll.Value != 0 || e.Delta <= 0)
                     if (panel_devlist.VerticalScroll.Value != lastRightPanelVerticalScrollValue || e.Delta >= 0)
                     {
-                        panel_devlist.VerticalScroll.Value = Math.Max(panel_devlist.VerticalScroll.Minimum, Math.Min(panel_devlist.VerticalScroll.Maximum, panel_devlist.VerticalScroll.Value + (e.Delta > 0 ? -10 : 10)));
+                        ScrollByWheel(panel_devlist.VerticalScroll, e);
                         lastRightPanelVerticalScrollValue = panel_devlist.VerticalScroll.Value;
                         panel_devlist.Refresh();
                         panel_devlist.Invalidate();

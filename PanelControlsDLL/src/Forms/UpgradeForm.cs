@@ -90,8 +90,7 @@ namespace PanelControlsDLL.Forms
             {
                 return;
             }
-            int newScrollValue = this.panel_devlist.VerticalScroll.Value + (e.Delta > 0 ? -10 : 10);
-            this.panel_devlist.VerticalScroll.Value = Math.Max(this.panel_devlist.VerticalScroll.Minimum, Math.Min(this.panel_devlist.VerticalScroll.Maximum, newScrollValue));
+            CtrlBase.ScrollByWheel(this.panel_devlist.VerticalScroll, e);
             // Remembered so the next downward notch can detect that the bottom was reached.
             lastRightPanelVerticalScrollValue = this.panel_devlist.VerticalScroll.Value;
             this.panel_devlist.Refresh();

@@ -229,6 +229,14 @@ namespace PanelControlsDLL.UserControls
         }
 
         /// <summary>
+        /// Moves a list's scroll bar 10 the way the wheel turns, kept within the bar's range.
+        /// </summary>
+        public static void ScrollByWheel(ScrollProperties bar, MouseEventArgs e)
+        {
+            bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, bar.Value + (e.Delta > 0 ? -10 : 10)));
+        }
+
+        /// <summary>
         /// 显示弹窗
         /// </summary>
         public static DialogResult MsgBoxShow(string tip, string content, string OK_text, string Cancel_text, bool isShowClose,bool isDiaresult=false)

@@ -166,7 +166,7 @@ namespace PanelControlsDLL.UserControls
             if (panel_devlist.VerticalScroll.Visible && !(panel_devlist.VerticalScroll.Value == 0 && e.Delta > 0) && (panel_devlist.VerticalScroll.Value != lastRightPanelVerticalScrollValue || e.Delta >= 0))
             {
                 //这里要设置大一点，默认是3，表示滚3下出现真实界面，设置10表示滚10下才出现真实界面
-                panel_devlist.VerticalScroll.Value = Math.Max(panel_devlist.VerticalScroll.Minimum, Math.Min(panel_devlist.VerticalScroll.Maximum, panel_devlist.VerticalScroll.Value + (e.Delta > 0 ? -10 : 10)));
+                ScrollByWheel(panel_devlist.VerticalScroll, e);
 
                 lastRightPanelVerticalScrollValue = panel_devlist.VerticalScroll.Value;
                 //刷新界面，使控件和背景不会残留
