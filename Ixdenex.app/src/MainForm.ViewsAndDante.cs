@@ -466,7 +466,7 @@ namespace Ixdenex.app
                 DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
                 LogicDevice oldDevice = DevManager.AvableDevices.Find(d => d.Ip.ToString() == DevManager.LastDevice.Ip.ToString());
                 if (oldDevice != null)
-                    MessageBoxEx2.Show(Encoding.Default.GetString(DevManager.LastLoginUser.Password));
+                    DevManager.Login(oldDevice, DevManager.LastLoginUser.Name, Encoding.UTF8.GetString(DevManager.LastLoginUser.Password));
             }
         }
         void Init()
