@@ -64,6 +64,23 @@ namespace Ixdenex.app.Tests
             Click(Field<CheckedButton>(dial, "checkedButton13"));
             Assert.Equal(Properties.Resources.TEL_DialFailed, _app.TakeMessage());
             Assert.Equal("0123456789", _app.Dsp.TelNumber);
+
+            // Typing lists the contacts whose number holds the text; a text that none holds lists none.
+            var matches = Field<DataGridView>(dial, "dataGridView12");
+            int contacts = ContactView.Mytablel.Rows.Count;
+            _app.Ui(() => ContactView.Mytablel.Rows.Add("Ann", "0123"));
+            try
+            {
+                _app.Ui(() => number.Text = "012");
+                Assert.NotEqual(0, _app.Ui(() => matches.Rows.Count));
+                _app.Ui(() => number.Text = "0129");
+                Assert.Equal(0, _app.Ui(() => matches.Rows.Count));
+            }
+            finally
+            {
+                // Mono's bound contact grid may add the row twice.
+                _app.Ui(() => { while (ContactView.Mytablel.Rows.Count > contacts) ContactView.Mytablel.Rows.RemoveAt(contacts); });
+            }
         }
 
         /// <summary>Settings > panel config, as the menu opens it, once the processor's answer has ticked it.</summary>

@@ -101,9 +101,9 @@ namespace Ixdenex.app.View.SimpleView
                 return;
             }
 
+            dataGridView12.Rows.Clear();
             if (dataTable.Rows.Count > 0)
             {
-                dataGridView12.Rows.Clear();
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                     dataGridView12.Rows.Add(new object[] { dataTable.Rows[i][0].ToString(), dataTable.Rows[i][1].ToString() });
             }
