@@ -166,7 +166,7 @@ namespace Ixdenex.bas.DspParams
             //增益调整斜率
             Gain_Ratio.Max = 200;
             Gain_Ratio.Min = 50;
-            Gain_Ratio.Value = 1000;
+            Gain_Ratio.Value = 100;
 
             //噪声消除速度
             Speed.Max = 60;

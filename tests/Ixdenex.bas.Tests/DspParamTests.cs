@@ -90,6 +90,13 @@ namespace Ixdenex.bas.Tests
             }
         }
 
+        [Fact]
+        public void AncGainRatioStartsInsideItsRange()
+        {
+            var ratio = new ANC().Gain_Ratio;
+            Assert.InRange(ratio.Value, ratio.Min, ratio.Max);
+        }
+
         [Theory, MemberData(nameof(Classes))]
         public void FillAudioStructThenFillParamsRestoresEverySentValue(string name)
         {
