@@ -145,8 +145,8 @@ namespace Ixdenex.gui.UserControls
                 {
                     string[] strarr = new string[4];
                     // Splits into at most four parts, so "1.2.3.4.5" puts "4.5" in the fourth box.
-                    // The value needs at least three separators to fill strarr[3].
-                    strarr = value.Split(Separator.ToCharArray(), 4);
+                    // With fewer than three separators the missing parts leave their boxes empty.
+                    value.Split(Separator.ToCharArray(), 4).CopyTo(strarr, 0);
                     this._box1.Text = strarr[0];
                     this._box2.Text = strarr[1];
                     this._box3.Text = strarr[2];

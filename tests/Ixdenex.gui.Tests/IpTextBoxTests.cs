@@ -16,6 +16,9 @@ namespace Ixdenex.gui.Tests
             box.text = "192.168.x.20";
             Assert.False(box.IsValueValid);
             Assert.Null(box.Value);
+            box.text = "192.168";
+            Assert.Equal("192.168..", box.text);
+            Assert.Null(box.Value);
         }
 
         [Fact]
