@@ -81,9 +81,8 @@ namespace Ixdenex.gui.UserControls
 
 
         /// <summary>
-        /// Inserts pt into a list ordered by X and drops it if its X already exists. The loop reads
-        /// pointList[i] at i == Count, so the list must stay in a shape where an earlier branch
-        /// exits first.
+        /// Inserts pt into a list ordered by X and drops it if its X already exists. Past the last
+        /// point only pointList[i - 1] is read, so a point beyond every X goes to the end.
         /// </summary>
         protected void PointInsertToList(List<Point> pointList, Point pt)
         {
@@ -95,12 +94,12 @@ namespace Ixdenex.gui.UserControls
                     index = i - 1;
                     break;
                 }
-                if (pt.X > pointList[i].X && pt.X < pointList[i - 1].X)
+                if (i < pointList.Count && pt.X > pointList[i].X && pt.X < pointList[i - 1].X)
                 {
                     index = i;
                     break;
                 }
-                if (pt.X == pointList[i].X || pt.X == pointList[i - 1].X)
+                if (i < pointList.Count && pt.X == pointList[i].X || pt.X == pointList[i - 1].X)
                 {
                     return;
                 }
@@ -769,7 +768,7 @@ namespace Ixdenex.gui.UserControls
             var allFre = new double[arrayCount];
             var allGain = new double[arrayCount];
             var listFilter = new List<double[]>();
-            for (var j = 0; j < 10; j++)
+            for (var j = 0; j < SectionNum; j++)
             {
                 listFilter.Add(new double[arrayCount]);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.bas.DspParams;
 using Ixdenex.gui.Lib;
@@ -67,6 +68,7 @@ namespace Ixdenex.gui.Tests
         {
             public void Down(int x, int y) => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
             public void Move(int x, int y) => OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x, y, 0));
+            public void Insert(List<Point> points, Point pt) => PointInsertToList(points, pt);
         }
 
         private static TestPeq Peq(params int[] freqs)
@@ -104,6 +106,27 @@ namespace Ixdenex.gui.Tests
             Assert.InRange(CurveRow(d, x, null), d.GetY(0) - 3, d.GetY(0) + 3);
             d.PeqParam.EQFilter[0].Gain.Value = 1200;
             Assert.InRange(CurveRow(d, x, null), d.GetY(12), d.GetY(7));
+        }
+
+        [Fact]
+        public void MoreThanTenShelfBandsAreDrawnWhenTheSectionsAllowThem()
+        {
+            var eq = new Equalizer_P { EQNum = { Value = 12 } };
+            eq.EQFilter.ForEach(b => b.SubType.Value = TBQ_Type.BqEqLowShelf);
+            var d = new PeqDiagram { Size = new Size(640, 240), MaxFre = 20000, SectionNum = eq.EQFilter.Count, EqColorList = Enumerable.Repeat(Color.Red, eq.EQFilter.Count).ToList() };
+            d.PeqParam = eq;
+            Render(d).Dispose();
+        }
+
+        [Fact]
+        public void AnInsertedPointKeepsTheXOrderAndAnEqualXIsDropped()
+        {
+            var points = new List<Point> { new Point(10, 0), new Point(20, 0) };
+            var d = Peq(1000);
+            d.Insert(points, new Point(30, 1));
+            d.Insert(points, new Point(15, 1));
+            d.Insert(points, new Point(20, 1));
+            Assert.Equal(new[] { 10, 15, 20, 30 }, points.Select(p => p.X));
         }
 
         [Fact]
