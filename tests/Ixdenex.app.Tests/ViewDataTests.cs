@@ -101,6 +101,11 @@ namespace Ixdenex.app.Tests
             other.IsSelected = true;
             ClipboardOperate.Paste();
             Assert.Equal(expanderValues, Reachable(expander, new HashSet<object>()).OfType<INotifyValue>().Select(v => v.Value));
+
+            var dante = (DanteChnViewData)ViewDataService.GetViewData(typeof(DanteChnViewData));
+            var danteCopy = (DanteChnViewData)dante.Clone();
+            Assert.Equal(dante.InMeterValues.Select(v => v?.Value), danteCopy.InMeterValues.Select(v => v?.Value));
+            Assert.NotSame(dante.InMeterValues[0], danteCopy.InMeterValues[0]);
         }
 
         [Fact]

@@ -25,11 +25,12 @@ namespace Ixdenex.app.View.SimpleView
 
         public override void Paste(IViewData viewData)
         {
+            base.Paste(viewData);
         }
 
         public override object Clone()
         {
-            DanteChnViewData vd = new DanteChnViewData();
+            DanteChnViewData vd = (DanteChnViewData)base.Clone();
             return vd;
         }
     }
